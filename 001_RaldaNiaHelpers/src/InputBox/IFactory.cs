@@ -1,0 +1,7 @@
+namespace RaldaNia.Helpers.InputBox
+{
+	public interface IFactory
+	{
+		IInputBoxProvider New_InputBoxProvider();
+	}
+}

@@ -1,0 +1,7 @@
+namespace RaldaNia.Helpers.MsgBox
+{
+    public interface IFactory
+    {
+        IMsgBoxProvider New_MsgBoxProvider();
+    }
+}

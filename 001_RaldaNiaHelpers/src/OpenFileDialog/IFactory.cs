@@ -1,0 +1,8 @@
+namespace RaldaNia.Helpers.OpenFileDialog
+{
+    public interface IFactory
+    {
+
+        IOpenFileDialog New_OpenFileDialog();
+    }
+}

@@ -1,0 +1,6 @@
+namespace RaldaNia.Helpers.Printing {
+    public struct FILETIME {
+        public uint dwLowDateTime;
+        public uint dwHighDateTime;
+    }
+}

@@ -1,0 +1,6 @@
+namespace RaldaNia.PrinterUtility.LogoStoreFn2 {
+    /// <summary>
+    /// Raised when the selected logo changes.
+    /// </summary>
+    internal delegate void ChangeSelectedLogoRequestedEventHandler();
+}

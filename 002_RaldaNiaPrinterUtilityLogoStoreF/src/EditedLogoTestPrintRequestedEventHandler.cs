@@ -1,0 +1,7 @@
+namespace RaldaNia.PrinterUtility.LogoStoreFn2
+{
+    /// <summary>
+    /// Raised to print the logo being edited.
+    /// </summary>
+    internal delegate void EditedLogoTestPrintRequestedEventHandler();
+}
