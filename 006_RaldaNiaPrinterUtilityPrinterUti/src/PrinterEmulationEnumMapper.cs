@@ -15,6 +15,8 @@ namespace RaldaNia.PrinterUtility.PrinterUtilityFn
         public static string STARLINEMODE = RaldaNia.PrinterUtility.PrinterUtilityFn.Properties.Resources.String_Emulation_StatLineMode;
         public static string STARPAGEMODE = RaldaNia.PrinterUtility.PrinterUtilityFn.Properties.Resources.String_Emulation_StarPageMode;
         public static string ESCPOS = RaldaNia.PrinterUtility.PrinterUtilityFn.Properties.Resources.String_Emulation_ESCPOSMode;
+        public static string IMINPRINTER = RaldaNia.PrinterUtility.PrinterUtilityFn.Properties.Resources.String_Emulation_IminPrinter;
+        public static string ZEBRA = RaldaNia.PrinterUtility.PrinterUtilityFn.Properties.Resources.String_Emulation_Zebra;
 
         private static string STARLINEMODEONDEVICE = "STAR";
         private static string ESCPOSMODEONDEVICE = "ESC/POS";
@@ -28,12 +30,12 @@ namespace RaldaNia.PrinterUtility.PrinterUtilityFn
         {
             get
             {
-                return new string[] { STARLINEMODE, STARPAGEMODE, ESCPOS };
+                return new string[] { STARLINEMODE, STARPAGEMODE, ESCPOS, IMINPRINTER, ZEBRA };
             }
         }
 
         /// <summary>
-        /// Any value outside the three known members falls back to the ESC/POS text rather than
+        /// Any value outside the known members falls back to the ESC/POS text rather than
         /// throwing.
         /// </summary>
         public static string MapValue(PrinterEmulation value)
@@ -48,6 +50,12 @@ namespace RaldaNia.PrinterUtility.PrinterUtilityFn
 
                 case PrinterEmulation.ESCPOS:
                     return ESCPOS;
+
+                case PrinterEmulation.IminPrinter:
+                    return IMINPRINTER;
+
+                case PrinterEmulation.Zebra:
+                    return ZEBRA;
             }
             return ESCPOS;
         }
@@ -70,6 +78,14 @@ namespace RaldaNia.PrinterUtility.PrinterUtilityFn
             {
                 return PrinterEmulation.ESCPOS;
             }
+            if (value == IMINPRINTER)
+            {
+                return PrinterEmulation.IminPrinter;
+            }
+            if (value == ZEBRA)
+            {
+                return PrinterEmulation.Zebra;
+            }
 
             throw new ArgumentException("value must be one of the constants exposed by PrinterEmulationEnumMapper");
         }
@@ -89,6 +105,12 @@ namespace RaldaNia.PrinterUtility.PrinterUtilityFn
 
                 case PrinterEmulation.ESCPOS:
                     return ESCPOSMODEONDEVICE;
+
+                case PrinterEmulation.IminPrinter:
+                    return "IminPrinter";
+
+                case PrinterEmulation.Zebra:
+                    return "Zebra";
             }
             return ESCPOSMODEONDEVICE;
         }

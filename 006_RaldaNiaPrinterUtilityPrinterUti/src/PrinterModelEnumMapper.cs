@@ -5,7 +5,7 @@ namespace RaldaNia.PrinterUtility.PrinterUtilityFn
     /// <summary>
     /// Maps each PrinterModel to its short model name, Windows driver name, Plug-and-Play ids,
     /// device ids and USB hardware ids, and tells whether it is dot-matrix. Every switch here must
-    /// list the same 18 models, or the missing one throws ArgumentOutOfRangeException.
+    /// list every model, or the missing one throws ArgumentOutOfRangeException.
     /// </summary>
     public sealed class PrinterModelEnumMapper
     {
@@ -50,6 +50,120 @@ namespace RaldaNia.PrinterUtility.PrinterUtilityFn
         public const string BSC10BR                 = "BSC10BR";
         public const string BSC10BR_Driver          = "Star BSC10BR";
         /// <summary>
+        /// Models added after the first 18: the model name is the member's own name, and so is the
+        /// driver name, since no other is known here.
+        /// </summary>
+        public const string FT90Series = "FT90Series";
+        public const string FT90Series_Driver = "FT90Series";
+        public const string FT90Series2 = "FT90Series2";
+        public const string FT90Series2_Driver = "FT90Series2";
+        public const string BA710 = "BA710";
+        public const string BA710_Driver = "BA710";
+        public const string RP80 = "RP80";
+        public const string RP80_Driver = "RP80";
+        public const string RP80F = "RP80F";
+        public const string RP80F_Driver = "RP80F";
+        public const string BA410FWLN = "BA410FWLN";
+        public const string BA410FWLN_Driver = "BA410FWLN";
+        public const string BA410F = "BA410F";
+        public const string BA410F_Driver = "BA410F";
+        public const string RP58F = "RP58F";
+        public const string RP58F_Driver = "RP58F";
+        public const string RP80MDEF = "RP80MDEF";
+        public const string RP80MDEF_Driver = "RP80MDEF";
+        public const string RP58MDEF = "RP58MDEF";
+        public const string RP58MDEF_Driver = "RP58MDEF";
+        public const string RP80FWLN = "RP80FWLN";
+        public const string RP80FWLN_Driver = "RP80FWLN";
+        public const string BA410 = "BA410";
+        public const string BA410_Driver = "BA410";
+        public const string RP58FWLN = "RP58FWLN";
+        public const string RP58FWLN_Driver = "RP58FWLN";
+        public const string RP58 = "RP58";
+        public const string RP58_Driver = "RP58";
+        public const string RP58F2 = "RP58F2";
+        public const string RP58F2_Driver = "RP58F2";
+        public const string FVP30 = "FVP30";
+        public const string FVP30_Driver = "FVP30";
+        public const string FVP31 = "FVP31";
+        public const string FVP31_Driver = "FVP31";
+        public const string RP80Mattel = "RP80Mattel";
+        public const string RP80Mattel_Driver = "RP80Mattel";
+        public const string RP58Mattel = "RP58Mattel";
+        public const string RP58Mattel_Driver = "RP58Mattel";
+        public const string B3SM = "B3SM";
+        public const string B3SM_Driver = "B3SM";
+        public const string TSP650 = "TSP650";
+        public const string TSP650_Driver = "TSP650";
+        public const string TSP650II = "TSP650II";
+        public const string TSP650II_Driver = "TSP650II";
+        public const string SP522 = "SP522";
+        public const string SP522_Driver = "SP522";
+        public const string SP743 = "SP743";
+        public const string SP743_Driver = "SP743";
+        public const string FT10_SP742 = "FT10_SP742";
+        public const string FT10_SP742_Driver = "FT10_SP742";
+        public const string BSC10 = "BSC10";
+        public const string BSC10_Driver = "BSC10";
+        public const string BSC10_Swiss = "BSC10_Swiss";
+        public const string BSC10_Swiss_Driver = "BSC10_Swiss";
+        public const string TUP500 = "TUP500";
+        public const string TUP500_Driver = "TUP500";
+        public const string TUP900 = "TUP900";
+        public const string TUP900_Driver = "TUP900";
+        public const string TM_U590 = "TM_U590";
+        public const string TM_U590_Driver = "TM_U590";
+        public const string TM_U590P = "TM_U590P";
+        public const string TM_U590P_Driver = "TM_U590P";
+        public const string TM_U675 = "TM_U675";
+        public const string TM_U675_Driver = "TM_U675";
+        public const string TM_U675P = "TM_U675P";
+        public const string TM_U675P_Driver = "TM_U675P";
+        public const string TM_H5000_s2 = "TM_H5000_s2";
+        public const string TM_H5000_s2_Driver = "TM_H5000_s2";
+        public const string TM_H6000_s2 = "TM_H6000_s2";
+        public const string TM_H6000_s2_Driver = "TM_H6000_s2";
+        public const string TM_P60 = "TM_P60";
+        public const string TM_P60_Driver = "TM_P60";
+        public const string TM_P80 = "TM_P80";
+        public const string TM_P80_Driver = "TM_P80";
+        public const string TM_P80_W = "TM_P80_W";
+        public const string TM_P80_W_Driver = "TM_P80_W";
+        public const string TM_P80II = "TM_P80II";
+        public const string TM_P80II_Driver = "TM_P80II";
+        public const string TM_P80II_W = "TM_P80II_W";
+        public const string TM_P80II_W_Driver = "TM_P80II_W";
+        public const string TM_T88II = "TM_T88II";
+        public const string TM_T88II_Driver = "TM_T88II";
+        public const string TM_T88II_LB = "TM_T88II_LB";
+        public const string TM_T88II_LB_Driver = "TM_T88II_LB";
+        public const string TM_T90 = "TM_T90";
+        public const string TM_T90_Driver = "TM_T90";
+        public const string TM_T70 = "TM_T70";
+        public const string TM_T70_Driver = "TM_T70";
+        public const string TM_T70_i = "TM_T70_i";
+        public const string TM_T70_i_Driver = "TM_T70_i";
+        public const string SP711 = "SP711";
+        public const string SP711_Driver = "SP711";
+        public const string SP746 = "SP746";
+        public const string SP746_Driver = "SP746";
+        public const string GM = "GM";
+        public const string GM_Driver = "GM";
+        public const string SK1 = "SK1";
+        public const string SK1_Driver = "SK1";
+        public const string Ingenico_iCT220 = "Ingenico_iCT220";
+        public const string Ingenico_iCT220_Driver = "Ingenico_iCT220";
+        public const string Ingenico_iPP320 = "Ingenico_iPP320";
+        public const string Ingenico_iPP320_Driver = "Ingenico_iPP320";
+        public const string TSP300 = "TSP300";
+        public const string TSP300_Driver = "TSP300";
+        public const string TSP300II = "TSP300II";
+        public const string TSP300II_Driver = "TSP300II";
+        public const string TUP542B = "TUP542B";
+        public const string TUP542B_Driver = "TUP542B";
+        public const string TUP992B = "TUP992B";
+        public const string TUP992B_Driver = "TUP992B";
+        /// <summary>
         /// Order must match Drivers entry for entry, so index i in one array names the same model
         /// as index i in the other.
         /// </summary>
@@ -74,7 +188,62 @@ namespace RaldaNia.PrinterUtility.PrinterUtilityFn
                                       SP500_Cutter, 
                                       SP500_TearBar, 
                                       J2_101,
-                                      BSC10BR
+                                      BSC10BR,
+                                      FT90Series,
+                                      FT90Series2,
+                                      BA710,
+                                      RP80,
+                                      RP80F,
+                                      BA410FWLN,
+                                      BA410F,
+                                      RP58F,
+                                      RP80MDEF,
+                                      RP58MDEF,
+                                      RP80FWLN,
+                                      BA410,
+                                      RP58FWLN,
+                                      RP58,
+                                      RP58F2,
+                                      FVP30,
+                                      FVP31,
+                                      RP80Mattel,
+                                      RP58Mattel,
+                                      B3SM,
+                                      TSP650,
+                                      TSP650II,
+                                      SP522,
+                                      SP743,
+                                      FT10_SP742,
+                                      BSC10,
+                                      BSC10_Swiss,
+                                      TUP500,
+                                      TUP900,
+                                      TM_U590,
+                                      TM_U590P,
+                                      TM_U675,
+                                      TM_U675P,
+                                      TM_H5000_s2,
+                                      TM_H6000_s2,
+                                      TM_P60,
+                                      TM_P80,
+                                      TM_P80_W,
+                                      TM_P80II,
+                                      TM_P80II_W,
+                                      TM_T88II,
+                                      TM_T88II_LB,
+                                      TM_T90,
+                                      TM_T70,
+                                      TM_T70_i,
+                                      SP711,
+                                      SP746,
+                                      GM,
+                                      SK1,
+                                      Ingenico_iCT220,
+                                      Ingenico_iPP320,
+                                      TSP300,
+                                      TSP300II,
+                                      TUP542B,
+                                      TUP992B
                 };
             }
         }
@@ -104,7 +273,62 @@ namespace RaldaNia.PrinterUtility.PrinterUtilityFn
                     SP500_Cutter_Driver, 
                     SP500_TearBar_Driver, 
                     J2_101,
-                    BSC10BR_Driver
+                    BSC10BR_Driver,
+                    FT90Series_Driver,
+                    FT90Series2_Driver,
+                    BA710_Driver,
+                    RP80_Driver,
+                    RP80F_Driver,
+                    BA410FWLN_Driver,
+                    BA410F_Driver,
+                    RP58F_Driver,
+                    RP80MDEF_Driver,
+                    RP58MDEF_Driver,
+                    RP80FWLN_Driver,
+                    BA410_Driver,
+                    RP58FWLN_Driver,
+                    RP58_Driver,
+                    RP58F2_Driver,
+                    FVP30_Driver,
+                    FVP31_Driver,
+                    RP80Mattel_Driver,
+                    RP58Mattel_Driver,
+                    B3SM_Driver,
+                    TSP650_Driver,
+                    TSP650II_Driver,
+                    SP522_Driver,
+                    SP743_Driver,
+                    FT10_SP742_Driver,
+                    BSC10_Driver,
+                    BSC10_Swiss_Driver,
+                    TUP500_Driver,
+                    TUP900_Driver,
+                    TM_U590_Driver,
+                    TM_U590P_Driver,
+                    TM_U675_Driver,
+                    TM_U675P_Driver,
+                    TM_H5000_s2_Driver,
+                    TM_H6000_s2_Driver,
+                    TM_P60_Driver,
+                    TM_P80_Driver,
+                    TM_P80_W_Driver,
+                    TM_P80II_Driver,
+                    TM_P80II_W_Driver,
+                    TM_T88II_Driver,
+                    TM_T88II_LB_Driver,
+                    TM_T90_Driver,
+                    TM_T70_Driver,
+                    TM_T70_i_Driver,
+                    SP711_Driver,
+                    SP746_Driver,
+                    GM_Driver,
+                    SK1_Driver,
+                    Ingenico_iCT220_Driver,
+                    Ingenico_iPP320_Driver,
+                    TSP300_Driver,
+                    TSP300II_Driver,
+                    TUP542B_Driver,
+                    TUP992B_Driver
                 };            }
         }
 
@@ -148,6 +372,116 @@ namespace RaldaNia.PrinterUtility.PrinterUtilityFn
                     return J2_101;
                 case PrinterModel.BSC10BR:
                     return BSC10BR;
+                case PrinterModel.FT90Series:
+                    return FT90Series;
+                case PrinterModel.FT90Series2:
+                    return FT90Series2;
+                case PrinterModel.BA710:
+                    return BA710;
+                case PrinterModel.RP80:
+                    return RP80;
+                case PrinterModel.RP80F:
+                    return RP80F;
+                case PrinterModel.BA410FWLN:
+                    return BA410FWLN;
+                case PrinterModel.BA410F:
+                    return BA410F;
+                case PrinterModel.RP58F:
+                    return RP58F;
+                case PrinterModel.RP80MDEF:
+                    return RP80MDEF;
+                case PrinterModel.RP58MDEF:
+                    return RP58MDEF;
+                case PrinterModel.RP80FWLN:
+                    return RP80FWLN;
+                case PrinterModel.BA410:
+                    return BA410;
+                case PrinterModel.RP58FWLN:
+                    return RP58FWLN;
+                case PrinterModel.RP58:
+                    return RP58;
+                case PrinterModel.RP58F2:
+                    return RP58F2;
+                case PrinterModel.FVP30:
+                    return FVP30;
+                case PrinterModel.FVP31:
+                    return FVP31;
+                case PrinterModel.RP80Mattel:
+                    return RP80Mattel;
+                case PrinterModel.RP58Mattel:
+                    return RP58Mattel;
+                case PrinterModel.B3SM:
+                    return B3SM;
+                case PrinterModel.TSP650:
+                    return TSP650;
+                case PrinterModel.TSP650II:
+                    return TSP650II;
+                case PrinterModel.SP522:
+                    return SP522;
+                case PrinterModel.SP743:
+                    return SP743;
+                case PrinterModel.FT10_SP742:
+                    return FT10_SP742;
+                case PrinterModel.BSC10:
+                    return BSC10;
+                case PrinterModel.BSC10_Swiss:
+                    return BSC10_Swiss;
+                case PrinterModel.TUP500:
+                    return TUP500;
+                case PrinterModel.TUP900:
+                    return TUP900;
+                case PrinterModel.TM_U590:
+                    return TM_U590;
+                case PrinterModel.TM_U590P:
+                    return TM_U590P;
+                case PrinterModel.TM_U675:
+                    return TM_U675;
+                case PrinterModel.TM_U675P:
+                    return TM_U675P;
+                case PrinterModel.TM_H5000_s2:
+                    return TM_H5000_s2;
+                case PrinterModel.TM_H6000_s2:
+                    return TM_H6000_s2;
+                case PrinterModel.TM_P60:
+                    return TM_P60;
+                case PrinterModel.TM_P80:
+                    return TM_P80;
+                case PrinterModel.TM_P80_W:
+                    return TM_P80_W;
+                case PrinterModel.TM_P80II:
+                    return TM_P80II;
+                case PrinterModel.TM_P80II_W:
+                    return TM_P80II_W;
+                case PrinterModel.TM_T88II:
+                    return TM_T88II;
+                case PrinterModel.TM_T88II_LB:
+                    return TM_T88II_LB;
+                case PrinterModel.TM_T90:
+                    return TM_T90;
+                case PrinterModel.TM_T70:
+                    return TM_T70;
+                case PrinterModel.TM_T70_i:
+                    return TM_T70_i;
+                case PrinterModel.SP711:
+                    return SP711;
+                case PrinterModel.SP746:
+                    return SP746;
+                case PrinterModel.GM:
+                    return GM;
+                case PrinterModel.SK1:
+                    return SK1;
+                case PrinterModel.Ingenico_iCT220:
+                    return Ingenico_iCT220;
+                case PrinterModel.Ingenico_iPP320:
+                    return Ingenico_iPP320;
+                case PrinterModel.TSP300:
+                    return TSP300;
+                case PrinterModel.TSP300II:
+                    return TSP300II;
+                case PrinterModel.TUP542B:
+                    return TUP542B;
+                case PrinterModel.TUP992B:
+                    return TUP992B;
             }
             throw new ArgumentOutOfRangeException("value");
         }
@@ -196,6 +530,116 @@ namespace RaldaNia.PrinterUtility.PrinterUtilityFn
                     return PrinterModel.J2_101;
                 case BSC10BR:
                     return PrinterModel.BSC10BR;
+                case FT90Series:
+                    return PrinterModel.FT90Series;
+                case FT90Series2:
+                    return PrinterModel.FT90Series2;
+                case BA710:
+                    return PrinterModel.BA710;
+                case RP80:
+                    return PrinterModel.RP80;
+                case RP80F:
+                    return PrinterModel.RP80F;
+                case BA410FWLN:
+                    return PrinterModel.BA410FWLN;
+                case BA410F:
+                    return PrinterModel.BA410F;
+                case RP58F:
+                    return PrinterModel.RP58F;
+                case RP80MDEF:
+                    return PrinterModel.RP80MDEF;
+                case RP58MDEF:
+                    return PrinterModel.RP58MDEF;
+                case RP80FWLN:
+                    return PrinterModel.RP80FWLN;
+                case BA410:
+                    return PrinterModel.BA410;
+                case RP58FWLN:
+                    return PrinterModel.RP58FWLN;
+                case RP58:
+                    return PrinterModel.RP58;
+                case RP58F2:
+                    return PrinterModel.RP58F2;
+                case FVP30:
+                    return PrinterModel.FVP30;
+                case FVP31:
+                    return PrinterModel.FVP31;
+                case RP80Mattel:
+                    return PrinterModel.RP80Mattel;
+                case RP58Mattel:
+                    return PrinterModel.RP58Mattel;
+                case B3SM:
+                    return PrinterModel.B3SM;
+                case TSP650:
+                    return PrinterModel.TSP650;
+                case TSP650II:
+                    return PrinterModel.TSP650II;
+                case SP522:
+                    return PrinterModel.SP522;
+                case SP743:
+                    return PrinterModel.SP743;
+                case FT10_SP742:
+                    return PrinterModel.FT10_SP742;
+                case BSC10:
+                    return PrinterModel.BSC10;
+                case BSC10_Swiss:
+                    return PrinterModel.BSC10_Swiss;
+                case TUP500:
+                    return PrinterModel.TUP500;
+                case TUP900:
+                    return PrinterModel.TUP900;
+                case TM_U590:
+                    return PrinterModel.TM_U590;
+                case TM_U590P:
+                    return PrinterModel.TM_U590P;
+                case TM_U675:
+                    return PrinterModel.TM_U675;
+                case TM_U675P:
+                    return PrinterModel.TM_U675P;
+                case TM_H5000_s2:
+                    return PrinterModel.TM_H5000_s2;
+                case TM_H6000_s2:
+                    return PrinterModel.TM_H6000_s2;
+                case TM_P60:
+                    return PrinterModel.TM_P60;
+                case TM_P80:
+                    return PrinterModel.TM_P80;
+                case TM_P80_W:
+                    return PrinterModel.TM_P80_W;
+                case TM_P80II:
+                    return PrinterModel.TM_P80II;
+                case TM_P80II_W:
+                    return PrinterModel.TM_P80II_W;
+                case TM_T88II:
+                    return PrinterModel.TM_T88II;
+                case TM_T88II_LB:
+                    return PrinterModel.TM_T88II_LB;
+                case TM_T90:
+                    return PrinterModel.TM_T90;
+                case TM_T70:
+                    return PrinterModel.TM_T70;
+                case TM_T70_i:
+                    return PrinterModel.TM_T70_i;
+                case SP711:
+                    return PrinterModel.SP711;
+                case SP746:
+                    return PrinterModel.SP746;
+                case GM:
+                    return PrinterModel.GM;
+                case SK1:
+                    return PrinterModel.SK1;
+                case Ingenico_iCT220:
+                    return PrinterModel.Ingenico_iCT220;
+                case Ingenico_iPP320:
+                    return PrinterModel.Ingenico_iPP320;
+                case TSP300:
+                    return PrinterModel.TSP300;
+                case TSP300II:
+                    return PrinterModel.TSP300II;
+                case TUP542B:
+                    return PrinterModel.TUP542B;
+                case TUP992B:
+                    return PrinterModel.TUP992B;
             }
             throw new ArgumentOutOfRangeException("value");
         }
@@ -245,6 +689,116 @@ namespace RaldaNia.PrinterUtility.PrinterUtilityFn
                     return PrinterModel.J2_101;
                 case BSC10BR_Driver:
                     return PrinterModel.BSC10BR;
+                case FT90Series_Driver:
+                    return PrinterModel.FT90Series;
+                case FT90Series2_Driver:
+                    return PrinterModel.FT90Series2;
+                case BA710_Driver:
+                    return PrinterModel.BA710;
+                case RP80_Driver:
+                    return PrinterModel.RP80;
+                case RP80F_Driver:
+                    return PrinterModel.RP80F;
+                case BA410FWLN_Driver:
+                    return PrinterModel.BA410FWLN;
+                case BA410F_Driver:
+                    return PrinterModel.BA410F;
+                case RP58F_Driver:
+                    return PrinterModel.RP58F;
+                case RP80MDEF_Driver:
+                    return PrinterModel.RP80MDEF;
+                case RP58MDEF_Driver:
+                    return PrinterModel.RP58MDEF;
+                case RP80FWLN_Driver:
+                    return PrinterModel.RP80FWLN;
+                case BA410_Driver:
+                    return PrinterModel.BA410;
+                case RP58FWLN_Driver:
+                    return PrinterModel.RP58FWLN;
+                case RP58_Driver:
+                    return PrinterModel.RP58;
+                case RP58F2_Driver:
+                    return PrinterModel.RP58F2;
+                case FVP30_Driver:
+                    return PrinterModel.FVP30;
+                case FVP31_Driver:
+                    return PrinterModel.FVP31;
+                case RP80Mattel_Driver:
+                    return PrinterModel.RP80Mattel;
+                case RP58Mattel_Driver:
+                    return PrinterModel.RP58Mattel;
+                case B3SM_Driver:
+                    return PrinterModel.B3SM;
+                case TSP650_Driver:
+                    return PrinterModel.TSP650;
+                case TSP650II_Driver:
+                    return PrinterModel.TSP650II;
+                case SP522_Driver:
+                    return PrinterModel.SP522;
+                case SP743_Driver:
+                    return PrinterModel.SP743;
+                case FT10_SP742_Driver:
+                    return PrinterModel.FT10_SP742;
+                case BSC10_Driver:
+                    return PrinterModel.BSC10;
+                case BSC10_Swiss_Driver:
+                    return PrinterModel.BSC10_Swiss;
+                case TUP500_Driver:
+                    return PrinterModel.TUP500;
+                case TUP900_Driver:
+                    return PrinterModel.TUP900;
+                case TM_U590_Driver:
+                    return PrinterModel.TM_U590;
+                case TM_U590P_Driver:
+                    return PrinterModel.TM_U590P;
+                case TM_U675_Driver:
+                    return PrinterModel.TM_U675;
+                case TM_U675P_Driver:
+                    return PrinterModel.TM_U675P;
+                case TM_H5000_s2_Driver:
+                    return PrinterModel.TM_H5000_s2;
+                case TM_H6000_s2_Driver:
+                    return PrinterModel.TM_H6000_s2;
+                case TM_P60_Driver:
+                    return PrinterModel.TM_P60;
+                case TM_P80_Driver:
+                    return PrinterModel.TM_P80;
+                case TM_P80_W_Driver:
+                    return PrinterModel.TM_P80_W;
+                case TM_P80II_Driver:
+                    return PrinterModel.TM_P80II;
+                case TM_P80II_W_Driver:
+                    return PrinterModel.TM_P80II_W;
+                case TM_T88II_Driver:
+                    return PrinterModel.TM_T88II;
+                case TM_T88II_LB_Driver:
+                    return PrinterModel.TM_T88II_LB;
+                case TM_T90_Driver:
+                    return PrinterModel.TM_T90;
+                case TM_T70_Driver:
+                    return PrinterModel.TM_T70;
+                case TM_T70_i_Driver:
+                    return PrinterModel.TM_T70_i;
+                case SP711_Driver:
+                    return PrinterModel.SP711;
+                case SP746_Driver:
+                    return PrinterModel.SP746;
+                case GM_Driver:
+                    return PrinterModel.GM;
+                case SK1_Driver:
+                    return PrinterModel.SK1;
+                case Ingenico_iCT220_Driver:
+                    return PrinterModel.Ingenico_iCT220;
+                case Ingenico_iPP320_Driver:
+                    return PrinterModel.Ingenico_iPP320;
+                case TSP300_Driver:
+                    return PrinterModel.TSP300;
+                case TSP300II_Driver:
+                    return PrinterModel.TSP300II;
+                case TUP542B_Driver:
+                    return PrinterModel.TUP542B;
+                case TUP992B_Driver:
+                    return PrinterModel.TUP992B;
             }
             throw new ArgumentOutOfRangeException("driver");
         }
@@ -289,6 +843,116 @@ namespace RaldaNia.PrinterUtility.PrinterUtilityFn
                     return J2_101;
                 case PrinterModel.BSC10BR:
                     return BSC10BR_Driver;
+                case PrinterModel.FT90Series:
+                    return FT90Series_Driver;
+                case PrinterModel.FT90Series2:
+                    return FT90Series2_Driver;
+                case PrinterModel.BA710:
+                    return BA710_Driver;
+                case PrinterModel.RP80:
+                    return RP80_Driver;
+                case PrinterModel.RP80F:
+                    return RP80F_Driver;
+                case PrinterModel.BA410FWLN:
+                    return BA410FWLN_Driver;
+                case PrinterModel.BA410F:
+                    return BA410F_Driver;
+                case PrinterModel.RP58F:
+                    return RP58F_Driver;
+                case PrinterModel.RP80MDEF:
+                    return RP80MDEF_Driver;
+                case PrinterModel.RP58MDEF:
+                    return RP58MDEF_Driver;
+                case PrinterModel.RP80FWLN:
+                    return RP80FWLN_Driver;
+                case PrinterModel.BA410:
+                    return BA410_Driver;
+                case PrinterModel.RP58FWLN:
+                    return RP58FWLN_Driver;
+                case PrinterModel.RP58:
+                    return RP58_Driver;
+                case PrinterModel.RP58F2:
+                    return RP58F2_Driver;
+                case PrinterModel.FVP30:
+                    return FVP30_Driver;
+                case PrinterModel.FVP31:
+                    return FVP31_Driver;
+                case PrinterModel.RP80Mattel:
+                    return RP80Mattel_Driver;
+                case PrinterModel.RP58Mattel:
+                    return RP58Mattel_Driver;
+                case PrinterModel.B3SM:
+                    return B3SM_Driver;
+                case PrinterModel.TSP650:
+                    return TSP650_Driver;
+                case PrinterModel.TSP650II:
+                    return TSP650II_Driver;
+                case PrinterModel.SP522:
+                    return SP522_Driver;
+                case PrinterModel.SP743:
+                    return SP743_Driver;
+                case PrinterModel.FT10_SP742:
+                    return FT10_SP742_Driver;
+                case PrinterModel.BSC10:
+                    return BSC10_Driver;
+                case PrinterModel.BSC10_Swiss:
+                    return BSC10_Swiss_Driver;
+                case PrinterModel.TUP500:
+                    return TUP500_Driver;
+                case PrinterModel.TUP900:
+                    return TUP900_Driver;
+                case PrinterModel.TM_U590:
+                    return TM_U590_Driver;
+                case PrinterModel.TM_U590P:
+                    return TM_U590P_Driver;
+                case PrinterModel.TM_U675:
+                    return TM_U675_Driver;
+                case PrinterModel.TM_U675P:
+                    return TM_U675P_Driver;
+                case PrinterModel.TM_H5000_s2:
+                    return TM_H5000_s2_Driver;
+                case PrinterModel.TM_H6000_s2:
+                    return TM_H6000_s2_Driver;
+                case PrinterModel.TM_P60:
+                    return TM_P60_Driver;
+                case PrinterModel.TM_P80:
+                    return TM_P80_Driver;
+                case PrinterModel.TM_P80_W:
+                    return TM_P80_W_Driver;
+                case PrinterModel.TM_P80II:
+                    return TM_P80II_Driver;
+                case PrinterModel.TM_P80II_W:
+                    return TM_P80II_W_Driver;
+                case PrinterModel.TM_T88II:
+                    return TM_T88II_Driver;
+                case PrinterModel.TM_T88II_LB:
+                    return TM_T88II_LB_Driver;
+                case PrinterModel.TM_T90:
+                    return TM_T90_Driver;
+                case PrinterModel.TM_T70:
+                    return TM_T70_Driver;
+                case PrinterModel.TM_T70_i:
+                    return TM_T70_i_Driver;
+                case PrinterModel.SP711:
+                    return SP711_Driver;
+                case PrinterModel.SP746:
+                    return SP746_Driver;
+                case PrinterModel.GM:
+                    return GM_Driver;
+                case PrinterModel.SK1:
+                    return SK1_Driver;
+                case PrinterModel.Ingenico_iCT220:
+                    return Ingenico_iCT220_Driver;
+                case PrinterModel.Ingenico_iPP320:
+                    return Ingenico_iPP320_Driver;
+                case PrinterModel.TSP300:
+                    return TSP300_Driver;
+                case PrinterModel.TSP300II:
+                    return TSP300II_Driver;
+                case PrinterModel.TUP542B:
+                    return TUP542B_Driver;
+                case PrinterModel.TUP992B:
+                    return TUP992B_Driver;
             }
             throw new ArgumentOutOfRangeException("driver");
         }
@@ -381,6 +1045,62 @@ namespace RaldaNia.PrinterUtility.PrinterUtilityFn
                     return new string[] {    "LPTENUM\\StarBSC10BR_(ESP-001F0FB",
                                              "USBPRINT\\StarBSC10BR_(ESP-001F0FB"
                     };
+                case PrinterModel.FT90Series:
+                case PrinterModel.FT90Series2:
+                case PrinterModel.BA710:
+                case PrinterModel.RP80:
+                case PrinterModel.RP80F:
+                case PrinterModel.BA410FWLN:
+                case PrinterModel.BA410F:
+                case PrinterModel.RP58F:
+                case PrinterModel.RP80MDEF:
+                case PrinterModel.RP58MDEF:
+                case PrinterModel.RP80FWLN:
+                case PrinterModel.BA410:
+                case PrinterModel.RP58FWLN:
+                case PrinterModel.RP58:
+                case PrinterModel.RP58F2:
+                case PrinterModel.FVP30:
+                case PrinterModel.FVP31:
+                case PrinterModel.RP80Mattel:
+                case PrinterModel.RP58Mattel:
+                case PrinterModel.B3SM:
+                case PrinterModel.TSP650:
+                case PrinterModel.TSP650II:
+                case PrinterModel.SP522:
+                case PrinterModel.SP743:
+                case PrinterModel.FT10_SP742:
+                case PrinterModel.BSC10:
+                case PrinterModel.BSC10_Swiss:
+                case PrinterModel.TUP500:
+                case PrinterModel.TUP900:
+                case PrinterModel.TM_U590:
+                case PrinterModel.TM_U590P:
+                case PrinterModel.TM_U675:
+                case PrinterModel.TM_U675P:
+                case PrinterModel.TM_H5000_s2:
+                case PrinterModel.TM_H6000_s2:
+                case PrinterModel.TM_P60:
+                case PrinterModel.TM_P80:
+                case PrinterModel.TM_P80_W:
+                case PrinterModel.TM_P80II:
+                case PrinterModel.TM_P80II_W:
+                case PrinterModel.TM_T88II:
+                case PrinterModel.TM_T88II_LB:
+                case PrinterModel.TM_T90:
+                case PrinterModel.TM_T70:
+                case PrinterModel.TM_T70_i:
+                case PrinterModel.SP711:
+                case PrinterModel.SP746:
+                case PrinterModel.GM:
+                case PrinterModel.SK1:
+                case PrinterModel.Ingenico_iCT220:
+                case PrinterModel.Ingenico_iPP320:
+                case PrinterModel.TSP300:
+                case PrinterModel.TSP300II:
+                case PrinterModel.TUP542B:
+                case PrinterModel.TUP992B:
+                    return new string[] { };
             }
             throw new ArgumentOutOfRangeException("printerModel");
         }
@@ -497,6 +1217,62 @@ namespace RaldaNia.PrinterUtility.PrinterUtilityFn
                     {
                         "BSC10BR (ESP-001)"
                     };
+                case PrinterModel.FT90Series:
+                case PrinterModel.FT90Series2:
+                case PrinterModel.BA710:
+                case PrinterModel.RP80:
+                case PrinterModel.RP80F:
+                case PrinterModel.BA410FWLN:
+                case PrinterModel.BA410F:
+                case PrinterModel.RP58F:
+                case PrinterModel.RP80MDEF:
+                case PrinterModel.RP58MDEF:
+                case PrinterModel.RP80FWLN:
+                case PrinterModel.BA410:
+                case PrinterModel.RP58FWLN:
+                case PrinterModel.RP58:
+                case PrinterModel.RP58F2:
+                case PrinterModel.FVP30:
+                case PrinterModel.FVP31:
+                case PrinterModel.RP80Mattel:
+                case PrinterModel.RP58Mattel:
+                case PrinterModel.B3SM:
+                case PrinterModel.TSP650:
+                case PrinterModel.TSP650II:
+                case PrinterModel.SP522:
+                case PrinterModel.SP743:
+                case PrinterModel.FT10_SP742:
+                case PrinterModel.BSC10:
+                case PrinterModel.BSC10_Swiss:
+                case PrinterModel.TUP500:
+                case PrinterModel.TUP900:
+                case PrinterModel.TM_U590:
+                case PrinterModel.TM_U590P:
+                case PrinterModel.TM_U675:
+                case PrinterModel.TM_U675P:
+                case PrinterModel.TM_H5000_s2:
+                case PrinterModel.TM_H6000_s2:
+                case PrinterModel.TM_P60:
+                case PrinterModel.TM_P80:
+                case PrinterModel.TM_P80_W:
+                case PrinterModel.TM_P80II:
+                case PrinterModel.TM_P80II_W:
+                case PrinterModel.TM_T88II:
+                case PrinterModel.TM_T88II_LB:
+                case PrinterModel.TM_T90:
+                case PrinterModel.TM_T70:
+                case PrinterModel.TM_T70_i:
+                case PrinterModel.SP711:
+                case PrinterModel.SP746:
+                case PrinterModel.GM:
+                case PrinterModel.SK1:
+                case PrinterModel.Ingenico_iCT220:
+                case PrinterModel.Ingenico_iPP320:
+                case PrinterModel.TSP300:
+                case PrinterModel.TSP300II:
+                case PrinterModel.TUP542B:
+                case PrinterModel.TUP992B:
+                    return new string[] { };
 
             }
             throw new ArgumentOutOfRangeException("printerModel");
@@ -550,6 +1326,62 @@ namespace RaldaNia.PrinterUtility.PrinterUtilityFn
                     return new string[] { "USB\\VID_0519&PID_0002" };
                 case PrinterModel.BSC10BR:
                     return new string[] { "USB\\VID_0519&PID_0002" };
+                case PrinterModel.FT90Series:
+                case PrinterModel.FT90Series2:
+                case PrinterModel.BA710:
+                case PrinterModel.RP80:
+                case PrinterModel.RP80F:
+                case PrinterModel.BA410FWLN:
+                case PrinterModel.BA410F:
+                case PrinterModel.RP58F:
+                case PrinterModel.RP80MDEF:
+                case PrinterModel.RP58MDEF:
+                case PrinterModel.RP80FWLN:
+                case PrinterModel.BA410:
+                case PrinterModel.RP58FWLN:
+                case PrinterModel.RP58:
+                case PrinterModel.RP58F2:
+                case PrinterModel.FVP30:
+                case PrinterModel.FVP31:
+                case PrinterModel.RP80Mattel:
+                case PrinterModel.RP58Mattel:
+                case PrinterModel.B3SM:
+                case PrinterModel.TSP650:
+                case PrinterModel.TSP650II:
+                case PrinterModel.SP522:
+                case PrinterModel.SP743:
+                case PrinterModel.FT10_SP742:
+                case PrinterModel.BSC10:
+                case PrinterModel.BSC10_Swiss:
+                case PrinterModel.TUP500:
+                case PrinterModel.TUP900:
+                case PrinterModel.TM_U590:
+                case PrinterModel.TM_U590P:
+                case PrinterModel.TM_U675:
+                case PrinterModel.TM_U675P:
+                case PrinterModel.TM_H5000_s2:
+                case PrinterModel.TM_H6000_s2:
+                case PrinterModel.TM_P60:
+                case PrinterModel.TM_P80:
+                case PrinterModel.TM_P80_W:
+                case PrinterModel.TM_P80II:
+                case PrinterModel.TM_P80II_W:
+                case PrinterModel.TM_T88II:
+                case PrinterModel.TM_T88II_LB:
+                case PrinterModel.TM_T90:
+                case PrinterModel.TM_T70:
+                case PrinterModel.TM_T70_i:
+                case PrinterModel.SP711:
+                case PrinterModel.SP746:
+                case PrinterModel.GM:
+                case PrinterModel.SK1:
+                case PrinterModel.Ingenico_iCT220:
+                case PrinterModel.Ingenico_iPP320:
+                case PrinterModel.TSP300:
+                case PrinterModel.TSP300II:
+                case PrinterModel.TUP542B:
+                case PrinterModel.TUP992B:
+                    return new string[] { };
             }
             throw new ArgumentOutOfRangeException("printerModel");
         }
@@ -596,6 +1428,63 @@ namespace RaldaNia.PrinterUtility.PrinterUtilityFn
                 case PrinterModel.J2_101:
                     return false;
                 case PrinterModel.BSC10BR:
+                    return false;
+                case PrinterModel.SP522:
+                case PrinterModel.SP743:
+                case PrinterModel.FT10_SP742:
+                case PrinterModel.SP711:
+                case PrinterModel.SP746:
+                    return true;
+                case PrinterModel.FT90Series:
+                case PrinterModel.FT90Series2:
+                case PrinterModel.BA710:
+                case PrinterModel.RP80:
+                case PrinterModel.RP80F:
+                case PrinterModel.BA410FWLN:
+                case PrinterModel.BA410F:
+                case PrinterModel.RP58F:
+                case PrinterModel.RP80MDEF:
+                case PrinterModel.RP58MDEF:
+                case PrinterModel.RP80FWLN:
+                case PrinterModel.BA410:
+                case PrinterModel.RP58FWLN:
+                case PrinterModel.RP58:
+                case PrinterModel.RP58F2:
+                case PrinterModel.FVP30:
+                case PrinterModel.FVP31:
+                case PrinterModel.RP80Mattel:
+                case PrinterModel.RP58Mattel:
+                case PrinterModel.B3SM:
+                case PrinterModel.TSP650:
+                case PrinterModel.TSP650II:
+                case PrinterModel.BSC10:
+                case PrinterModel.BSC10_Swiss:
+                case PrinterModel.TUP500:
+                case PrinterModel.TUP900:
+                case PrinterModel.TM_U590:
+                case PrinterModel.TM_U590P:
+                case PrinterModel.TM_U675:
+                case PrinterModel.TM_U675P:
+                case PrinterModel.TM_H5000_s2:
+                case PrinterModel.TM_H6000_s2:
+                case PrinterModel.TM_P60:
+                case PrinterModel.TM_P80:
+                case PrinterModel.TM_P80_W:
+                case PrinterModel.TM_P80II:
+                case PrinterModel.TM_P80II_W:
+                case PrinterModel.TM_T88II:
+                case PrinterModel.TM_T88II_LB:
+                case PrinterModel.TM_T90:
+                case PrinterModel.TM_T70:
+                case PrinterModel.TM_T70_i:
+                case PrinterModel.GM:
+                case PrinterModel.SK1:
+                case PrinterModel.Ingenico_iCT220:
+                case PrinterModel.Ingenico_iPP320:
+                case PrinterModel.TSP300:
+                case PrinterModel.TSP300II:
+                case PrinterModel.TUP542B:
+                case PrinterModel.TUP992B:
                     return false;
             }
             throw new ArgumentOutOfRangeException("printerModel");

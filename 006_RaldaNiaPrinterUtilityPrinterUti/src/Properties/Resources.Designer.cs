@@ -74,6 +74,24 @@ namespace RaldaNia.PrinterUtility.PrinterUtilityFn.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Imin Printer.
+        /// </summary>
+        internal static string String_Emulation_IminPrinter {
+            get {
+                return ResourceManager.GetString("String_Emulation_IminPrinter", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Zebra.
+        /// </summary>
+        internal static string String_Emulation_Zebra {
+            get {
+                return ResourceManager.GetString("String_Emulation_Zebra", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Ethernet.
         /// </summary>
         internal static string String_InterfaceType_Ethernet {
