@@ -5,7 +5,7 @@ namespace RaldaNia.Helpers.Process
     /// <summary>
     /// Interface for process wrapper
     /// </summary>
-    public interface IProcess
+    public interface IProcess : IDisposable
     {
         #region Methods
 

@@ -1,0 +1,7 @@
+namespace RaldaNia.Helpers.Process
+{
+    public interface IFactory
+    {
+        IProcessStarter New_ProcessStarter();
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace RaldaNia.Helpers.Process
+{
+    internal interface INativeMethods
+    {
+        bool SetForgroundWindow(IntPtr hWnd);
+
+        bool ShowWindow(IntPtr hWnd, int nCmdShow);
+    }
+}

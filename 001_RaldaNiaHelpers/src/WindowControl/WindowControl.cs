@@ -1,0 +1,6 @@
+namespace RaldaNia.Helpers.WindowControl
+{
+    internal class WindowControl : IWindowControl
+    {
+    }
+}
