@@ -1,0 +1,6 @@
+namespace RaldaNia.Helpers.Printing {
+    public struct POINTL {
+        public int x;
+        public int y;
+    }
+}

@@ -1,0 +1,6 @@
+namespace RaldaNia.Helpers.Printing {
+    public struct tagSIZE {
+        public int cx;
+        public int cy;
+    }
+}
