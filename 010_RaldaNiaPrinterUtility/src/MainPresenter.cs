@@ -407,7 +407,7 @@ namespace RaldaNia.PrinterUtility
             Byte[] content = null;
             // Emulations not listed here leave content null, and that null is passed to
             // SendDataToPrinter unchanged.
-            if (this.activePrinterConnection.PrinterEmulation == PrinterEmulation.Epson)
+            if (this.activePrinterConnection.PrinterEmulation == PrinterEmulation.ESCPOS)
             {
                 content = System.Text.Encoding.ASCII.GetBytes("\n\nNorthwind Devices  Printer Utility\n" + "Connection check print.\n" + Convert.ToChar(27) + "d3");
             }
@@ -747,7 +747,7 @@ namespace RaldaNia.PrinterUtility
             if (this.newConnection)
             {
                 //if the emulation is Epson or any of the Ingenico models, but not USB, notify to install driver files:
-                if (this.activePrinterConnection.PrinterEmulation == PrinterEmulation.Epson ||
+                if (this.activePrinterConnection.PrinterEmulation == PrinterEmulation.ESCPOS ||
                     this.activePrinterConnection.PrinterModel == PrinterModel.Ingenico_iCT220 ||
                     this.activePrinterConnection.PrinterModel == PrinterModel.Ingenico_iPP320)
                 {
@@ -852,7 +852,7 @@ namespace RaldaNia.PrinterUtility
             Bitmap picture = ResourcesMapper.GetPrinterModelPicture(this.activePrinterConnection.PrinterModel);
             string model = PrinterModelEnumMapper.MapValue(this.activePrinterConnection.PrinterModel);
             string emulation = PrinterEmulationEnumMapper.MapValue(this.activePrinterConnection.PrinterEmulation);
-            string interfaceType = (this.activePrinterConnection.InterfaceType == InterfaceType.Undefined) ? String.Empty : InterfaceTypeEnumMapper.MapDisplayValue(this.activePrinterConnection.InterfaceType);
+            string interfaceType = (this.activePrinterConnection.InterfaceType == InterfaceType.NotSet) ? String.Empty : InterfaceTypeEnumMapper.MapDisplayValue(this.activePrinterConnection.InterfaceType);
             string portName = MainPresenter.MakePrettyPortName(this.activePrinterConnection.InterfaceType, this.activePrinterConnection.PortName);
             string portSetting = this.activePrinterConnection.PortSettings;
             this.mainForm.ShowPrinterConnection(picture, model, emulation, interfaceType, portName, portSetting);
@@ -916,21 +916,21 @@ namespace RaldaNia.PrinterUtility
                     strName = strName + activePrinterConnection.PortName;
                     break;
 
-                case RaldaNia.PrinterUtility.PrinterUtilityFn.InterfaceType.Com:
+                case RaldaNia.PrinterUtility.PrinterUtilityFn.InterfaceType.Serial:
                     strName = strName + activePrinterConnection.PortName;
                     break;
             }
             return strName;
         }
         /// <summary>
-        /// Shortens port names for display. File and Com names are shown unchanged. USB names lose
+        /// Shortens port names for display. File and Serial names are shown unchanged. USB names lose
         /// their first 7 characters and all other types lose their first 4; a name no longer than
         /// the cut gives an empty string.
         /// </summary>
         public static string MakePrettyPortName(InterfaceType interfaceType, string portName)
         {
             if(interfaceType == InterfaceType.File) return portName;
-            if (interfaceType == InterfaceType.Com) return portName;
+            if (interfaceType == InterfaceType.Serial) return portName;
             if (interfaceType == InterfaceType.USB)
             {
                 if (portName.Length > 7)
