@@ -106,12 +106,12 @@ namespace RaldaNia.PrinterUtility.PrinterSettingsFn
             case PrinterModel.TSP650II:
                 return new Printer_TSP650(applicationSettings);
 
-            case PrinterModel.SP512:
+            case PrinterModel.SP500_TearBar:
             case PrinterModel.SP522:
                 return new Printer_SP500(applicationSettings);
 
-            case PrinterModel.SP712:
-            case PrinterModel.SP742:
+            case PrinterModel.SP700_TearBar_9w:
+            case PrinterModel.SP700_Cutter_9w:
             case PrinterModel.SP743:
             case PrinterModel.FT10_SP742:
                 return new Printer_SP700(applicationSettings);
@@ -120,13 +120,13 @@ namespace RaldaNia.PrinterUtility.PrinterSettingsFn
             case PrinterModel.BSC10_Swiss:
                 return new Printer_BSC10(applicationSettings);
 
-            case PrinterModel.TUP500series:
+            case PrinterModel.TUP500:
                 return new Printer_TUP500(applicationSettings);
 
             case PrinterModel.TUP592:
                 return new Printer_TUP500withPresenter(applicationSettings);
 
-            case PrinterModel.TUP900series:
+            case PrinterModel.TUP900:
                 return new Printer_TUP900(applicationSettings);
 
             case PrinterModel.TUP992:

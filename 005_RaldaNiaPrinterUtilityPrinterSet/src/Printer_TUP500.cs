@@ -20,13 +20,13 @@ namespace RaldaNia.PrinterUtility.PrinterSettingsFn
             // through with no settings at all.
             switch ( printerConnection.PrinterEmulation )
             {
-            case PrinterEmulation.StarLine:
+            case PrinterEmulation.StarLineMode:
                 AppendSupportedSetting_StarLineMode();
                 break;
-            case PrinterEmulation.StarPage:
+            case PrinterEmulation.StarPageMode:
                 AppendSupportedSetting_StarPageMode();
                 break;
-            case PrinterEmulation.EscPos:
+            case PrinterEmulation.ESCPOS:
                 AppendSupportedSetting_ESCPOSMode();
                 break;
             }

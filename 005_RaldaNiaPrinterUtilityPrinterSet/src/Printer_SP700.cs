@@ -1,0 +1,11 @@
+using RaldaNia.PrinterUtility.PrinterUtilityFn;
+
+namespace RaldaNia.PrinterUtility.PrinterSettingsFn
+{
+    //
+    // The code holds no table of its own for this model: it takes Printer_TUP500's entries.
+    internal class Printer_SP700 : Printer_TUP500
+    {
+        public Printer_SP700(IPrinterConnection printerConnection) : base(printerConnection) { }
+    }
+}
