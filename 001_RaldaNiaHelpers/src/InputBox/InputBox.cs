@@ -22,8 +22,11 @@ namespace RaldaNia.Helpers.InputBox
             textBoxResponse.MaxLength = (int)Math.Min(maxChars, (uint)int.MaxValue);
             textBoxResponse.Text = defaultResponse;
 
-            foreach (DialogResult result in ResultsOf(buttons))
+            DialogResult[] results = ResultsOf(buttons);
+            // The panel lays out right to left, so the buttons go in last first.
+            for (int i = results.Length - 1; i >= 0; i--)
             {
+                DialogResult result = results[i];
                 Button button = new Button();
                 button.Text = result.ToString();
                 button.Tag = result;
@@ -31,8 +34,8 @@ namespace RaldaNia.Helpers.InputBox
                 button.Click += new EventHandler(button_Click);
                 flowLayoutPanelButtons.Controls.Add(button);
             }
-            AcceptButton = (IButtonControl)flowLayoutPanelButtons.Controls[0];
-            CancelButton = (IButtonControl)flowLayoutPanelButtons.Controls[flowLayoutPanelButtons.Controls.Count - 1];
+            AcceptButton = (IButtonControl)flowLayoutPanelButtons.Controls[results.Length - 1];
+            CancelButton = (IButtonControl)flowLayoutPanelButtons.Controls[0];
         }
 
         /// <summary>

@@ -28,8 +28,11 @@ namespace RaldaNia.Helpers.MsgBox
                 labelText.Left = pictureBoxIcon.Left;
             }
 
-            foreach (DialogResult result in ResultsOf(buttons))
+            DialogResult[] results = ResultsOf(buttons);
+            // The panel lays out right to left, so the buttons go in last first.
+            for (int i = results.Length - 1; i >= 0; i--)
             {
+                DialogResult result = results[i];
                 Button button = new Button();
                 button.Text = result.ToString();
                 button.DialogResult = result;
@@ -37,8 +40,9 @@ namespace RaldaNia.Helpers.MsgBox
                 flowLayoutPanelButtons.Controls.Add(button);
             }
             // The first button is the default; the last one answers Escape, as in the system box.
-            AcceptButton = (IButtonControl)flowLayoutPanelButtons.Controls[0];
-            CancelButton = (IButtonControl)flowLayoutPanelButtons.Controls[flowLayoutPanelButtons.Controls.Count - 1];
+            AcceptButton = (IButtonControl)flowLayoutPanelButtons.Controls[results.Length - 1];
+            CancelButton = (IButtonControl)flowLayoutPanelButtons.Controls[0];
+            ActiveControl = (Control)AcceptButton;
 
             Size textSize = TextRenderer.MeasureText(text, labelText.Font, new Size(400, 0), TextFormatFlags.WordBreak);
             labelText.Size = new Size(textSize.Width + 4, textSize.Height);
