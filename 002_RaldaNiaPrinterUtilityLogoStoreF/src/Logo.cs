@@ -12,6 +12,14 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
     [Serializable]
     internal class Logo : ILogo
     {
+        /// <summary>
+        /// Export formats, numbered as the export dialog's filter index: 1 is the .SET list.
+        /// </summary>
+        internal enum ImageDataFormat
+        {
+            Binary = 1
+        }
+
         [NonSerialized]
         private IBitmap originalBitmap;
         [NonSerialized]

@@ -178,7 +178,7 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
             byte[] logoCommand = new byte[]{ };
             // Only these two models get an image command. For other models logoCommand stays an
             // empty array, so only the cut is sent.
-            if (printerModel == PrinterModel.EOT_932 || printerModel == PrinterModel.EOT_860)
+            if (printerModel == PrinterModel.FT90Series || printerModel == PrinterModel.FT90Series2)
             {
                 logoCommand = ESCPOSCommandBuilder.BuildThermalImagePrintCommand(logo.ScaledAndDitheredBitmap.Bitmap);
             }

@@ -396,7 +396,7 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
             MapPrinterModelToPrintableWidths(printerConnection.PrinterModel,
                 out maxPrintableDots, out defPrintableDots);
 
-            var editor = Factory.I.New_LogoEditorPresenter(
+            Factory.I.New_LogoEditorPresenter(
                 Factory.I.New_LogoEditorView(),
                 maxPrintableDots,
                 defPrintableDots,
@@ -416,8 +416,8 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
         {
             switch (printerModel)
             {
-                case PrinterModel.TM_T20II:
-                case PrinterModel.TM_T70II:
+                case PrinterModel.FT90Series:
+                case PrinterModel.FT90Series2:
                     maxPrintableWidth = 576;
                     defPrintableWidth = 576;
                     break;

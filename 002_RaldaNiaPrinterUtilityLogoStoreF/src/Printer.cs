@@ -219,7 +219,7 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
                 byte[] readData = new byte[1024];
 
                 // Read Size
-                uint readSize = (uint)((printerConnection.InterfaceType == InterfaceType.SerialPort) ? 1 : readData.Length);
+                uint readSize = (uint)((printerConnection.InterfaceType == InterfaceType.Serial) ? 1 : readData.Length);
 
                 // Start Timer
                 Stopwatch stopWatch = Stopwatch.StartNew();
@@ -236,7 +236,7 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
                         Thread.Sleep(100);
 
                         // for Serial 20 seconds time out
-                        if (printerConnection.InterfaceType == InterfaceType.SerialPort)
+                        if (printerConnection.InterfaceType == InterfaceType.Serial)
                         {
                             if (stopWatch.ElapsedMilliseconds > 20000)
                             {
@@ -375,7 +375,7 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
                 byte[] readData = new byte[1024];
 
                 // Read Size
-                uint readSize = (uint)((printerConnection.InterfaceType == InterfaceType.SerialPort) ? 1 : readData.Length);
+                uint readSize = (uint)((printerConnection.InterfaceType == InterfaceType.Serial) ? 1 : readData.Length);
 
                 // Start Timer
                 Stopwatch stopWatch = Stopwatch.StartNew();
@@ -391,7 +391,7 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
                         Thread.Sleep(100);
 
                         // for Serial 5 seconds time out
-                        if (printerConnection.InterfaceType == InterfaceType.SerialPort)
+                        if (printerConnection.InterfaceType == InterfaceType.Serial)
                         {
                             if (stopWatch.ElapsedMilliseconds > 5000)
                             {
@@ -548,7 +548,7 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
                 byte[] readData = new byte[1024];
 
                 // Read Size
-                uint readSize = (uint)((printerConnection.InterfaceType == InterfaceType.SerialPort) ? 1 : readData.Length);
+                uint readSize = (uint)((printerConnection.InterfaceType == InterfaceType.Serial) ? 1 : readData.Length);
 
                 // Start Timer
                 Stopwatch stopWatch = Stopwatch.StartNew();
@@ -562,7 +562,7 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
                         Thread.Sleep(100);
 
                         // for Serial 5 seconds time out
-                        if (printerConnection.InterfaceType == InterfaceType.SerialPort)
+                        if (printerConnection.InterfaceType == InterfaceType.Serial)
                         {
                             if (stopWatch.ElapsedMilliseconds > 5000)
                             {
@@ -758,7 +758,7 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
                 return false;
             }
 
-            if (printerConnection.InterfaceType == InterfaceType.SerialPort)
+            if (printerConnection.InterfaceType == InterfaceType.Serial)
             {
                 try
                 {
@@ -794,7 +794,7 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
                 throw new InvalidOperationException();
             }
 
-            if (printerConnection.InterfaceType == InterfaceType.SerialPort)
+            if (printerConnection.InterfaceType == InterfaceType.Serial)
             {
                 try
                 {
