@@ -42,8 +42,8 @@ namespace RaldaNia.PrinterUtility
             this.buttonChange = new System.Windows.Forms.Button();
             this.buttonCheck = new System.Windows.Forms.Button();
             this.labelDashboardTitle = new System.Windows.Forms.Label();
-            this.buttonBack = new System.Windows.Forms.Button();
-            this.buttonHelp = new System.Windows.Forms.Button();
+            this.buttonReturnToDashboard = new System.Windows.Forms.Button();
+            this.buttonShowHelp = new System.Windows.Forms.Button();
             this.panelConnections.SuspendLayout();
             this.groupBoxConnection.SuspendLayout();
             this.panelHeader.SuspendLayout();
@@ -262,33 +262,33 @@ namespace RaldaNia.PrinterUtility
             this.labelDashboardTitle.Text = "";
             this.labelDashboardTitle.Font = new System.Drawing.Font(System.Drawing.SystemFonts.DefaultFont.FontFamily, 11F, System.Drawing.FontStyle.Bold);
             // 
-            // buttonBack
+            // buttonReturnToDashboard
             // 
-            this.buttonBack.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
-            this.buttonBack.Location = new System.Drawing.Point(432, 7);
-            this.buttonBack.Name = "buttonBack";
-            this.buttonBack.Size = new System.Drawing.Size(150, 26);
-            this.buttonBack.TabIndex = 1;
-            this.buttonBack.Text = "Back to dashboard";
-            this.buttonBack.UseVisualStyleBackColor = true;
-            this.buttonBack.Click += new System.EventHandler(this.buttonBack_Click);
+            this.buttonReturnToDashboard.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+            this.buttonReturnToDashboard.Location = new System.Drawing.Point(432, 7);
+            this.buttonReturnToDashboard.Name = "buttonReturnToDashboard";
+            this.buttonReturnToDashboard.Size = new System.Drawing.Size(150, 26);
+            this.buttonReturnToDashboard.TabIndex = 1;
+            this.buttonReturnToDashboard.Text = "Back to dashboard";
+            this.buttonReturnToDashboard.UseVisualStyleBackColor = true;
+            this.buttonReturnToDashboard.Click += new System.EventHandler(this.buttonReturnToDashboard_Click);
             // 
-            // buttonHelp
+            // buttonShowHelp
             // 
-            this.buttonHelp.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
-            this.buttonHelp.Location = new System.Drawing.Point(590, 7);
-            this.buttonHelp.Name = "buttonHelp";
-            this.buttonHelp.Size = new System.Drawing.Size(80, 26);
-            this.buttonHelp.TabIndex = 2;
-            this.buttonHelp.Text = "Help";
-            this.buttonHelp.UseVisualStyleBackColor = true;
-            this.buttonHelp.Click += new System.EventHandler(this.buttonHelp_Click);
+            this.buttonShowHelp.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+            this.buttonShowHelp.Location = new System.Drawing.Point(590, 7);
+            this.buttonShowHelp.Name = "buttonShowHelp";
+            this.buttonShowHelp.Size = new System.Drawing.Size(80, 26);
+            this.buttonShowHelp.TabIndex = 2;
+            this.buttonShowHelp.Text = "Help";
+            this.buttonShowHelp.UseVisualStyleBackColor = true;
+            this.buttonShowHelp.Click += new System.EventHandler(this.buttonShowHelp_Click);
             // 
             // panelHeader
             // 
             this.panelHeader.Controls.Add(this.labelDashboardTitle);
-            this.panelHeader.Controls.Add(this.buttonBack);
-            this.panelHeader.Controls.Add(this.buttonHelp);
+            this.panelHeader.Controls.Add(this.buttonReturnToDashboard);
+            this.panelHeader.Controls.Add(this.buttonShowHelp);
             this.panelHeader.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelHeader.Location = new System.Drawing.Point(280, 0);
             this.panelHeader.Name = "panelHeader";
@@ -360,7 +360,7 @@ namespace RaldaNia.PrinterUtility
         private System.Windows.Forms.Button buttonChange;
         private System.Windows.Forms.Button buttonCheck;
         private System.Windows.Forms.Label labelDashboardTitle;
-        private System.Windows.Forms.Button buttonBack;
-        private System.Windows.Forms.Button buttonHelp;
+        private System.Windows.Forms.Button buttonReturnToDashboard;
+        private System.Windows.Forms.Button buttonShowHelp;
     }
 }

@@ -131,7 +131,7 @@ namespace RaldaNia.PrinterUtility
         {
             this.displaying = displaying;
             this.labelDashboardTitle.Text = title;
-            this.buttonBack.Visible = backVisible;
+            this.buttonReturnToDashboard.Visible = backVisible;
             this.panelConnections.Enabled = (displaying != MainFormDisplaying.PrinterConnectionWizard);
             this.panelDashboard.Controls.Clear();
             control.Dock = DockStyle.Fill;
@@ -179,12 +179,12 @@ namespace RaldaNia.PrinterUtility
             if (this.CheckConnectionRequested != null) { this.CheckConnectionRequested(); }
         }
 
-        private void buttonHelp_Click(object sender, EventArgs e)
+        private void buttonShowHelp_Click(object sender, EventArgs e)
         {
             if (this.HelpRequested != null) { this.HelpRequested(); }
         }
 
-        private void buttonBack_Click(object sender, EventArgs e)
+        private void buttonReturnToDashboard_Click(object sender, EventArgs e)
         {
             this.RequestReturnToDashboard();
         }
