@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using RaldaNia.PrinterUtility.PrinterUtilityFn;
 using RaldaNia.PrinterUtility.StatusDisplay;
 using RaldaNia.UACHelper;
 

@@ -337,13 +337,13 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
             else if (model == PrinterModel.FVP10)
                 driver = "printui.dll,PrintUIEntry /ia /m \"Star FVP10\" /f \"" + driverPath + "\\Star FVP10\\smjf10.inf\"";
 
-            else if (model == PrinterModel.SP542)
+            else if (model == PrinterModel.SP500_Cutter)
                 driver = "printui.dll,PrintUIEntry /ia /m \"Star SP500 Cutter (SP542)\" /f \"" + driverPath + "\\Star SP500\\smjs500.inf\"";
 
-            else if (model == PrinterModel.SP512)
+            else if (model == PrinterModel.SP500_TearBar)
                 driver = "printui.dll,PrintUIEntry /ia /m \"Star SP500 TearBar (SP512)\" /f \"" + driverPath + "\\Star SP500\\smjs500.inf\"";
 
-            else if (model == PrinterModel.SP742)
+            else if (model == PrinterModel.SP700_Cutter_9w)
             {
                 // The combined SP700 inf is used when it is there; otherwise each SP700 model
                 // falls back to its own subfolder and inf. The SP712, SP747 and SP717 branches
@@ -357,7 +357,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
                 driver = "printui.dll,PrintUIEntry /ia /m \"Star SP700 Cutter (SP742)\" /f \"" + SP742driverPath + "\"";
             }
 
-            else if (model == PrinterModel.SP712)
+            else if (model == PrinterModel.SP700_TearBar_9w)
             {
                 String SP712driverPath = driverPath + "\\Star SP700\\smjs700.inf";
                 bool SP700exists = File.Exists(SP712driverPath);
@@ -366,7 +366,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
                 driver = "printui.dll,PrintUIEntry /ia /m \"Star SP700 TearBar (SP712)\" /f \"" + SP712driverPath + "\"";
             }
 
-            else if (model == PrinterModel.SP747)
+            else if (model == PrinterModel.SP700_Cutter_18w)
             {
                 String SP747driverPath = driverPath + "\\Star SP700\\smjs700.inf";
                 bool SP700exists = File.Exists(SP747driverPath);
@@ -374,7 +374,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
                     SP747driverPath = driverPath + "\\Star SP700\\SP747\\smjs747.inf";
                 driver = "printui.dll,PrintUIEntry /ia /m \"Star SP700 Cutter (SP747)\" /f \"" + SP747driverPath + "\"";
             }
-            else if (model == PrinterModel.SP717)
+            else if (model == PrinterModel.SP700_TearBar_18w)
             {
                 String SP717driverPath = driverPath + "\\Star SP700\\smjs700.inf";
                 bool SP700exists = File.Exists(SP717driverPath);
@@ -384,11 +384,11 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
             }
 
 
-            else if (model == PrinterModel.TSP650CUTTER)
+            else if (model == PrinterModel.TSP650_Cutter)
                 driver = "printui.dll,PrintUIEntry /ia /m \"Star TSP650 Cutter (TSP654)\" /f \"" + driverPath + "\\Star TSP650\\smjt650.inf\"";
-            else if (model == PrinterModel.TSP650TEARBAR)
+            else if (model == PrinterModel.TSP650_TearBar)
                 driver = "printui.dll,PrintUIEntry /ia /m \"Star TSP650 TearBar (TSP651)\" /f \"" + driverPath + "\\Star TSP650\\smjt650.inf\"";
-            else if (model == PrinterModel.TSP743)
+            else if (model == PrinterModel.TSP700II)
 
                 driver = "printui.dll,PrintUIEntry /ia /m \"Star TSP700II (TSP743II)\" /f \"" + driverPath + "\\Star TSP700II (TSP743II)\\smjt7432.inf\"";
             else if (model == PrinterModel.TUP542)
@@ -443,7 +443,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
             printerName = printerName.Replace("\"", "\\\"");
             // /p opens the printer properties dialog; the view looks for its window title to bring
             // an open dialog forward instead of opening a second one.
-            starter.LaunchExecutable(launcherLocation, "printui.dll PrintUIEntry /p /n \""  + printerName + "\"", "");
+            starter.LaunchExecutable(launcherLocation, "printui.dll,PrintUIEntry /p /n \""  + printerName + "\"", "");
         }
     }
 }

@@ -115,6 +115,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
             this.dataGridView_PrinterQueue.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.dataGridView_PrinterQueue_CellBeginEdit);
             this.dataGridView_PrinterQueue.CellMouseEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView_PrinterQueue_CellMouseEnter);
             this.dataGridView_PrinterQueue.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView_PrinterQueue_CellEndEdit);
+            this.dataGridView_PrinterQueue.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView_PrinterQueue_CellDoubleClick);
             this.dataGridView_PrinterQueue.SelectionChanged += new System.EventHandler(this.dataGridView_PrinterQueue_SelectionChanged);
             // 
             // PrinterNameColumn

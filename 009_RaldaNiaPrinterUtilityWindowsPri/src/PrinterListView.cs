@@ -233,6 +233,14 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
                 this.renamePrinterOnWindowsPrinterQueueEvent(printerName);
             }
         }
+        /// <summary>
+        /// A double-click on the Shared cell of a row shares that queue or ends its sharing.
+        /// </summary>
+        private void dataGridView_PrinterQueue_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex > -1 && e.ColumnIndex == SharedColumn.Index)
+                sharePrinterEvent(dataGridView_PrinterQueue.Rows[e.RowIndex].Cells[PrinterNameColumn.Index].Value.ToString());
+        }
         private void button_AddPrinter_Click(object sender, EventArgs e)
         {
             addPrinterToWindowsPrinterQueueEvent();

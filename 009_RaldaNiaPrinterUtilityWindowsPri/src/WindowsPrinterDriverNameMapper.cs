@@ -128,7 +128,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
             {
                 return WindowsPrinterDriverNameMapper.TUP542_WINDOWSPRINTERDRIVERNAME;
             }
-            else if (printerModel == PrinterModel.TUP592_Presenter)
+            else if (printerModel == PrinterModel.TUP592)
             {
                 return WindowsPrinterDriverNameMapper.TUP592_WINDOWSPRINTERDRIVERNAME;
             }
@@ -136,7 +136,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
             {
                 return WindowsPrinterDriverNameMapper.TUP942_WINDOWSPRINTERDRIVERNAME;
             }
-            else if (printerModel == PrinterModel.TUP992_Presenter)
+            else if (printerModel == PrinterModel.TUP992)
             {
                 return WindowsPrinterDriverNameMapper.TUP992_WINDOWSPRINTERDRIVERNAME;
             }
@@ -212,7 +212,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
             }
             else if (windowsPrinterDriverName == WindowsPrinterDriverNameMapper.TUP592_WINDOWSPRINTERDRIVERNAME)
             {
-                return PrinterModel.TUP592_Presenter;
+                return PrinterModel.TUP592;
             }
             else if (windowsPrinterDriverName == WindowsPrinterDriverNameMapper.TUP942_WINDOWSPRINTERDRIVERNAME)
             {
@@ -220,7 +220,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
             }
             else if (windowsPrinterDriverName == WindowsPrinterDriverNameMapper.TUP992_WINDOWSPRINTERDRIVERNAME)
             {
-                return PrinterModel.TUP992_Presenter;
+                return PrinterModel.TUP992;
             }
             else if (windowsPrinterDriverName == WindowsPrinterDriverNameMapper.J2_101_WINDOWSPRINTERDRIVERNAME)
             {

@@ -27,7 +27,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
             {
                 throw new FunctionNotSupportedException("USBVEN not supported");
             }
-            if (applicationSettings.PrinterEmulation == PrinterEmulation.Page)
+            if (applicationSettings.PrinterEmulation == PrinterEmulation.StarPageMode)
             {
                 throw new FunctionNotSupportedException("PageMode not supported");
             }
@@ -71,7 +71,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
                         }
                     }
 
-                    if (applicationSettings.PrinterModel == PrinterModel.SP712)
+                    if (applicationSettings.PrinterModel == PrinterModel.SP700_TearBar_9w)
                     {
                         string sp712file = path + @"\Star SP700\SP712\smjs712.inf";
                         if (File.Exists(sp712file))
@@ -80,7 +80,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
                         }
                     }
 
-                    if (applicationSettings.PrinterModel == PrinterModel.SP742)
+                    if (applicationSettings.PrinterModel == PrinterModel.SP700_Cutter_9w)
                     {
                         string sp742file = path + @"\Star SP700\SP742\smjs742.inf";
                         if (File.Exists(sp742file))
@@ -89,7 +89,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
                         }
                     }
 
-                    if (applicationSettings.PrinterModel == PrinterModel.SP717)
+                    if (applicationSettings.PrinterModel == PrinterModel.SP700_TearBar_18w)
                     {
                         string sp717file = path + @"\Star SP700\SP717\smjs717.inf";
                         if (File.Exists(sp717file))
@@ -98,7 +98,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
                         }
                     }
 
-                    if (applicationSettings.PrinterModel == PrinterModel.SP747)
+                    if (applicationSettings.PrinterModel == PrinterModel.SP700_Cutter_18w)
                     {
                         string sp747file = path + @"\Star SP700\SP747\smjs747.inf";
                         if (File.Exists(sp747file))
@@ -107,7 +107,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
 
                     // For the four SP700 models, the shared smjs700.inf is needed only when the
                     // model-specific file was not found.
-                    if (applicationSettings.PrinterModel == PrinterModel.SP747 || applicationSettings.PrinterModel == PrinterModel.SP712 || applicationSettings.PrinterModel == PrinterModel.SP742 || applicationSettings.PrinterModel == PrinterModel.SP717)
+                    if (applicationSettings.PrinterModel == PrinterModel.SP700_Cutter_18w || applicationSettings.PrinterModel == PrinterModel.SP700_TearBar_9w || applicationSettings.PrinterModel == PrinterModel.SP700_Cutter_9w || applicationSettings.PrinterModel == PrinterModel.SP700_TearBar_18w)
                     {
                         if (isSP700 == false)
                         {
@@ -161,7 +161,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
                             throw new FunctionNotSupportedException("Cannot find driver file");
                         }
                     }
-                    if (applicationSettings.PrinterModel == PrinterModel.J2101 && !File.Exists(path + @"\J2-101\j2_101.inf"))
+                    if (applicationSettings.PrinterModel == PrinterModel.J2_101 && !File.Exists(path + @"\J2-101\j2_101.inf"))
                     {
                         throw new FunctionNotSupportedException("Cannot find driver file");
                     }
