@@ -490,16 +490,16 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
         {
             switch (printerModel)
             {
-                case PrinterModel.SP512:
-                case PrinterModel.SP542:
+                case PrinterModel.SP500_TearBar:
+                case PrinterModel.SP500_Cutter:
                 case PrinterModel.SP711:
-                case PrinterModel.SP742:
+                case PrinterModel.SP700_Cutter_9w:
                 case PrinterModel.SP746:
                 case PrinterModel.BSC10:
                     return VAL_RECDOTSTO_PAPERCUT_72DOT;
 
-                case PrinterModel.TSP651:
-                case PrinterModel.TSP654:
+                case PrinterModel.TSP650_TearBar:
+                case PrinterModel.TSP650_Cutter:
                     return VAL_RECDOTSTO_PAPERCUT_120DOT;
 
 
@@ -538,18 +538,18 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
         {
             switch (printerModel)
             {
-                case PrinterModel.SP512:
-                case PrinterModel.SP542:
+                case PrinterModel.SP500_TearBar:
+                case PrinterModel.SP500_Cutter:
                     return VAL_RECDOTSTO_TEARBAR_60DOT;
 
                 case PrinterModel.SP711:
-                case PrinterModel.SP742:
+                case PrinterModel.SP700_Cutter_9w:
                 case PrinterModel.SP746:
                 case PrinterModel.BSC10:
                     return VAL_RECDOTSTO_TEARBAR_96DOT;
 
-                case PrinterModel.TSP651:
-                case PrinterModel.TSP654:
+                case PrinterModel.TSP650_TearBar:
+                case PrinterModel.TSP650_Cutter:
                     return VAL_RECDOTSTO_TEARBAR_120DOT;
 
                 case PrinterModel.TSP700II:
@@ -600,12 +600,12 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
         {
             switch (printerModel)
             {
-                case PrinterModel.SP542:
+                case PrinterModel.SP500_Cutter:
 					if (characterRegion == POSPrinterCharacterRegion.Cpp) return VAL_SP542_DEVICECLASS;
 					if (characterRegion == POSPrinterCharacterRegion.Japan) return VAL_SP512J_DEVICECLASS;
                     break;
 
-                case PrinterModel.SP512:
+                case PrinterModel.SP500_TearBar:
 					if (characterRegion == POSPrinterCharacterRegion.Cpp) return VAL_SP512_DEVICECLASS;
 					if (characterRegion == POSPrinterCharacterRegion.Japan) return VAL_SP512J_DEVICECLASS;
                     break;
@@ -613,7 +613,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
                 // For this group the class depends on both region and ribbon. A ribbon value other
                 // than Black or BlackAndRed gives null.
                 case PrinterModel.SP711:
-                case PrinterModel.SP742:
+                case PrinterModel.SP700_Cutter_9w:
 				case PrinterModel.SP746:
                 case PrinterModel.BSC10:
 					if (characterRegion == POSPrinterCharacterRegion.Cpp && 
@@ -626,12 +626,12 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 						inkRibbon == InkRibbon.Black) return VAL_SP742J_DEVICECLASS;
                     break;
 
-                case PrinterModel.TSP654:
+                case PrinterModel.TSP650_Cutter:
 					if (characterRegion == POSPrinterCharacterRegion.Cpp) return VAL_TSP654_DEVICECLASS;
 					if (characterRegion == POSPrinterCharacterRegion.Japan) return VAL_TSP651J_DEVICECLASS;
                     break;
 
-                case PrinterModel.TSP651:
+                case PrinterModel.TSP650_TearBar:
 					if (characterRegion == POSPrinterCharacterRegion.Cpp) return VAL_TSP651_DEVICECLASS;
 					if (characterRegion == POSPrinterCharacterRegion.Japan) return VAL_TSP651J_DEVICECLASS;
                     break;
@@ -718,14 +718,14 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 
             switch (printerModel)
             {
-                case PrinterModel.SP542:
-                case PrinterModel.SP512:
+                case PrinterModel.SP500_Cutter:
+                case PrinterModel.SP500_TearBar:
                     mappedModel = (targetDevice == TargetDevice.SurePOS) ? VAL_SP542_MODEL : VAL_SP500_MODEL;
                     mappedModel += VAL_FRICTION_AND_STEPPING_MOTOR;
                     break;
 
                 case PrinterModel.SP711:
-                case PrinterModel.SP742:
+                case PrinterModel.SP700_Cutter_9w:
 				case PrinterModel.SP746:
                 case PrinterModel.BSC10:
                     if (isTwoColorPrinting)
@@ -739,8 +739,8 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
                     mappedModel += VAL_FRICTION_AND_STEPPING_MOTOR;
                     break;
 
-                case PrinterModel.TSP654:
-                case PrinterModel.TSP651:
+                case PrinterModel.TSP650_Cutter:
+                case PrinterModel.TSP650_TearBar:
                     mappedModel = (targetDevice == TargetDevice.SurePOS) ? VAL_TSP654_MODEL : VAL_TSP650_MODEL;
                     break;
 
@@ -819,13 +819,27 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
         }
 
         /// <summary>
+        /// Field i of "baud,parity,data,stop,flow". The connection's PortSettings
+        /// ("Baud=9600 bps,Parity=None,Data Bits=8,Stop Bit=1,...,Return Protocol=Hardware")
+        /// gives the same fields: the number, or the first letter in lower case for parity and flow.
+        /// </summary>
+        static string SerialField(string portSettings, int i)
+        {
+            string[] fields = portSettings.Split(',');
+            if (fields[0].IndexOf('=') < 0) return fields[i];
+            string field = fields[i == 4 ? 6 : i];
+            field = field.Substring(field.IndexOf('=') + 1).Split(' ')[0];
+            return (i == 1 || i == 4) ? field.Substring(0, 1).ToLowerInvariant() : field;
+        }
+
+        /// <summary>
         /// The settings are comma-separated as baud,parity,data,stop,flow, for example
         /// "9600,n,8,1,h". Each Map method indexes one field, so a shorter string throws
         /// IndexOutOfRangeException.
         /// </summary>
         public static string MapSerialBaudRate(string portSettings)
         {
-            string baud = portSettings.Split(',')[0];
+            string baud = SerialField(portSettings, 0);
 
             // Any baud text not matched exactly, including an empty field, falls back to 115200.
             if (baud == VAL_SERIALBAUDRATE_4800)
@@ -856,7 +870,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 
         public static string MapSerialParity(string portSettings)
         {
-            string parity = portSettings.Split(',')[1];
+            string parity = SerialField(portSettings, 1);
 
             // Matching is exact and case-sensitive. Anything other than "n" or "e" is treated as
             // odd parity.
@@ -876,7 +890,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 
         public static string MapSerialDataBits(string portSettings)
         {
-            string data = portSettings.Split(',')[2];
+            string data = SerialField(portSettings, 2);
 
             // Only "7" selects 7 bits; every other value is stored as 8.
             if (data == "7")
@@ -891,7 +905,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 
         public static string MapSerialStopBits(string portSettings)
         {
-            string stop = portSettings.Split(',')[3];
+            string stop = SerialField(portSettings, 3);
 
             // Only "1" selects one stop bit; every other value, such as "1.5", is stored as two.
             if (stop == "1")
@@ -906,7 +920,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 
         public static string MapSerialFlowControl(string portSettings)
         {
-            string flowControl = portSettings.Split(',')[4];
+            string flowControl = SerialField(portSettings, 4);
 
             // "h" maps to DSR and "c" to CTS. Anything else means no flow control.
             if (flowControl == "h")

@@ -39,7 +39,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 		{
 			deviceName = _deviceName;
 			printerConnection = _printerConnection;
-			registryPlumber = Factory.I.New_RegistryPlumber();
+			registryPlumber = RaldaNia.Helpers.Registry.Factory.I.New_RegistryPlumber();
 
 			if (addRequest == false)
 			{
@@ -233,8 +233,8 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			}
 			set
 			{
-				// Accepts 199 through 30001 inclusive. LoadRegistration accepts 200 through 30000.
-				if ((value < 199) || (value > 30001))
+				// The same 200 through 30000 that LoadRegistration accepts.
+				if ((value < 200) || (value > 30000))
 				{
 					throw new Exception();
 				}
@@ -417,11 +417,11 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			values["Version"] = @"1.13";
 			values["DeviceClass"] = OPOSValues.MapDeviceClass(printerModel, characterRegion);
 			// Other emulations write no Emulation value at all.
-			if (printerEmulation == PrinterEmulation.EposCmd)
+			if (printerEmulation == PrinterEmulation.ESCPOS)
 			{
 				values["Emulation"] = "1";
 			}
-			else if (printerEmulation == PrinterEmulation.StarPrnt)
+			else if (printerEmulation == PrinterEmulation.StarLineMode)
 			{
 				values["Emulation"] = "2";
 			}
@@ -438,7 +438,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			// The Interface code depends on both connection type and emulation. LoadRegistration
 			// rebuilds the same table and requires an exact match, so any code or mapping changed
 			// here must change there too.
-			if ((interfaceType == InterfaceType.SerialPort) && (printerEmulation == PrinterEmulation.EposCmd))
+			if ((interfaceType == InterfaceType.Serial) && (printerEmulation == PrinterEmulation.ESCPOS))
 			{
 				values["Interface"] = "1";
 				values["Port"] = OPOSValues.MapSerialPort(portName);
@@ -448,7 +448,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 				values["Stop"] = OPOSValues.MapSerialStopBits(portSettings);
 				values["FlowControl"] = OPOSValues.MapSerialFlowControl(portSettings);
 			}
-			if ((interfaceType == InterfaceType.SerialPort) && (printerEmulation == PrinterEmulation.StarPrnt))
+			if ((interfaceType == InterfaceType.Serial) && (printerEmulation == PrinterEmulation.StarLineMode))
 			{
 				values["Interface"] = "4";
 				values["Port"] = OPOSValues.MapSerialPort(portName);
@@ -458,7 +458,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 				values["Stop"] = OPOSValues.MapSerialStopBits(portSettings);
 				values["FlowControl"] = OPOSValues.MapSerialFlowControl(portSettings);
 			}
-			else if ((interfaceType == InterfaceType.ParallelPort) && (printerEmulation == PrinterEmulation.EposCmd))
+			else if ((interfaceType == InterfaceType.Parallel) && (printerEmulation == PrinterEmulation.ESCPOS))
 			{
 				// Non-serial connections still get fixed serial fields. Load expects exactly
 				// "9600", "0", "1", "0", "1".
@@ -470,7 +470,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 				values["Stop"] = "0";
 				values["FlowControl"] = "1";
 			}
-			else if ((interfaceType == InterfaceType.ParallelPort) && (printerEmulation == PrinterEmulation.StarPrnt))
+			else if ((interfaceType == InterfaceType.Parallel) && (printerEmulation == PrinterEmulation.StarLineMode))
 			{
 				values["Interface"] = "32";
 				values["Port"] = OPOSValues.MapParallelPort(portName);
@@ -480,7 +480,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 				values["Stop"] = "0";
 				values["FlowControl"] = "1";
 			}
-			else if ((interfaceType == InterfaceType.UsbConnect) && (portName.StartsWith("USBPRN:")) && (printerEmulation == PrinterEmulation.EposCmd))
+			else if ((interfaceType == InterfaceType.USB) && (portName.StartsWith("USBPRN:")) && (printerEmulation == PrinterEmulation.ESCPOS))
 			{
 				values["Interface"] = "64";
 				values["Port"] = OPOSValues.MapUSBPrnPort(portName);
@@ -490,7 +490,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 				values["Stop"] = "0";
 				values["FlowControl"] = "1";
 			}
-			else if ((interfaceType == InterfaceType.UsbConnect) && (portName.StartsWith("USBPRN:")) && (printerEmulation == PrinterEmulation.StarPrnt))
+			else if ((interfaceType == InterfaceType.USB) && (portName.StartsWith("USBPRN:")) && (printerEmulation == PrinterEmulation.StarLineMode))
 			{
 				values["Interface"] = "128";
 				values["Port"] = OPOSValues.MapUSBPrnPort(portName);
@@ -500,7 +500,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 				values["Stop"] = "0";
 				values["FlowControl"] = "1";
 			}
-			else if ((interfaceType == InterfaceType.UsbConnect) && (printerEmulation == PrinterEmulation.EposCmd))
+			else if ((interfaceType == InterfaceType.USB) && (printerEmulation == PrinterEmulation.ESCPOS))
 			{
 				values["Interface"] = "256";
 				values["Port"] = OPOSValues.MapUSBVenPort(portName);
@@ -510,7 +510,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 				values["Stop"] = "0";
 				values["FlowControl"] = "1";
 			}
-			else if ((interfaceType == InterfaceType.UsbConnect) && (printerEmulation == PrinterEmulation.StarPrnt))
+			else if ((interfaceType == InterfaceType.USB) && (printerEmulation == PrinterEmulation.StarLineMode))
 			{
 				values["Interface"] = "512";
 				values["Port"] = OPOSValues.MapUSBVenPort(portName);
@@ -520,7 +520,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 				values["Stop"] = "0";
 				values["FlowControl"] = "1";
 			}
-			else if (interfaceType == InterfaceType.EthernetPort)
+			else if (interfaceType == InterfaceType.Ethernet)
 			{
 				values["Interface"] = "1024";
 				values["Port"] = OPOSValues.MapIPAddress(portName);
@@ -712,14 +712,14 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 				throw new Exception();
 			}
 			// For other emulations, Emulation is not checked at all.
-			if (printerEmulation == PrinterEmulation.EposCmd)
+			if (printerEmulation == PrinterEmulation.ESCPOS)
 			{
 				if ((string)values["Emulation"] != "1")
 				{
 					throw new Exception();
 				}
 			}
-			else if (printerEmulation == PrinterEmulation.StarPrnt)
+			else if (printerEmulation == PrinterEmulation.StarLineMode)
 			{
 				if ((string)values["Emulation"] != "2")
 				{
@@ -737,7 +737,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			string flowControlString = null;
 			// Mirrors the interface table in CreateRegistration. Keep the branch order, especially
 			// USBPRN: before plain USB.
-			if ((interfaceType == InterfaceType.SerialPort) && (printerEmulation == PrinterEmulation.EposCmd))
+			if ((interfaceType == InterfaceType.Serial) && (printerEmulation == PrinterEmulation.ESCPOS))
 			{
 				interfaceString = "1";
 				portString = OPOSValues.MapSerialPort(portName);
@@ -747,7 +747,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 				stopString = OPOSValues.MapSerialStopBits(portSettings);
 				flowControlString = OPOSValues.MapSerialFlowControl(portSettings);
 			}
-			else if ((interfaceType == InterfaceType.SerialPort) && (printerEmulation == PrinterEmulation.StarPrnt))
+			else if ((interfaceType == InterfaceType.Serial) && (printerEmulation == PrinterEmulation.StarLineMode))
 			{
 				interfaceString = "4";
 				portString = OPOSValues.MapSerialPort(portName);
@@ -757,7 +757,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 				stopString = OPOSValues.MapSerialStopBits(portSettings);
 				flowControlString = OPOSValues.MapSerialFlowControl(portSettings);
 			}
-			else if ((interfaceType == InterfaceType.ParallelPort) && (printerEmulation == PrinterEmulation.EposCmd))
+			else if ((interfaceType == InterfaceType.Parallel) && (printerEmulation == PrinterEmulation.ESCPOS))
 			{
 				interfaceString = "16";
 				portString = OPOSValues.MapParallelPort(portName);
@@ -767,7 +767,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 				stopString = "0";
 				flowControlString = "1";
 			}
-			else if ((interfaceType == InterfaceType.ParallelPort) && (printerEmulation == PrinterEmulation.StarPrnt))
+			else if ((interfaceType == InterfaceType.Parallel) && (printerEmulation == PrinterEmulation.StarLineMode))
 			{
 				interfaceString = "32";
 				portString = OPOSValues.MapParallelPort(portName);
@@ -777,7 +777,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 				stopString = "0";
 				flowControlString = "1";
 			}
-			else if ((interfaceType == InterfaceType.UsbConnect) && (portName.StartsWith("USBPRN:")) && (printerEmulation == PrinterEmulation.EposCmd))
+			else if ((interfaceType == InterfaceType.USB) && (portName.StartsWith("USBPRN:")) && (printerEmulation == PrinterEmulation.ESCPOS))
 			{
 				interfaceString = "64";
 				portString = OPOSValues.MapUSBPrnPort(portName);
@@ -787,7 +787,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 				stopString = "0";
 				flowControlString = "1";
 			}
-			else if ((interfaceType == InterfaceType.UsbConnect) && (portName.StartsWith("USBPRN:")) && (printerEmulation == PrinterEmulation.StarPrnt))
+			else if ((interfaceType == InterfaceType.USB) && (portName.StartsWith("USBPRN:")) && (printerEmulation == PrinterEmulation.StarLineMode))
 			{
 				interfaceString = "128";
 				portString = OPOSValues.MapUSBPrnPort(portName);
@@ -797,7 +797,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 				stopString = "0";
 				flowControlString = "1";
 			}
-			else if ((interfaceType == InterfaceType.UsbConnect) && (printerEmulation == PrinterEmulation.EposCmd))
+			else if ((interfaceType == InterfaceType.USB) && (printerEmulation == PrinterEmulation.ESCPOS))
 			{
 				interfaceString = "256";
 				portString = OPOSValues.MapUSBVenPort(portName);
@@ -807,7 +807,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 				stopString = "0";
 				flowControlString = "1";
 			}
-			else if ((interfaceType == InterfaceType.UsbConnect) && (printerEmulation == PrinterEmulation.StarPrnt))
+			else if ((interfaceType == InterfaceType.USB) && (printerEmulation == PrinterEmulation.StarLineMode))
 			{
 				interfaceString = "512";
 				portString = OPOSValues.MapUSBVenPort(portName);
@@ -817,7 +817,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 				stopString = "0";
 				flowControlString = "1";
 			}
-			else if (interfaceType == InterfaceType.EthernetPort)
+			else if (interfaceType == InterfaceType.Ethernet)
 			{
 				interfaceString = "1024";
 				portString = OPOSValues.MapIPAddress(portName);

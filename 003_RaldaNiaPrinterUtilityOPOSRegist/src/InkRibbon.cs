@@ -1,0 +1,8 @@
+namespace RaldaNia.PrinterUtility.OPOSRegistryFn
+{
+	public enum InkRibbon
+	{
+		Black,
+		BlackAndRed,
+	}
+}

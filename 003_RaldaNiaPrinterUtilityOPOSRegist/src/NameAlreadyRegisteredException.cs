@@ -1,0 +1,21 @@
+using System;
+
+namespace RaldaNia.PrinterUtility.OPOSRegistryFn
+{
+	/// <summary>
+	/// Thrown when a device entry is created under a name that is already registered.
+	/// </summary>
+	public class NameAlreadyRegisteredException : Exception
+	{
+		public NameAlreadyRegisteredException(string deviceName, string[] existingDeviceNames)
+			: base("The device name is already registered: " + deviceName)
+		{
+			DeviceName = deviceName;
+			ExistingDeviceNames = existingDeviceNames;
+		}
+
+		public string DeviceName { get; private set; }
+
+		public string[] ExistingDeviceNames { get; private set; }
+	}
+}
