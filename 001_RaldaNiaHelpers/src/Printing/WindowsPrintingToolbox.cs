@@ -14,7 +14,7 @@ namespace RaldaNia.Helpers.Printing
         private readonly INativeMethods native;
         private readonly IMarshalMethods marshal;
 
-        internal WindowsPrintingToolbox() : this(new NativeMethodInterpreter(), new MarshalMethods()) { }
+        internal WindowsPrintingToolbox() : this(new NativeMethodInterpreter(), new Service.MarshalMethods()) { }
 
         internal WindowsPrintingToolbox(INativeMethods native, IMarshalMethods marshal)
         {

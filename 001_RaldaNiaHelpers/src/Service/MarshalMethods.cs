@@ -3,6 +3,8 @@ using System.Runtime.InteropServices;
 
 namespace RaldaNia.Helpers.Service
 {
+    using IMarshalMethods = RaldaNia.Helpers.Printing.IMarshalMethods;
+
     class MarshalMethods : IMarshalMethods
     {
         /// <summary>

@@ -4,6 +4,8 @@ using System.ComponentModel;
 
 namespace RaldaNia.Helpers.Service
 {
+    using IMarshalMethods = RaldaNia.Helpers.Printing.IMarshalMethods;
+
     /// <summary>
     /// Manage a service on this system.
     /// </summary>
