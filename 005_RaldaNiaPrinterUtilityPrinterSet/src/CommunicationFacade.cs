@@ -117,6 +117,10 @@ namespace RaldaNia.PrinterUtility.PrinterSettingsFn
             {
                 for (int half = 0; half < 2; half++)
                 {
+                    if (((change.Value[0] | change.Value[1]) >> (half * 8) & 0xFF) == 0)
+                    {
+                        continue;
+                    }
                     command.Add((byte)(change.Key * 2 + 1 + half));
                     for (int bit = half * 8; bit < half * 8 + 8; bit++)
                     {
