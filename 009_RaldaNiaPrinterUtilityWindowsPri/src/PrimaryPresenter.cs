@@ -8,7 +8,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
     /// <summary>
     /// Joins the primary view and its two sub-views to PrinterControl for the connected printer:
     /// the install-driver view while the model's driver is missing or the COM port's default
-    /// settings differ from the connection's, the printer list otherwise.
+    /// settings differ from the connection's serial settings, the printer list otherwise.
     /// </summary>
     class PrimaryPresenter
     {
@@ -48,7 +48,6 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
             {
                 PrinterControl.I.SharePrinter(name, name, !PrinterControl.I.IsPrinterShared(name));
                 UpdatePrinterList();
-                printerListView.SelectedPrinter = name;
             });
         }
 
@@ -58,7 +57,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
             Try(() =>
             {
                 installed = PrinterControl.I.IsDriverInstalled(connection.PrinterModel);
-                mismatched = connection.InterfaceType == InterfaceType.Serial
+                mismatched = connection.InterfaceType == InterfaceType.Serial && !string.IsNullOrEmpty(connection.PortSettings)
                     && PrinterControl.I.GetDefaultComConfig(connection.PortName) != ComConfig(connection.PortSettings);
             });
             if (installed && !mismatched)
@@ -139,7 +138,6 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
                         continue;
                     }
                     UpdatePrinterList();
-                    printerListView.SelectedPrinter = name;
                     return;
                 }
             });

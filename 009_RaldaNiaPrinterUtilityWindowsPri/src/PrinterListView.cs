@@ -152,8 +152,11 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
             else
                 isShareImage = new Bitmap(10,10);
             // The values must follow the column order of the grid: name, default icon, shared
-            // icon.
-            dataGridView_PrinterQueue.Rows.Add(new Object[] { printerName, isDefaultImage, isShareImage });
+            // icon. The row gets them before it is added, as the selection event that adding may
+            // raise reads its name.
+            DataGridViewRow row = new DataGridViewRow();
+            row.CreateCells(dataGridView_PrinterQueue, new Object[] { printerName, isDefaultImage, isShareImage });
+            dataGridView_PrinterQueue.Rows.Add(row);
         }
         void IPrinterListView.ClearAllPrinters()
         {
