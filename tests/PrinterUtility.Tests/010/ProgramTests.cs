@@ -139,6 +139,27 @@ namespace PrinterUtility.Tests.P010
         }
 
         [Theory]
+        [InlineData("buttonCancel")]
+        [InlineData("buttonNext")]
+        public void Change_ThroughTheWizard_RollsBackOnCancel_AndSavesOnDone(string button)
+        {
+            Store("Front", PrinterModel.TSP800II);
+            Start();
+            Click("buttonChange");
+            Find<ListView>("listView_InterfaceTypes").Items.Cast<ListViewItem>().First(i => i.Text == "Parallel").Selected = true;
+            Pump();
+            Assert.Equal("Parallel", Find<Label>("labelInterfaceTypeValue").Text);
+
+            bool done = button == "buttonNext";
+            answers.Enqueue("OK");
+            Click(button);
+            if (done) { Click(button); }
+            Assert.Equal(done ? "Parallel" : "Ethernet", Find<Label>("labelInterfaceTypeValue").Text);
+            Assert.Equal(done ? InterfaceType.Parallel : InterfaceType.Ethernet, PrinterConnection.TryGetStoredConnections(null).Single().InterfaceType);
+            Assert.Equal(done ? new[] { Res.String_MessageBoxCaption_Confirmation + ": " + Res.String_SaveChanges_Confirmation } : new string[0], asked);
+        }
+
+        [Theory]
         [InlineData("online")]
         [InlineData("offline")]
         [InlineData("unreachable")]
