@@ -243,6 +243,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			{
 				registration = null;
 				view.EntryEnabled = false;
+				view.ListLogicalNames(new string[0]);
 			}
 		}
 

@@ -864,8 +864,9 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 				throw new Exception();
 			}
 
-			// Two accepted CapRecNvBitImage values per model. A slot left unset stays null.
-			string[] CapRecNvBitImage = new string[2];
+			// Two accepted CapRecNvBitImage values per model. Models not listed below accept none
+			// or the "0" that ResetDefaults writes for every model.
+			string[] CapRecNvBitImage = new string[] { null, "0" };
 			string CapRecPaperCut = null;
 			string RecDotsToPaperCut = null;
 			string RecDotsToTearBar = null;
