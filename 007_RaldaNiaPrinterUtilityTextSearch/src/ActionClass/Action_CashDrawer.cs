@@ -65,7 +65,7 @@ namespace RaldaNia.PrinterUtility.TextSearchFn.ActionClass
         #region ICommand Members
         private byte[] CreateMacroCommand()
         {
-            if (emulation == PrinterEmulation.EscPos)
+            if (emulation == PrinterEmulation.ESCPOS)
             {
                 return CreateMacroCommand_Escpos();
             }
@@ -191,7 +191,7 @@ namespace RaldaNia.PrinterUtility.TextSearchFn.ActionClass
         /// </summary>
         private string[] CreateParameterList()
         {
-            if (emulation == PrinterEmulation.EscPos)
+            if (emulation == PrinterEmulation.ESCPOS)
             {
                 return parameterList_escpos;
             }
@@ -239,7 +239,7 @@ namespace RaldaNia.PrinterUtility.TextSearchFn.ActionClass
                 {
                     return "";
                 }
-                if (emulation == PrinterEmulation.EscPos)
+                if (emulation == PrinterEmulation.ESCPOS)
                 {
                     return parameterList_escpos[parameterIndex];
                 }
@@ -256,7 +256,7 @@ namespace RaldaNia.PrinterUtility.TextSearchFn.ActionClass
             set {
 
                 string[] list ;
-                if (emulation == PrinterEmulation.EscPos)
+                if (emulation == PrinterEmulation.ESCPOS)
                 {
                     list = parameterList_escpos;
                 }
@@ -300,7 +300,7 @@ namespace RaldaNia.PrinterUtility.TextSearchFn.ActionClass
             get {
                 // ESC/POS is 2 + 3 = 5, drawer 1 on Star is 2 + 3 = 5, and the other drawer is a
                 // single byte.
-                if (emulation == PrinterEmulation.EscPos) return 5;
+                if (emulation == PrinterEmulation.ESCPOS) return 5;
                 if (no == 1) return 5;
                 else return 1;
             }
@@ -311,7 +311,7 @@ namespace RaldaNia.PrinterUtility.TextSearchFn.ActionClass
             get {
                 // Indexes the same list as SelectedItem; parameterIndex must be valid for the
                 // current list.
-                if (emulation == PrinterEmulation.EscPos)
+                if (emulation == PrinterEmulation.ESCPOS)
                 {
                     return CommandCommonFunction.CommentOut(parameterList_escpos[parameterIndex], codepage);
                 }

@@ -50,11 +50,11 @@ namespace RaldaNia.PrinterUtility.TextSearchFn.ActionClass
         {
            
             List<byte[]> message = new List<byte[]>();
-            if (emulation == PrinterEmulation.StarLine)
+            if (emulation == PrinterEmulation.StarLineMode)
             {
                 message.Add(trailer_starline);
             }
-            else if (emulation == PrinterEmulation.StarPage)
+            else if (emulation == PrinterEmulation.StarPageMode)
             {
                 message.Add(trailer_starpage);
             }
@@ -74,7 +74,7 @@ namespace RaldaNia.PrinterUtility.TextSearchFn.ActionClass
         {
             // ESC/POS is 2 prefix bytes + 2 = 4; the Star prefixes are 3 + 2 = 5. This must be
             // kept in step with the prefixes above.
-            if (emulation == PrinterEmulation.EscPos)
+            if (emulation == PrinterEmulation.ESCPOS)
             {
                     return 4;
             }

@@ -27,11 +27,11 @@ namespace RaldaNia.PrinterUtility.TextSearchFn.ActionClass
         {
             TextWithHexDecimal encoder = new TextWithHexDecimal(codepage);
             string messageString = string.Empty;
-            if (emulation == PrinterEmulation.StarLine)
+            if (emulation == PrinterEmulation.StarLineMode)
             {
                 throw new NotSupportedException();
             }
-            else if (emulation == PrinterEmulation.StarPage)
+            else if (emulation == PrinterEmulation.StarPageMode)
             {
                 throw new NotSupportedException();
             }

@@ -36,7 +36,7 @@ namespace RaldaNia.PrinterUtility.TextSearchFn.ActionClass
             // the pair differs by emulation.
             if (codepage.isJapanese())
             {
-                if (emulation == PrinterEmulation.StarLine)
+                if (emulation == PrinterEmulation.StarLineMode)
                 {
                     message_byte.Add(new byte[] { 0x1b, 0x24, 0x01 });
                     message_byte.Add(message);
@@ -53,7 +53,7 @@ namespace RaldaNia.PrinterUtility.TextSearchFn.ActionClass
             {
                 // StarLine non-Japanese text is sent bare; other emulations wrap it in 1C 26 / 1C
                 // 2E.
-                if (emulation == PrinterEmulation.StarLine)
+                if (emulation == PrinterEmulation.StarLineMode)
                 {
                     message_byte.Add( message);
                 }
