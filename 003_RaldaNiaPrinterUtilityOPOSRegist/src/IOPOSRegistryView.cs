@@ -19,7 +19,6 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 		event Action CharacterRegionChanged;
 		event Action InkTypeChanged;
 		string DeviceName { get; set; }
-		void ListDeviceNames(string[] deviceNames);
 		/// <summary>
 		/// Whether the entry's fields, logical names, Save and Reset defaults can be used.
 		/// </summary>

@@ -37,7 +37,6 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			view.CharacterRegionChanged += WhenCharacterRegionChanged;
 			view.InkTypeChanged += WhenInkTypeChanged;
 			view.EntryEnabled = false;
-			view.ListDeviceNames(GetDeviceNames());
 		}
 
 		string[] GetDeviceNames()
@@ -82,7 +81,6 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			{
 				ShowError(e);
 			}
-			view.ListDeviceNames(GetDeviceNames());
 		}
 
 		void WhenLoadRequested()
@@ -237,7 +235,6 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			};
 			allDeviceListView.ListPOSDevices(GetDeviceNames());
 			allDeviceListView.ShowDialog(view.View);
-			view.ListDeviceNames(GetDeviceNames());
 			// The shown entry may have been deleted.
 			if (registration != null && !registryPlumber.DoesKeyExist(Registry.LocalMachine, POSPrinterKey + @"\" + registration.DeviceName))
 			{

@@ -28,7 +28,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 		private void InitializeComponent()
 		{
 			this.label_DeviceName = new System.Windows.Forms.Label();
-			this.comboBox_DeviceName = new System.Windows.Forms.ComboBox();
+			this.textBox_DeviceName = new System.Windows.Forms.TextBox();
 			this.button_Register = new System.Windows.Forms.Button();
 			this.button_Load = new System.Windows.Forms.Button();
 			this.button_AllDevices = new System.Windows.Forms.Button();
@@ -64,12 +64,12 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			this.label_DeviceName.TabIndex = 0;
 			this.label_DeviceName.Text = Properties.Resources.Label_DeviceName;
 			// 
-			// comboBox_DeviceName
+			// textBox_DeviceName
 			// 
-			this.comboBox_DeviceName.Location = new System.Drawing.Point(110, 12);
-			this.comboBox_DeviceName.Name = "comboBox_DeviceName";
-			this.comboBox_DeviceName.Size = new System.Drawing.Size(180, 21);
-			this.comboBox_DeviceName.TabIndex = 1;
+			this.textBox_DeviceName.Location = new System.Drawing.Point(110, 12);
+			this.textBox_DeviceName.Name = "textBox_DeviceName";
+			this.textBox_DeviceName.Size = new System.Drawing.Size(180, 20);
+			this.textBox_DeviceName.TabIndex = 1;
 			// 
 			// button_Register
 			// 
@@ -291,7 +291,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.Controls.Add(this.label_DeviceName);
-			this.Controls.Add(this.comboBox_DeviceName);
+			this.Controls.Add(this.textBox_DeviceName);
 			this.Controls.Add(this.button_Register);
 			this.Controls.Add(this.button_Load);
 			this.Controls.Add(this.button_AllDevices);
@@ -307,7 +307,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 		#endregion
 
 		private System.Windows.Forms.Label label_DeviceName;
-		private System.Windows.Forms.ComboBox comboBox_DeviceName;
+		private System.Windows.Forms.TextBox textBox_DeviceName;
 		private System.Windows.Forms.Button button_Register;
 		private System.Windows.Forms.Button button_Load;
 		private System.Windows.Forms.Button button_AllDevices;

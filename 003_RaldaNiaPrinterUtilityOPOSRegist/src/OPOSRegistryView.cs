@@ -40,16 +40,8 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 
 		string IOPOSRegistryView.DeviceName
 		{
-			get { return comboBox_DeviceName.Text; }
-			set { comboBox_DeviceName.Text = value; }
-		}
-
-		void IOPOSRegistryView.ListDeviceNames(string[] deviceNames)
-		{
-			string text = comboBox_DeviceName.Text;
-			comboBox_DeviceName.Items.Clear();
-			comboBox_DeviceName.Items.AddRange(deviceNames);
-			comboBox_DeviceName.Text = text;
+			get { return textBox_DeviceName.Text; }
+			set { textBox_DeviceName.Text = value; }
 		}
 
 		bool IOPOSRegistryView.EntryEnabled
