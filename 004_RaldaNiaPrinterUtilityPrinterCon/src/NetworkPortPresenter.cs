@@ -1,0 +1,105 @@
+using System;
+using System.Net;
+using System.Net.Sockets;
+using System.Windows.Forms;
+using RaldaNia.PrinterUtility.PrinterUtilityFn;
+
+namespace RaldaNia.PrinterUtility.PrinterConnectionWizard
+{
+    /// <summary>
+    /// The port name is "TCP:a.b.c.d" for the address the user typed. Search and the temporary
+    /// address send traffic to that one address only: no broadcast, no scan.
+    /// </summary>
+    internal class NetworkPortPresenter
+    {
+        /// <summary>
+        /// The raw printing port a search knocks at.
+        /// </summary>
+        internal static int PrintingPort = 9100;
+
+        INetworkPortView view;
+        IPrinterConnection printerConnection;
+        IPAddress address = IPAddress.Any;
+
+        public NetworkPortPresenter(INetworkPortView view, IPrinterConnection printerConnection)
+        {
+            this.view = view;
+            this.printerConnection = printerConnection;
+            view.SubscribeNetworkPortAddressChangedEvent(WhenAddressChanged);
+            view.SubscribeNetworkPortSearchRequestedEvent(WhenSearchRequested);
+            view.SubscribeNetworkPortPrinterSelectedEvent(WhenPrinterSelected);
+            view.SubscribeNetworkPortNotFoundHelpRequestedEvent(WhenNotFoundHelpRequested);
+            view.SubscribeNetworkPortSetPrinterIPAddress(WhenSetPrinterIPAddress);
+            view.ButtonSetIPAdressEnabled = false;
+            IPAddress stored;
+            if (printerConnection.PortName != null && printerConnection.PortName.StartsWith("TCP:")
+                && IPAddress.TryParse(printerConnection.PortName.Substring(4), out stored))
+            {
+                byte[] b = stored.GetAddressBytes();
+                view.DisplayAddress(b[0], b[1], b[2], b[3]);
+                WhenAddressChanged(b[0], b[1], b[2], b[3]);
+            }
+        }
+
+        void WhenAddressChanged(byte addressField1, byte addressField2, byte addressField3, byte addressField4)
+        {
+            address = new IPAddress(new byte[] { addressField1, addressField2, addressField3, addressField4 });
+            printerConnection.PortName = "TCP:" + address;
+            printerConnection.PortSettings = "";
+            view.ButtonSetIPAdressEnabled = !address.Equals(IPAddress.Any);
+        }
+
+        void WhenSearchRequested()
+        {
+            view.PopulatePrinterList(new string[0]);
+            bool found = false;
+            try
+            {
+                using (TcpClient client = new TcpClient())
+                {
+                    found = client.ConnectAsync(address, PrintingPort).Wait(3000) && client.Connected;
+                }
+            }
+            catch (Exception)
+            {
+            }
+            if (found)
+            {
+                view.PopulatePrinterList(new string[] { address.ToString() });
+                view.SelectPrinter(address.ToString());
+            }
+            else
+            {
+                view.ShowMessageBox(String.Format(Properties.Resources.String_PrinterNotFound, address), Properties.Resources.String_Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+        }
+
+        void WhenPrinterSelected(string identifier)
+        {
+            byte[] b = IPAddress.Parse(identifier).GetAddressBytes();
+            view.DisplayAddress(b[0], b[1], b[2], b[3]);
+            WhenAddressChanged(b[0], b[1], b[2], b[3]);
+        }
+
+        void WhenNotFoundHelpRequested()
+        {
+            view.ShowMessageBox(Properties.Resources.String_NotFoundHelp_Text, Properties.Resources.String_Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        /// <summary>
+        /// The dialog gives the typed printer's hardware address the typed address; once the printer
+        /// answers there, that address is the connection's.
+        /// </summary>
+        void WhenSetPrinterIPAddress(byte addressField1, byte addressField2, byte addressField3, byte addressField4)
+        {
+            ITemporaryIPAddressInput input = InternalFactory.I.New_TemporaryIPAddressInput(false, null);
+            InternalFactory.I.New_TemporaryIPAddressInputPresenter(view.View.FindForm(), input);
+            if (input.dialogResult == DialogResult.OK)
+            {
+                byte[] b = input.IPAddress.GetAddressBytes();
+                view.DisplayAddress(b[0], b[1], b[2], b[3]);
+                WhenAddressChanged(b[0], b[1], b[2], b[3]);
+            }
+        }
+    }
+}
