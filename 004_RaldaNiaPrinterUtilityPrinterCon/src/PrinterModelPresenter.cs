@@ -1,4 +1,3 @@
-using System;
 using RaldaNia.PrinterUtility.PrinterUtilityFn;
 
 namespace RaldaNia.PrinterUtility.PrinterConnectionWizard

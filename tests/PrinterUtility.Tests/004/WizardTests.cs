@@ -187,10 +187,12 @@ namespace PrinterUtility.Tests.P004
         public void USB_ListsTheModelsPorts_AndExplainsWhenThereAreNone()
         {
             string list = Path.GetTempFileName();
-            string previousPath = Environment.GetEnvironmentVariable("PATH");
+            string previousPath = Environment.GetEnvironmentVariable("PATH"), previousSpooler = Environment.GetEnvironmentVariable("WINSPOOL_FILE");
             File.WriteAllText(list, "USB\\VID_0519&PID_0002 COM7 USB\\VID_0519&PID_0002;PID_0002;MDL:TSP800 (STR_T-U001);MFG:Star;CLS:PRINTER\n"
                 + "USB\\VID_0519&PID_0002 COM8 USB\\VID_0519&PID_0002;PID_0002;MDL:FVP10 (STR_T-001);MFG:Star;CLS:PRINTER\n");
             Environment.SetEnvironmentVariable("RALDANIA_USB_DEVICES", list);
+            // No spooler stand-in runs, so its USB queues add no ports.
+            Environment.SetEnvironmentVariable("WINSPOOL_FILE", null);
             Environment.SetEnvironmentVariable("PATH", AppDomain.CurrentDomain.BaseDirectory + Path.PathSeparator + previousPath);
             try
             {
@@ -199,8 +201,7 @@ namespace PrinterUtility.Tests.P004
                 new USBPortPresenter(view, connection);
                 Show(view.View);
                 ListBox ports = Find<ListBox>(view.View, "listBox_Ports");
-                Assert.Contains("USBVEN:COM7", ports.Items.Cast<string>());
-                Assert.DoesNotContain("USBVEN:COM8", ports.Items.Cast<string>());
+                Assert.Equal(new[] { "USBVEN:COM7" }, ports.Items.Cast<string>());
                 Assert.Equal("USBVEN:COM7", connection.PortName);
 
                 File.WriteAllText(list, "");
@@ -213,6 +214,7 @@ namespace PrinterUtility.Tests.P004
             {
                 Environment.SetEnvironmentVariable("RALDANIA_USB_DEVICES", null);
                 Environment.SetEnvironmentVariable("PATH", previousPath);
+                Environment.SetEnvironmentVariable("WINSPOOL_FILE", previousSpooler);
                 File.Delete(list);
                 form.Dispose();
             }
