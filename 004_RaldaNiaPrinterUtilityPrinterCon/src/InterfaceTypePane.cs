@@ -1,3 +1,4 @@
+using System;
 using RaldaNia.Helpers.WizardControl;
 using RaldaNia.PrinterUtility.PrinterUtilityFn;
 
@@ -46,15 +47,15 @@ namespace RaldaNia.PrinterUtility.PrinterConnectionWizard
         {
             get
             {
-                return printerConnection.InterfaceType == InterfaceType.Serial || printerConnection.InterfaceType == InterfaceType.Parallel
-                    || printerConnection.InterfaceType == InterfaceType.USB || printerConnection.InterfaceType == InterfaceType.Ethernet
+                return !String.IsNullOrEmpty(printerConnection.PortName) && (printerConnection.InterfaceType == InterfaceType.Serial || printerConnection.InterfaceType == InterfaceType.Parallel
+                    || printerConnection.InterfaceType == InterfaceType.USB || printerConnection.InterfaceType == InterfaceType.Ethernet)
                     ? WizardNextNavigationButtonState.Enabled : WizardNextNavigationButtonState.Disabled;
             }
         }
 
         void WhenPrinterConnectionChanged(IPrinterConnection connection)
         {
-            // Next stays disabled until an interface type is chosen.
+            // Next stays disabled until an interface type and its port are chosen.
             if (shown && navigationCapabilityChangeEvent != null)
             {
                 navigationCapabilityChangeEvent(previousWizardPane == null ? WizardBackNavigationButtonState.Hidden : WizardBackNavigationButtonState.Enabled,

@@ -39,6 +39,11 @@ namespace RaldaNia.PrinterUtility.PrinterConnectionWizard
                 view.DisplayAddress(b[0], b[1], b[2], b[3]);
                 WhenAddressChanged(b[0], b[1], b[2], b[3]);
             }
+            else
+            {
+                // No address is typed yet, so the connection has no port.
+                printerConnection.PortName = "";
+            }
         }
 
         void WhenAddressChanged(byte addressField1, byte addressField2, byte addressField3, byte addressField4)

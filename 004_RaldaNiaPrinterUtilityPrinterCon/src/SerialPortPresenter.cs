@@ -34,6 +34,7 @@ namespace RaldaNia.PrinterUtility.PrinterConnectionWizard
             if (ports.Length == 0)
             {
                 view.ShowMessageBox(Properties.Resources.String_NoSerialPorts, Properties.Resources.String_Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                printerConnection.PortName = "";
                 return;
             }
             // The connection's own settings are shown when it already names one of these ports;

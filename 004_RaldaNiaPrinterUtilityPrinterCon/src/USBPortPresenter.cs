@@ -8,7 +8,8 @@ namespace RaldaNia.PrinterUtility.PrinterConnectionWizard
 {
     /// <summary>
     /// Lists "USBPRN:&lt;queue&gt;" for each spooler queue on a USB port and "USBVEN:COMn" for each
-    /// vendor-class port of the connection's model. A source that fails adds no ports.
+    /// vendor-class port of the connection's model. A source that fails adds no ports; with none,
+    /// the connection has no port.
     /// </summary>
     internal class USBPortPresenter
     {
@@ -60,12 +61,9 @@ namespace RaldaNia.PrinterUtility.PrinterConnectionWizard
             view.ListAvailablePorts(ports.ToArray());
             view.ShowAvailablePortsList(ports.Count > 0);
             view.ShowNoPortsExplination(ports.Count == 0);
-            if (ports.Count > 0)
-            {
-                string port = ports.Contains(printerConnection.PortName) ? printerConnection.PortName : ports[0];
-                view.SelectPort(port);
-                WhenUSBPortSelected(port);
-            }
+            string chosen = ports.Contains(printerConnection.PortName) ? printerConnection.PortName : ports.Count > 0 ? ports[0] : "";
+            view.SelectPort(chosen);
+            WhenUSBPortSelected(chosen);
         }
 
         void WhenUSBPortSelected(string port)

@@ -100,10 +100,12 @@ namespace PrinterUtility.Tests.P004
             Assert.Equal(new[] { "Serial", "Parallel", "USB", "Ethernet" }, types.Items.Cast<ListViewItem>().Select(i => i.Text));
             Assert.False(next.Enabled);
 
+            // Next waits for the interface type and its port.
             types.Items[3].Selected = true;
             Assert.Equal(InterfaceType.Ethernet, connection.InterfaceType);
+            Assert.False(next.Enabled);
+            Find<RaldaNia.Helpers.IPAddress.IPAddressInputBox>(wizard.View, "ipAddressInputBox_Address").IPAddress = IPAddress.Loopback;
             Assert.True(next.Enabled);
-            Assert.Single(wizard.View.Controls.Find("ipAddressInputBox_Address", true));
 
             next.PerformClick();
             Assert.Single(wizard.View.Controls.Find("comboBox_PrinterModel", true));
@@ -181,7 +183,7 @@ namespace PrinterUtility.Tests.P004
 
         /// <summary>
         /// The model's vendor-class ports are listed and one is set; a refused (empty) list shows
-        /// the explanation instead, and leaves the port as it was.
+        /// the explanation instead, and the connection has no port.
         /// </summary>
         [Fact]
         public void USB_ListsTheModelsPorts_AndExplainsWhenThereAreNone()
@@ -208,7 +210,7 @@ namespace PrinterUtility.Tests.P004
                 Find<Button>(view.View, "button_Refresh").PerformClick();
                 Assert.False(ports.Visible);
                 Assert.True(Find<Label>(view.View, "label_NoPorts").Visible);
-                Assert.Equal("USBVEN:COM7", connection.PortName);
+                Assert.Equal("", connection.PortName);
             }
             finally
             {
