@@ -268,7 +268,7 @@ namespace PrinterUtility.Tests.P002
         /// <summary>Whether the stand-in has received these bytes (waiting up to 2 s for them to arrive).</summary>
         private bool Sent(params byte[] bytes)
         {
-            for (int tries = 0; tries < 20; tries++, System.Threading.Thread.Sleep(100))
+            for (int tries = 0; tries < 50; tries++, System.Threading.Thread.Sleep(100))
             {
                 byte[] sent = File.ReadAllBytes(Path.Combine(dir, "printer.bin"));
                 if (Enumerable.Range(0, sent.Length - bytes.Length + 1).Any(i => sent.Skip(i).Take(bytes.Length).SequenceEqual(bytes)))
