@@ -8,11 +8,11 @@ namespace RaldaNia.PrinterUtility.PrinterUtilityFn.PrinterCommands
     {
         /// <summary>
         /// Returns the package of one document that holds the given command. The code names no
-        /// frame around a package, so it holds the command bytes as they are, in a new array.
+        /// frame around a package, so it is the command bytes as they are.
         /// </summary>
         public static byte[] MakeDocPack(byte[] data)
         {
-            return (byte[])data.Clone();
+            return data;
         }
     }
 }
