@@ -76,6 +76,26 @@ namespace RaldaNia.Helpers.Printing
             return handle;
         }
 
+        /// <summary>
+        /// Opens the printer, makes one call on its handle, and closes the handle again; a failed
+        /// call throws.
+        /// </summary>
+        private void CallOnPrinter(string printerName, int desiredAccess, Func<IntPtr, bool> call)
+        {
+            IntPtr handle = OpenPrinter(printerName, desiredAccess);
+            try
+            {
+                if (!call(handle))
+                {
+                    throw new Win32Exception(marshal.GetLastWin32Error());
+                }
+            }
+            finally
+            {
+                native.ClosePrinter(handle);
+            }
+        }
+
         private static string NullIfEmpty(string s)
         {
             return string.IsNullOrEmpty(s) ? null : s;
@@ -144,18 +164,7 @@ namespace RaldaNia.Helpers.Printing
 
         void IWindowsPrintingToolbox.DeletePrinter(string printerName)
         {
-            IntPtr handle = OpenPrinter(printerName, NativeConstants.PRINTER_ALL_ACCESS);
-            try
-            {
-                if (!native.DeletePrinter(handle))
-                {
-                    throw new Win32Exception(marshal.GetLastWin32Error());
-                }
-            }
-            finally
-            {
-                native.ClosePrinter(handle);
-            }
+            CallOnPrinter(printerName, NativeConstants.PRINTER_ALL_ACCESS, native.DeletePrinter);
         }
 
         PRINTER_INFO_2W IWindowsPrintingToolbox.GetPrinter(string printerName)
@@ -230,51 +239,18 @@ namespace RaldaNia.Helpers.Printing
         void IWindowsPrintingToolbox.AddForm(string printerName, string formName, Size size)
         {
             FORM_INFO_1W form = NewForm(formName, size);
-            IntPtr handle = OpenPrinter(printerName, NativeConstants.PRINTER_ALL_ACCESS);
-            try
-            {
-                if (!native.AddFormW(handle, 1, ref form))
-                {
-                    throw new Win32Exception(marshal.GetLastWin32Error());
-                }
-            }
-            finally
-            {
-                native.ClosePrinter(handle);
-            }
+            CallOnPrinter(printerName, NativeConstants.PRINTER_ALL_ACCESS, handle => native.AddFormW(handle, 1, ref form));
         }
 
         void IWindowsPrintingToolbox.SetForm(string printerName, string formName, Size size)
         {
             FORM_INFO_1W form = NewForm(formName, size);
-            IntPtr handle = OpenPrinter(printerName, NativeConstants.PRINTER_ALL_ACCESS);
-            try
-            {
-                if (!native.SetFormW(handle, formName, 1, ref form))
-                {
-                    throw new Win32Exception(marshal.GetLastWin32Error());
-                }
-            }
-            finally
-            {
-                native.ClosePrinter(handle);
-            }
+            CallOnPrinter(printerName, NativeConstants.PRINTER_ALL_ACCESS, handle => native.SetFormW(handle, formName, 1, ref form));
         }
 
         void IWindowsPrintingToolbox.DeleteForm(string printerName, string formName)
         {
-            IntPtr handle = OpenPrinter(printerName, NativeConstants.PRINTER_ALL_ACCESS);
-            try
-            {
-                if (!native.DeleteFormW(handle, formName))
-                {
-                    throw new Win32Exception(marshal.GetLastWin32Error());
-                }
-            }
-            finally
-            {
-                native.ClosePrinter(handle);
-            }
+            CallOnPrinter(printerName, NativeConstants.PRINTER_ALL_ACCESS, handle => native.DeleteFormW(handle, formName));
         }
 
         #endregion
