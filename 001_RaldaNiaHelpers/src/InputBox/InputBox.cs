@@ -22,7 +22,7 @@ namespace RaldaNia.Helpers.InputBox
             textBoxResponse.MaxLength = (int)Math.Min(maxChars, (uint)int.MaxValue);
             textBoxResponse.Text = defaultResponse;
 
-            DialogResult[] results = ResultsOf(buttons);
+            DialogResult[] results = MsgBox.MsgBox.ResultsOf(buttons);
             // The panel lays out right to left, so the buttons go in last first.
             for (int i = results.Length - 1; i >= 0; i--)
             {
@@ -67,19 +67,6 @@ namespace RaldaNia.Helpers.InputBox
             else
             {
                 textBoxResponse.Focus();
-            }
-        }
-
-        static DialogResult[] ResultsOf(MessageBoxButtons buttons)
-        {
-            switch (buttons)
-            {
-                case MessageBoxButtons.OKCancel: return new[] { DialogResult.OK, DialogResult.Cancel };
-                case MessageBoxButtons.AbortRetryIgnore: return new[] { DialogResult.Abort, DialogResult.Retry, DialogResult.Ignore };
-                case MessageBoxButtons.YesNoCancel: return new[] { DialogResult.Yes, DialogResult.No, DialogResult.Cancel };
-                case MessageBoxButtons.YesNo: return new[] { DialogResult.Yes, DialogResult.No };
-                case MessageBoxButtons.RetryCancel: return new[] { DialogResult.Retry, DialogResult.Cancel };
-                default: return new[] { DialogResult.OK };
             }
         }
     }

@@ -65,7 +65,11 @@ namespace RaldaNia.Helpers.MsgBox
             }
         }
 
-        static DialogResult[] ResultsOf(MessageBoxButtons buttons)
+        /// <summary>
+        /// The results of the buttons of a set, in the order they read left to right; InputBox
+        /// uses the same sets.
+        /// </summary>
+        internal static DialogResult[] ResultsOf(MessageBoxButtons buttons)
         {
             switch (buttons)
             {
