@@ -1,6 +1,6 @@
 /* Stand-in for the Windows print spooler (winspool.drv) and for the kernel32 default COM
    configuration calls, as RaldaNia.Helpers' printing natives import them; Mono maps those DLL
-   names here (RaldaNia.Helpers.dll.config). Only the functions those natives declare.
+   names here (RaldaNia.Helpers.dll.config). Only the functions and levels that are called.
    The spooler's printers, ports, drivers and forms live in the text file that the environment
    variable WINSPOOL_FILE names (unset: the spooler is not running). One record a line, fields
    split by tabs, the name first:
@@ -31,7 +31,6 @@ enum { E_FILE_NOT_FOUND = 2, E_FILE_EXISTS = 80, E_INVALID_PARAMETER = 87, E_INS
 typedef struct { int32_t cx, cy; } SIZEL;
 typedef struct { int32_t left, top, right, bottom; } RECTL;
 typedef struct { DWORD Flags; WCHAR *pName; SIZEL Size; RECTL ImageableArea; } FORM_INFO_1W;
-typedef struct { DWORD Flags; WCHAR *pDescription, *pName, *pComment; } PRINTER_INFO_1W;
 typedef struct {
     WCHAR *pServerName, *pPrinterName, *pShareName, *pPortName, *pDriverName, *pComment, *pLocation;
     void *pDevMode;
@@ -39,7 +38,6 @@ typedef struct {
     void *pSecurityDescriptor;
     DWORD Attributes, Priority, DefaultPriority, StartTime, UntilTime, Status, cJobs, AveragePPM;
 } PRINTER_INFO_2W;
-typedef struct { WCHAR *pPrinterName, *pServerName; DWORD Attributes; } PRINTER_INFO_4W;
 typedef struct { WCHAR *pName, *pEnvironment, *pDatatype; void *pDevMode; DWORD DesiredAccess; } PRINTER_DEFAULTSW;
 typedef struct {
     DWORD cVersion;
@@ -49,7 +47,6 @@ typedef struct {
     uint64_t dwlDriverVersion;
     WCHAR *pszMfgName, *pszOEMUrl, *pszHardwareID, *pszProvider;
 } DRIVER_INFO_6W;
-typedef struct { WCHAR *pPortName, *pMonitorName, *pDescription; DWORD fPortType, Reserved; } PORT_INFO_2W;
 typedef struct {
     DWORD DCBlength, BaudRate, Flags;
     uint16_t wReserved, XonLim, XoffLim;
@@ -253,43 +250,25 @@ static BOOL pack(const char *kind, Rec *only, Filler f, DWORD level, size_t sz, 
 
 static void fillPrinter(void *st, Rec *r, DWORD level)
 {
-    if (level == 1) {
-        PRINTER_INFO_1W *p = st;
-        char d[1024];
-        snprintf(d, sizeof d, "%s,%s,", fld(r, 1), fld(r, 3));
-        p->Flags = 0x00800000; /* PRINTER_ENUM_ICON8 */
-        p->pDescription = S(d);
-        p->pName = S(fld(r, 1));
-        p->pComment = S("");
-    } else if (level == 2) {
-        PRINTER_INFO_2W *p = st;
-        p->pPrinterName = S(fld(r, 1));
-        p->pShareName = S(fld(r, 7));
-        p->pPortName = S(fld(r, 2));
-        p->pDriverName = S(fld(r, 3));
-        p->pComment = S("");
-        p->pLocation = S("");
-        p->pSepFile = S("");
-        p->pPrintProcessor = S("winprint");
-        p->pDatatype = S("RAW");
-        p->pParameters = S("");
-        p->Attributes = num(r, 4);
-        p->Status = num(r, 5);
-        p->cJobs = num(r, 6);
-        p->Priority = p->DefaultPriority = 1;
-    } else {
-        PRINTER_INFO_4W *p = st;
-        p->pPrinterName = S(fld(r, 1));
-        p->Attributes = num(r, 4);
-    }
+    PRINTER_INFO_2W *p = st;
+    p->pPrinterName = S(fld(r, 1));
+    p->pShareName = S(fld(r, 7));
+    p->pPortName = S(fld(r, 2));
+    p->pDriverName = S(fld(r, 3));
+    p->pComment = S("");
+    p->pLocation = S("");
+    p->pSepFile = S("");
+    p->pPrintProcessor = S("winprint");
+    p->pDatatype = S("RAW");
+    p->pParameters = S("");
+    p->Attributes = num(r, 4);
+    p->Status = num(r, 5);
+    p->cJobs = num(r, 6);
+    p->Priority = p->DefaultPriority = 1;
 }
 
 static void fillDriver(void *st, Rec *r, DWORD level)
 {
-    if (level == 1) {
-        *(WCHAR **)st = S(fld(r, 1));
-        return;
-    }
     DRIVER_INFO_6W *d = st;
     d->cVersion = 3;
     d->pName = S(fld(r, 1));
@@ -303,19 +282,6 @@ static void fillForm(void *st, Rec *r, DWORD level)
     f->pName = S(fld(r, 1));
     f->Size.cx = f->ImageableArea.right = (int32_t)num(r, 3);
     f->Size.cy = f->ImageableArea.bottom = (int32_t)num(r, 4);
-}
-
-static void fillPort(void *st, Rec *r, DWORD level)
-{
-    if (level == 1) {
-        *(WCHAR **)st = S(fld(r, 1));
-        return;
-    }
-    PORT_INFO_2W *p = st;
-    p->pPortName = S(fld(r, 1));
-    p->pMonitorName = S("Local Port");
-    p->pDescription = S("Local Port");
-    p->fPortType = 3; /* PORT_TYPE_WRITE | PORT_TYPE_READ */
 }
 
 /* ---- handles: the printer's name, or NULL for the print server ---- */
@@ -399,19 +365,17 @@ BOOL DeletePrinter(void *hPrinter)
 BOOL EnumPrintersW(DWORD Flags, WCHAR *Name, DWORD Level, void *pPrinterEnum, DWORD cbBuf, DWORD *pcbNeeded, DWORD *pcReturned)
 {
     if (!load()) return fail(E_SERVER_UNAVAILABLE);
-    static const size_t sizes[] = { 0, sizeof(PRINTER_INFO_1W), sizeof(PRINTER_INFO_2W), 0, sizeof(PRINTER_INFO_4W) };
-    if (Level > 4 || !sizes[Level]) return fail(E_INVALID_LEVEL);
-    return pack("printer", NULL, fillPrinter, Level, sizes[Level], pPrinterEnum, cbBuf, pcbNeeded, pcReturned);
+    if (Level != 2) return fail(E_INVALID_LEVEL);
+    return pack("printer", NULL, fillPrinter, Level, sizeof(PRINTER_INFO_2W), pPrinterEnum, cbBuf, pcbNeeded, pcReturned);
 }
 
 BOOL GetPrinterW(void *hPrinter, DWORD Level, void *pPrinter, DWORD cbBuf, DWORD *pcbNeeded)
 {
     if (!load()) return fail(E_SERVER_UNAVAILABLE);
-    static const size_t sizes[] = { 0, sizeof(PRINTER_INFO_1W), sizeof(PRINTER_INFO_2W), 0, sizeof(PRINTER_INFO_4W) };
-    if (Level > 4 || !sizes[Level]) return fail(E_INVALID_LEVEL);
+    if (Level != 2) return fail(E_INVALID_LEVEL);
     Rec *r = printerOf(hPrinter);
     if (!r) return 0;
-    return pack("printer", r, fillPrinter, Level, sizes[Level], pPrinter, cbBuf, pcbNeeded, NULL);
+    return pack("printer", r, fillPrinter, Level, sizeof(PRINTER_INFO_2W), pPrinter, cbBuf, pcbNeeded, NULL);
 }
 
 /* Level 2 sets name, share name, port, driver and attributes (the share bit among them). */
@@ -444,15 +408,8 @@ BOOL SetPrinterW(void *hPrinter, DWORD Level, PRINTER_INFO_2W *p, DWORD Command)
 BOOL EnumPrinterDriversW(WCHAR *pName, WCHAR *pEnvironment, DWORD Level, void *pDriverInfo, DWORD cbBuf, DWORD *pcbNeeded, DWORD *pcReturned)
 {
     if (!load()) return fail(E_SERVER_UNAVAILABLE);
-    if (Level != 1 && Level != 6) return fail(E_INVALID_LEVEL);
-    return pack("driver", NULL, fillDriver, Level, Level == 1 ? sizeof(WCHAR *) : sizeof(DRIVER_INFO_6W), pDriverInfo, cbBuf, pcbNeeded, pcReturned);
-}
-
-BOOL EnumPortsW(WCHAR *pName, DWORD Level, void *pPorts, DWORD cbBuf, DWORD *pcbNeeded, DWORD *pcReturned)
-{
-    if (!load()) return fail(E_SERVER_UNAVAILABLE);
-    if (Level != 1 && Level != 2) return fail(E_INVALID_LEVEL);
-    return pack("port", NULL, fillPort, Level, Level == 1 ? sizeof(WCHAR *) : sizeof(PORT_INFO_2W), pPorts, cbBuf, pcbNeeded, pcReturned);
+    if (Level != 6) return fail(E_INVALID_LEVEL);
+    return pack("driver", NULL, fillDriver, Level, sizeof(DRIVER_INFO_6W), pDriverInfo, cbBuf, pcbNeeded, pcReturned);
 }
 
 /* Forms belong to the print server: every handle sees the same ones. */
