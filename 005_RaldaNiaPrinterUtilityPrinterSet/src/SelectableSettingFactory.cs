@@ -9,12 +9,10 @@ namespace RaldaNia.PrinterUtility.PrinterSettingsFn
     // 根据设置表的一项产生可选择的设置
     internal class SelectableSettingFactory
     {
-        private IPrinterConnection printerConnection;
-
-        public SelectableSettingFactory(IPrinterConnection printerConnection)
-        {
-            this.printerConnection = printerConnection;
-        }
+        /// <summary>
+        /// The options depend on the table entry alone, not on the connection.
+        /// </summary>
+        public SelectableSettingFactory(IPrinterConnection printerConnection) { }
 
         /// <summary>
         /// A setting for one table entry. Its options are every value the mask allows, named by

@@ -2,24 +2,20 @@ namespace RaldaNia.PrinterUtility.PrinterSettingsFn
 {
     /// <summary>
     /// One entry of a model's table: the memory switch group, the bits of the setting within the
-    /// group's 16-bit word, and its title. The optional fourth value is kept as given; nothing in
-    /// this function reads it.
+    /// group's 16-bit word, and its title. The tables' optional fourth value is taken and not
+    /// kept: nothing in this function reads it.
     /// </summary>
     internal class SettingBaseInfo
     {
         private int group;
         private ushort mask;
         private string title;
-        private int variant;
 
-        public SettingBaseInfo(int group, int mask, string title) : this(group, mask, title, 0) { }
-
-        public SettingBaseInfo(int group, int mask, string title, int variant)
+        public SettingBaseInfo(int group, int mask, string title, int variant = 0)
         {
             this.group = group;
             this.mask = (ushort)mask;
             this.title = title;
-            this.variant = variant;
         }
 
         public int Group { get { return group; } }
