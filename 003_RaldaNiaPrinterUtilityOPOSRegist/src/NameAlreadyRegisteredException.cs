@@ -10,12 +10,6 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 		public NameAlreadyRegisteredException(string deviceName, string[] existingDeviceNames)
 			: base("The device name is already registered: " + deviceName)
 		{
-			DeviceName = deviceName;
-			ExistingDeviceNames = existingDeviceNames;
 		}
-
-		public string DeviceName { get; private set; }
-
-		public string[] ExistingDeviceNames { get; private set; }
 	}
 }
