@@ -864,9 +864,8 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 				throw new Exception();
 			}
 
-			// Two accepted CapRecNvBitImage values per model. Models not listed below accept none
-			// or the "0" that ResetDefaults writes for every model.
-			string[] CapRecNvBitImage = new string[] { null, "0" };
+			// Two accepted CapRecNvBitImage values per model. A slot left unset stays null.
+			string[] CapRecNvBitImage = new string[2];
 			string CapRecPaperCut = null;
 			string RecDotsToPaperCut = null;
 			string RecDotsToTearBar = null;
@@ -1064,6 +1063,10 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 					RecLineWidth[1] = "512";
 					RecLineWidth[2] = "406";
 					RecLineWidth[3] = "360";
+					break;
+				default:
+					// Models not listed accept none or the "0" that ResetDefaults writes for every model.
+					CapRecNvBitImage[1] = "0";
 					break;
 			}
 			// Passes if the stored value equals either accepted slot.
