@@ -35,9 +35,7 @@ namespace RaldaNia.PrinterUtility.PrinterConnectionWizard
             if (printerConnection.PortName != null && printerConnection.PortName.StartsWith("TCP:")
                 && IPAddress.TryParse(printerConnection.PortName.Substring(4), out stored))
             {
-                byte[] b = stored.GetAddressBytes();
-                view.DisplayAddress(b[0], b[1], b[2], b[3]);
-                WhenAddressChanged(b[0], b[1], b[2], b[3]);
+                ShowAddress(stored);
             }
             else
             {
@@ -79,11 +77,19 @@ namespace RaldaNia.PrinterUtility.PrinterConnectionWizard
             }
         }
 
-        void WhenPrinterSelected(string identifier)
+        /// <summary>
+        /// Shows the address in the view and makes it the connection's.
+        /// </summary>
+        void ShowAddress(IPAddress shown)
         {
-            byte[] b = IPAddress.Parse(identifier).GetAddressBytes();
+            byte[] b = shown.GetAddressBytes();
             view.DisplayAddress(b[0], b[1], b[2], b[3]);
             WhenAddressChanged(b[0], b[1], b[2], b[3]);
+        }
+
+        void WhenPrinterSelected(string identifier)
+        {
+            ShowAddress(IPAddress.Parse(identifier));
         }
 
         void WhenNotFoundHelpRequested()
@@ -101,9 +107,7 @@ namespace RaldaNia.PrinterUtility.PrinterConnectionWizard
             InternalFactory.I.New_TemporaryIPAddressInputPresenter(view.View.FindForm(), input);
             if (input.dialogResult == DialogResult.OK)
             {
-                byte[] b = input.IPAddress.GetAddressBytes();
-                view.DisplayAddress(b[0], b[1], b[2], b[3]);
-                WhenAddressChanged(b[0], b[1], b[2], b[3]);
+                ShowAddress(input.IPAddress);
             }
         }
     }
