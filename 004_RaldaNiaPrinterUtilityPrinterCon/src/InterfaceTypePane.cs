@@ -47,8 +47,7 @@ namespace RaldaNia.PrinterUtility.PrinterConnectionWizard
         {
             get
             {
-                return !String.IsNullOrEmpty(printerConnection.PortName) && (printerConnection.InterfaceType == InterfaceType.Serial || printerConnection.InterfaceType == InterfaceType.Parallel
-                    || printerConnection.InterfaceType == InterfaceType.USB || printerConnection.InterfaceType == InterfaceType.Ethernet)
+                return !String.IsNullOrEmpty(printerConnection.PortName) && InterfaceTypePresenter.IsOffered(printerConnection.InterfaceType)
                     ? WizardNextNavigationButtonState.Enabled : WizardNextNavigationButtonState.Disabled;
             }
         }

@@ -22,10 +22,18 @@ namespace RaldaNia.PrinterUtility.PrinterConnectionWizard
                 new string[] { InterfaceTypeEnumMapper.DISPLAY_SERIAL, InterfaceTypeEnumMapper.DISPLAY_PARALLEL, InterfaceTypeEnumMapper.DISPLAY_USB, InterfaceTypeEnumMapper.DISPLAY_ETHERNET },
                 new Bitmap[] { Properties.Resources.Image_Serial, Properties.Resources.Image_Parallel, Properties.Resources.Image_USB, Properties.Resources.Image_Ethernet });
             InterfaceType type = printerConnection.InterfaceType;
-            if (type == InterfaceType.Serial || type == InterfaceType.Parallel || type == InterfaceType.USB || type == InterfaceType.Ethernet)
+            if (IsOffered(type))
             {
                 view.DisplaySelectedInterfaceType(InterfaceTypeEnumMapper.MapDisplayValue(type), NewPortView(type));
             }
+        }
+
+        /// <summary>
+        /// The types this presenter offers; the interface type pane's Next waits for one of them.
+        /// </summary>
+        internal static bool IsOffered(InterfaceType type)
+        {
+            return type == InterfaceType.Serial || type == InterfaceType.Parallel || type == InterfaceType.USB || type == InterfaceType.Ethernet;
         }
 
         void WhenInterfaceTypeSelected(string name)
