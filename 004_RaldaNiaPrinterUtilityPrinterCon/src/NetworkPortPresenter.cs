@@ -1,22 +1,18 @@
 using System;
 using System.Net;
-using System.Net.Sockets;
 using System.Windows.Forms;
+using RaldaNia.IOConnection;
 using RaldaNia.PrinterUtility.PrinterUtilityFn;
 
 namespace RaldaNia.PrinterUtility.PrinterConnectionWizard
 {
     /// <summary>
     /// The port name is "TCP:a.b.c.d" for the address the user typed. Search and the temporary
-    /// address send traffic to that one address only: no broadcast, no scan.
+    /// address send traffic to that one address only: no broadcast, no scan. Search opens that
+    /// port through the port library, so it knocks where the connection will print.
     /// </summary>
     internal class NetworkPortPresenter
     {
-        /// <summary>
-        /// The raw printing port a search knocks at.
-        /// </summary>
-        internal static int PrintingPort = 9100;
-
         INetworkPortView view;
         IPrinterConnection printerConnection;
         IPAddress address = IPAddress.Any;
@@ -55,19 +51,10 @@ namespace RaldaNia.PrinterUtility.PrinterConnectionWizard
         void WhenSearchRequested()
         {
             view.PopulatePrinterList(new string[0]);
-            bool found = false;
-            try
+            IPort port = RaldaNia.IOConnection.Factory.I.GetPort("TCP:" + address, "", 3000);
+            if (port != null)
             {
-                using (TcpClient client = new TcpClient())
-                {
-                    found = client.ConnectAsync(address, PrintingPort).Wait(3000) && client.Connected;
-                }
-            }
-            catch (Exception)
-            {
-            }
-            if (found)
-            {
+                RaldaNia.IOConnection.Factory.I.ReleasePort(port);
                 view.PopulatePrinterList(new string[] { address.ToString() });
                 view.SelectPrinter(address.ToString());
             }

@@ -37,6 +37,11 @@ namespace RaldaNia.PrinterUtility.PrinterConnectionWizard
                 view.ShowMessageBox(Properties.Resources.String_InvalidMACAddress, Properties.Resources.String_Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
+            if (view.IPAddress.Equals(IPAddress.Any))
+            {
+                view.ShowMessageBox(Properties.Resources.String_InvalidIPAddress, Properties.Resources.String_Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             // Without the rights to change the ARP table the entry fails; the echo then tells
             // whether the printer already answers at the address.
             Arp("-s " + view.IPAddress + " " + AddressConverter.StringifyPhysicalAddress(physicalAddress));

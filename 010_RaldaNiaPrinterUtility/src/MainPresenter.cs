@@ -644,6 +644,7 @@ namespace RaldaNia.PrinterUtility
         /// </summary>
         private void WhenPrinterConnectionWizardCanceled()
         {
+            this.newConnection = false;
             //changes are always canceled:
             if (!this.destroyActiveConnectionIfCanceled)
             {

@@ -64,13 +64,15 @@ namespace RaldaNia.PrinterUtility
 
         /// <summary>
         /// An unnamed connection to the printer of a Windows queue: the model comes from the
-        /// queue's driver name, the port and interface type from the queue's port.
+        /// queue's driver name, the port and interface type from the queue's port. A queue on a
+        /// USB port is reached through the queue itself, as "USBPRN:&lt;queue name&gt;".
         /// </summary>
         public PrinterConnection(PRINTER_INFO_2W printerQueue, IMainForm mainForm) : this(mainForm)
         {
             this.printerModel = PrinterModelEnumMapper.MapDriver(printerQueue.pDriverName);
             this.portName = printerQueue.pPortName;
             this.interfaceType = InterfaceTypeEnumMapper.IOPortNameInterpreter(printerQueue.pPortName);
+            if (this.interfaceType == InterfaceType.USB) { this.portName = "USBPRN:" + printerQueue.pPrinterName; }
         }
 
         private static string ConnectionKey(string name)

@@ -186,6 +186,15 @@ namespace RaldaNia.PrinterUtility.PrinterConnectionWizard.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Type the IP address that the printer is to take..
+        /// </summary>
+        internal static string String_InvalidIPAddress {
+            get {
+                return ResourceManager.GetString("String_InvalidIPAddress", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Type the printer's MAC address as six hexadecimal pairs, e.g. 00-11-62-0A-0B-0C..
         /// </summary>
         internal static string String_InvalidMACAddress {

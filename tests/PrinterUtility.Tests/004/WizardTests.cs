@@ -231,7 +231,8 @@ namespace PrinterUtility.Tests.P004
         {
             TcpListener printer = new TcpListener(IPAddress.Loopback, 0);
             printer.Start();
-            NetworkPortPresenter.PrintingPort = ((IPEndPoint)printer.LocalEndpoint).Port;
+            // Search goes where the port library goes: the printing port that the setting names.
+            Environment.SetEnvironmentVariable("RALDANIA_PRINTER_TCP_PORT", ((IPEndPoint)printer.LocalEndpoint).Port.ToString());
             INetworkPortView view = new NetworkPortView();
             new NetworkPortPresenter(view, connection);
             Show(view.View);
@@ -258,7 +259,36 @@ namespace PrinterUtility.Tests.P004
             Assert.Equal("TemporaryIPAddressInput", dialogs[0]);
             Assert.True(connection.Changes > changes);
             Assert.Equal("TCP:127.0.0.1", connection.PortName);
+            Environment.SetEnvironmentVariable("RALDANIA_PRINTER_TCP_PORT", null);
             form.Dispose();
+        }
+
+        /// <summary>
+        /// An empty address (0.0.0.0) is refused with its message before arp or the echo run.
+        /// </summary>
+        [Fact]
+        public void TemporaryAddress_RefusesAnEmptyAddress()
+        {
+            TemporaryAddressInput input = new TemporaryAddressInput();
+            new TemporaryIPAddressInputPresenter(null, input);
+            input.Assign();
+            Assert.Equal(new[] { RaldaNia.PrinterUtility.PrinterConnectionWizard.Properties.Resources.String_InvalidIPAddress }, input.Messages);
+        }
+
+        class TemporaryAddressInput : ITemporaryIPAddressInput
+        {
+            public AssignTemporaryIPAddressRequestedEventHandler Assign;
+            public List<string> Messages = new List<string>();
+            public void SubscribeAssignTemporaryIPAddressRequestedEvent(AssignTemporaryIPAddressRequestedEventHandler handler) { Assign = handler; }
+            public void SubscribeCancelTemporaryIPAddressAssignmentRequestedEventHandler(CancelTemporaryIPAddressAssignmentRequestedEventHandler handler) { }
+            public void SubscribeRetryTemporaryIPAddressAssignmentRequestedEventHandler(RetryTemporaryIPAddressAssignmentRequestedEventHandler handler) { }
+            public void Show(IWin32Window parent) { }
+            public void Close() { }
+            public IWin32Window Window { get { return null; } }
+            public System.Net.NetworkInformation.PhysicalAddress PhysicalAddress { get { return System.Net.NetworkInformation.PhysicalAddress.Parse("00-11-62-0A-0B-0C"); } }
+            public IPAddress IPAddress { get { return IPAddress.Any; } }
+            public DialogResult dialogResult { get { return DialogResult.None; } }
+            public DialogResult ShowMessageBox(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { Messages.Add(text); return DialogResult.OK; }
         }
     }
 }

@@ -145,6 +145,9 @@ namespace PrinterUtility.Tests.P010
         {
             Store("Front", PrinterModel.TSP800II);
             Start();
+            // A cancelled New before leaves no new-connection driver notice for the change.
+            Click("buttonNew");
+            Click("buttonReturnToDashboard");
             Click("buttonChange");
             Find<ListView>("listView_InterfaceTypes").Items.Cast<ListViewItem>().First(i => i.Text == "Parallel").Selected = true;
             Pump();
@@ -247,13 +250,38 @@ namespace PrinterUtility.Tests.P010
             Assert.Equal(acceptable, PrinterConnection.IsConnectionNameAcceptable(name ?? Res.String_ConnectionName_Unnamed.ToUpper()));
         }
 
+        /// <summary>
+        /// A queue on a USB port is reached as USBPRN:&lt;queue&gt;, the form that Save's default
+        /// name and the Port display cut.
+        /// </summary>
+        [Fact]
+        public void WindowsPrinterQueueSwitch_OnAUSBQueue_SavesUnderTheDefaultName()
+        {
+            string spooler = Path.GetTempFileName();
+            File.WriteAllText(spooler, "driver\t" + PrinterModelEnumMapper.TSP650_Cutter_Driver + "\nport\tUSB001\nprinter\tKitchen\tUSB001\t" + PrinterModelEnumMapper.TSP650_Cutter_Driver + "\t0\t0\t0\t\n");
+            Environment.SetEnvironmentVariable("WINSPOOL_FILE", spooler);
+            try
+            {
+                Start("-WindowsPrinterQueue", "Kitchen");
+                answers.Enqueue("OK");
+                Click("buttonSave");
+                Assert.Equal(new[] { "TSP654-USB:Kitchen" }, StoredNames());
+                Assert.Equal("Kitchen", Find<Label>("labelPortNameValue").Text);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("WINSPOOL_FILE", null);
+                File.Delete(spooler);
+            }
+        }
+
         [Theory]
-        [InlineData(PrinterModel.TSP650_Cutter, PrinterEmulation.ESCPOS, "usbprn001", true)]
-        [InlineData(PrinterModel.TSP650_Cutter, PrinterEmulation.StarLineMode, "USBPRN002", false)]
-        [InlineData(PrinterModel.TSP650_TearBar, PrinterEmulation.StarLineMode, "USBPRN001", false)]
+        [InlineData(PrinterModel.TSP650_Cutter, PrinterEmulation.ESCPOS, "usbprn:kitchen", true)]
+        [InlineData(PrinterModel.TSP650_Cutter, PrinterEmulation.StarLineMode, "USBPRN:Hall", false)]
+        [InlineData(PrinterModel.TSP650_TearBar, PrinterEmulation.StarLineMode, "USBPRN:Kitchen", false)]
         public void QueueConnection_TakesModelAndPortFromTheQueue_AndComparesByPrinter(PrinterModel model, PrinterEmulation emulation, string port, bool same)
         {
-            PRINTER_INFO_2W queue = new PRINTER_INFO_2W { pDriverName = PrinterModelEnumMapper.TSP650_Cutter_Driver, pPortName = "USBPRN001" };
+            PRINTER_INFO_2W queue = new PRINTER_INFO_2W { pPrinterName = "Kitchen", pDriverName = PrinterModelEnumMapper.TSP650_Cutter_Driver, pPortName = "USB001" };
             IManagedPrinterConnection fromQueue = InternalFactory.I.New_PrinterConnection(queue, null);
             Assert.Equal(new object[] { PrinterModel.TSP650_Cutter, InterfaceType.USB, false }, new object[] { fromQueue.PrinterModel, fromQueue.InterfaceType, fromQueue.IsNamed });
             Assert.Equal(same, PrinterConnection.PrinterConnectionCompare(Store("Front", model, emulation, InterfaceType.USB, port), fromQueue));
