@@ -17,8 +17,7 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
         bool DeleteLogo(ICollection<string> keycodes);
         bool DeleteAllLogo();
         /// <summary>
-        /// Returns null on failure. The flag is true when the printer holds over 40 logos (it sent
-        /// the over-40 marker), otherwise false, and false on failure.
+        /// Returns null on failure. The flag reports that the printer sent the over-40 marker.
         /// </summary>
         string[] GetStoredKeyCode(out bool isStoredLogoOver40);
         /// <summary>

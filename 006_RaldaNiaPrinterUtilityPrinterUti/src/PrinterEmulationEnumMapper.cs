@@ -105,12 +105,6 @@ namespace RaldaNia.PrinterUtility.PrinterUtilityFn
 
                 case PrinterEmulation.ESCPOS:
                     return ESCPOSMODEONDEVICE;
-
-                case PrinterEmulation.IminPrinter:
-                    return "IminPrinter";
-
-                case PrinterEmulation.Zebra:
-                    return "Zebra";
             }
             return ESCPOSMODEONDEVICE;
         }

@@ -4,8 +4,9 @@ namespace RaldaNia.PrinterUtility.PrinterUtilityFn
 {
     /// <summary>
     /// Maps each PrinterModel to its short model name, Windows driver name, Plug-and-Play ids,
-    /// device ids and USB hardware ids, and tells whether it is dot-matrix. Every switch here must
-    /// list every model, or the missing one throws ArgumentOutOfRangeException.
+    /// device ids and USB hardware ids, and tells whether it is dot-matrix. The name, driver, device
+    /// id and USB hardware id switches list every model; GetPnPIds and IsDotMatrix list the first
+    /// 18 models only. A model missing from a switch throws ArgumentOutOfRangeException.
     /// </summary>
     public sealed class PrinterModelEnumMapper
     {
@@ -1045,62 +1046,6 @@ namespace RaldaNia.PrinterUtility.PrinterUtilityFn
                     return new string[] {    "LPTENUM\\StarBSC10BR_(ESP-001F0FB",
                                              "USBPRINT\\StarBSC10BR_(ESP-001F0FB"
                     };
-                case PrinterModel.FT90Series:
-                case PrinterModel.FT90Series2:
-                case PrinterModel.BA710:
-                case PrinterModel.RP80:
-                case PrinterModel.RP80F:
-                case PrinterModel.BA410FWLN:
-                case PrinterModel.BA410F:
-                case PrinterModel.RP58F:
-                case PrinterModel.RP80MDEF:
-                case PrinterModel.RP58MDEF:
-                case PrinterModel.RP80FWLN:
-                case PrinterModel.BA410:
-                case PrinterModel.RP58FWLN:
-                case PrinterModel.RP58:
-                case PrinterModel.RP58F2:
-                case PrinterModel.FVP30:
-                case PrinterModel.FVP31:
-                case PrinterModel.RP80Mattel:
-                case PrinterModel.RP58Mattel:
-                case PrinterModel.B3SM:
-                case PrinterModel.TSP650:
-                case PrinterModel.TSP650II:
-                case PrinterModel.SP522:
-                case PrinterModel.SP743:
-                case PrinterModel.FT10_SP742:
-                case PrinterModel.BSC10:
-                case PrinterModel.BSC10_Swiss:
-                case PrinterModel.TUP500:
-                case PrinterModel.TUP900:
-                case PrinterModel.TM_U590:
-                case PrinterModel.TM_U590P:
-                case PrinterModel.TM_U675:
-                case PrinterModel.TM_U675P:
-                case PrinterModel.TM_H5000_s2:
-                case PrinterModel.TM_H6000_s2:
-                case PrinterModel.TM_P60:
-                case PrinterModel.TM_P80:
-                case PrinterModel.TM_P80_W:
-                case PrinterModel.TM_P80II:
-                case PrinterModel.TM_P80II_W:
-                case PrinterModel.TM_T88II:
-                case PrinterModel.TM_T88II_LB:
-                case PrinterModel.TM_T90:
-                case PrinterModel.TM_T70:
-                case PrinterModel.TM_T70_i:
-                case PrinterModel.SP711:
-                case PrinterModel.SP746:
-                case PrinterModel.GM:
-                case PrinterModel.SK1:
-                case PrinterModel.Ingenico_iCT220:
-                case PrinterModel.Ingenico_iPP320:
-                case PrinterModel.TSP300:
-                case PrinterModel.TSP300II:
-                case PrinterModel.TUP542B:
-                case PrinterModel.TUP992B:
-                    return new string[] { };
             }
             throw new ArgumentOutOfRangeException("printerModel");
         }
@@ -1428,63 +1373,6 @@ namespace RaldaNia.PrinterUtility.PrinterUtilityFn
                 case PrinterModel.J2_101:
                     return false;
                 case PrinterModel.BSC10BR:
-                    return false;
-                case PrinterModel.SP522:
-                case PrinterModel.SP743:
-                case PrinterModel.FT10_SP742:
-                case PrinterModel.SP711:
-                case PrinterModel.SP746:
-                    return true;
-                case PrinterModel.FT90Series:
-                case PrinterModel.FT90Series2:
-                case PrinterModel.BA710:
-                case PrinterModel.RP80:
-                case PrinterModel.RP80F:
-                case PrinterModel.BA410FWLN:
-                case PrinterModel.BA410F:
-                case PrinterModel.RP58F:
-                case PrinterModel.RP80MDEF:
-                case PrinterModel.RP58MDEF:
-                case PrinterModel.RP80FWLN:
-                case PrinterModel.BA410:
-                case PrinterModel.RP58FWLN:
-                case PrinterModel.RP58:
-                case PrinterModel.RP58F2:
-                case PrinterModel.FVP30:
-                case PrinterModel.FVP31:
-                case PrinterModel.RP80Mattel:
-                case PrinterModel.RP58Mattel:
-                case PrinterModel.B3SM:
-                case PrinterModel.TSP650:
-                case PrinterModel.TSP650II:
-                case PrinterModel.BSC10:
-                case PrinterModel.BSC10_Swiss:
-                case PrinterModel.TUP500:
-                case PrinterModel.TUP900:
-                case PrinterModel.TM_U590:
-                case PrinterModel.TM_U590P:
-                case PrinterModel.TM_U675:
-                case PrinterModel.TM_U675P:
-                case PrinterModel.TM_H5000_s2:
-                case PrinterModel.TM_H6000_s2:
-                case PrinterModel.TM_P60:
-                case PrinterModel.TM_P80:
-                case PrinterModel.TM_P80_W:
-                case PrinterModel.TM_P80II:
-                case PrinterModel.TM_P80II_W:
-                case PrinterModel.TM_T88II:
-                case PrinterModel.TM_T88II_LB:
-                case PrinterModel.TM_T90:
-                case PrinterModel.TM_T70:
-                case PrinterModel.TM_T70_i:
-                case PrinterModel.GM:
-                case PrinterModel.SK1:
-                case PrinterModel.Ingenico_iCT220:
-                case PrinterModel.Ingenico_iPP320:
-                case PrinterModel.TSP300:
-                case PrinterModel.TSP300II:
-                case PrinterModel.TUP542B:
-                case PrinterModel.TUP992B:
                     return false;
             }
             throw new ArgumentOutOfRangeException("printerModel");

@@ -199,8 +199,8 @@ namespace RaldaNia.PrinterUtility
             registryPlumber.WriteKeyValue(Registry.CurrentUser, key, "PrinterModel", (int)this.printerModel, RegistryValueKind.DWord);
             registryPlumber.WriteKeyValue(Registry.CurrentUser, key, "PrinterEmulation", (int)this.printerEmulation, RegistryValueKind.DWord);
             registryPlumber.WriteKeyValue(Registry.CurrentUser, key, "InterfaceType", (int)this.interfaceType, RegistryValueKind.DWord);
-            registryPlumber.WriteKeyValue(Registry.CurrentUser, key, "PortName", this.portName ?? String.Empty, RegistryValueKind.String);
-            registryPlumber.WriteKeyValue(Registry.CurrentUser, key, "PortSettings", this.portSettings ?? String.Empty, RegistryValueKind.String);
+            registryPlumber.WriteKeyValue(Registry.CurrentUser, key, "PortName", this.portName == null ? String.Empty : this.portName, RegistryValueKind.String);
+            registryPlumber.WriteKeyValue(Registry.CurrentUser, key, "PortSettings", this.portSettings == null ? String.Empty : this.portSettings, RegistryValueKind.String);
         }
 
         //******************************************************************************************************

@@ -41,7 +41,7 @@ namespace RaldaNia.IOConnection
                 }
                 if (portName.StartsWith("COM", StringComparison.OrdinalIgnoreCase) || portName.StartsWith("/dev/tty"))
                 {
-                    SerialPort serial = OpenSerial(portName, portSettings ?? "");
+                    SerialPort serial = OpenSerial(portName, portSettings == null ? "" : portSettings);
                     serial.ReadTimeout = serial.WriteTimeout = timeout;
                     serial.Open();
                     return new Port(serial.BaseStream, () => serial.BytesToRead, serial, timeout);

@@ -1,10 +1,8 @@
-/*
-    Stands in for the maker's RaldaNia.UACHelper, which ran the system-wide changes (sharing a
-    printer, the default settings of a COM port) in an elevated process and put the UAC shield on
-    the buttons that start them. This replacement makes the same Win32 calls in this process,
-    without elevation; on Mono they reach the print spooler stand-in (stubs/winspool) through
-    RaldaNia.UACHelper.dll.config.
-*/
+// Stands in for the maker's RaldaNia.UACHelper, which ran the system-wide changes (sharing a
+// printer, the default settings of a COM port) in an elevated process and put the UAC shield on
+// the buttons that start them. This replacement makes the same Win32 calls in this process,
+// without elevation; on Mono they reach the print spooler stand-in (stubs/winspool) through
+// RaldaNia.UACHelper.dll.config.
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;

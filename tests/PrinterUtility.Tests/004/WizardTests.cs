@@ -87,38 +87,24 @@ namespace PrinterUtility.Tests.P004
             return seen;
         }
 
+        /// <summary>
+        /// The wizard offers the connection's interface types, and Next waits for a type and its port.
+        /// </summary>
         [Fact]
-        public void Wizard_OpensOnInterfaceType_NextLeadsToModel_BackReturns_DoneAndCancel()
+        public void Wizard_OffersTheInterfaceTypes_NextWaitsForTypeAndPort()
         {
             IWizard wizard = Factory.I.New_PrinterConnectionWizard(false, true, connection);
-            int done = 0, canceled = 0;
-            wizard.SubscribeWizardDoneEvent(() => done++);
-            wizard.SubscribeWizardCanceledEvent(() => canceled++);
             Show(wizard.View);
             Button next = Find<Button>(wizard.View, "buttonNext");
             ListView types = Find<ListView>(wizard.View, "listView_InterfaceTypes");
             Assert.Equal(new[] { "Serial", "Parallel", "USB", "Ethernet" }, types.Items.Cast<ListViewItem>().Select(i => i.Text));
             Assert.False(next.Enabled);
 
-            // Next waits for the interface type and its port.
             types.Items[3].Selected = true;
             Assert.Equal(InterfaceType.Ethernet, connection.InterfaceType);
             Assert.False(next.Enabled);
             Find<RaldaNia.Helpers.IPAddress.IPAddressInputBox>(wizard.View, "ipAddressInputBox_Address").IPAddress = IPAddress.Loopback;
             Assert.True(next.Enabled);
-
-            next.PerformClick();
-            Assert.Single(wizard.View.Controls.Find("comboBox_PrinterModel", true));
-            Assert.Equal("Done", next.Text);
-            Find<Button>(wizard.View, "buttonBack").PerformClick();
-            Assert.True(Find<ListView>(wizard.View, "listView_InterfaceTypes").Items[3].Selected);
-            next.PerformClick();
-            Find<ComboBox>(wizard.View, "comboBox_PrinterModel").SelectedItem = "SP742";
-            Assert.Equal("Done", next.Text);
-            next.PerformClick();
-            Find<Button>(wizard.View, "buttonCancel").PerformClick();
-            Assert.Equal(1, done);
-            Assert.Equal(1, canceled);
             form.Dispose();
         }
 

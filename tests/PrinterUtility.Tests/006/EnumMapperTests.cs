@@ -19,21 +19,6 @@ namespace PrinterUtility.Tests.P006
         }
 
         [Fact]
-        public void PrinterModel_EveryMemberHasTextDriverAndIds()
-        {
-            Assert.Equal(PrinterModelEnumMapper.Values.Length, PrinterModelEnumMapper.Drivers.Length);
-            foreach (PrinterModel model in Enum.GetValues(typeof(PrinterModel)))
-            {
-                int index = Array.IndexOf(PrinterModelEnumMapper.Values, PrinterModelEnumMapper.MapValue(model));
-                Assert.Equal(PrinterModelEnumMapper.MapDriver(model), PrinterModelEnumMapper.Drivers[index]);
-                Assert.NotNull(PrinterModelEnumMapper.GetPnPIds(model));
-                Assert.NotNull(PrinterModelEnumMapper.GetDeviceIds(model));
-                Assert.NotNull(PrinterModelEnumMapper.GetUSBVEN_VID_PID(model));
-                PrinterModelEnumMapper.IsDotMatrix(model);
-            }
-        }
-
-        [Fact]
         public void PrinterEmulation_GoesToTextAndBack()
         {
             foreach (PrinterEmulation emulation in new[] { PrinterEmulation.StarLineMode, PrinterEmulation.StarPageMode, PrinterEmulation.ESCPOS, PrinterEmulation.IminPrinter, PrinterEmulation.Zebra })

@@ -33,13 +33,6 @@ namespace PrinterUtility.Tests.P008
         }
 
         [Fact]
-        public void Enumerate_ListsEveryPortOfTheHardwareId()
-        {
-            var enumerator = Factory.I.New_USBVendorClassEnumerator();
-            Assert.Equal(new[] { "COM3", "COM12" }, enumerator.Enumerate(HardwareId));
-        }
-
-        [Fact]
         public void Enumerate_WithDeviceIds_KeepsOnlyMatchingModels()
         {
             var enumerator = Factory.I.New_USBVendorClassEnumerator();

@@ -88,7 +88,7 @@ namespace PrinterUtility.Tests.P010
             Store("Back", PrinterModel.TSP650II);
             Store("Front", PrinterModel.TSP800II).TryRegisterAsActiveConnection();
             Start();
-            answers.Enqueue((name ?? Res.String_ConnectionName_Unnamed) + "|OK");
+            answers.Enqueue((name == null ? Res.String_ConnectionName_Unnamed : name) + "|OK");
             Click("buttonRename");
 
             Assert.StartsWith(Res.String_PrinterUtility + ": " + Res.String_ConnectionName_Prompt, asked[0]);
@@ -247,7 +247,7 @@ namespace PrinterUtility.Tests.P010
         [InlineData(null, false)]
         public void ConnectionNames_RefuseBlankAndThePlaceholder(string name, bool acceptable)
         {
-            Assert.Equal(acceptable, PrinterConnection.IsConnectionNameAcceptable(name ?? Res.String_ConnectionName_Unnamed.ToUpper()));
+            Assert.Equal(acceptable, PrinterConnection.IsConnectionNameAcceptable(name == null ? Res.String_ConnectionName_Unnamed.ToUpper() : name));
         }
 
         /// <summary>
@@ -374,7 +374,8 @@ namespace PrinterUtility.Tests.P010
             asked.Add(dialog.Text + ": " + String.Join(" ", texts));
             string[] answer = (answers.Count > 0 ? answers.Dequeue() : "Cancel").Split('|');
             if (answer.Length > 1) { All(dialog).OfType<TextBox>().First().Text = answer[0]; }
-            Button button = All(dialog).OfType<Button>().FirstOrDefault(b => b.Text == answer.Last()) ?? (Button)dialog.CancelButton;
+            Button button = All(dialog).OfType<Button>().FirstOrDefault(b => b.Text == answer.Last());
+            if (button == null) { button = (Button)dialog.CancelButton; }
             answering = true;
             dialog.BeginInvoke((MethodInvoker)delegate { answering = false; button.PerformClick(); });
         }
