@@ -28,8 +28,13 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 		POSPrinterCharacterRegion CharacterRegion { get; set; }
 		InkRibbon InkType { get; set; }
 		bool NvBitImage { get; set; }
+		bool NvBitImageEnabled { set; }
 		string TimeOut { get; set; }
 		string LineWidth { get; set; }
+		/// <summary>
+		/// The widths LineWidth can be chosen from (or "" when none is listed); none disables the box.
+		/// </summary>
+		void ListLineWidths(string[] lineWidths);
 		void ListLogicalNames(string[] logicalNames);
 		string NewLogicalName { get; set; }
 		/// <summary>

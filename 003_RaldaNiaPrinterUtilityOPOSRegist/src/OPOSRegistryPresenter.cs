@@ -105,6 +105,12 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			view.CharacterRegion = registration.CharacterRegion;
 			view.InkType = registration.InkType;
 			view.NvBitImage = registration.CapRecNvBitImage;
+			// The page offers only what LoadRegistration accepts for the connected model.
+			string[] nvBitImages, lineWidths;
+			string paperCut, dotsToPaperCut, dotsToTearBar;
+			POSPrinterRegistration.AcceptedPaperValues(printerConnection.PrinterModel, out nvBitImages, out paperCut, out dotsToPaperCut, out dotsToTearBar, out lineWidths);
+			view.NvBitImageEnabled = Array.IndexOf(nvBitImages, "1") >= 0;
+			view.ListLineWidths(Array.FindAll(lineWidths, delegate (string width) { return width != null; }));
 			view.TimeOut = registration.TimeOut.ToString();
 			try
 			{

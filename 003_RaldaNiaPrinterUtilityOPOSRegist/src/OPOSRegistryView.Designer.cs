@@ -45,7 +45,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			this.label_Timeout = new System.Windows.Forms.Label();
 			this.textBox_Timeout = new System.Windows.Forms.TextBox();
 			this.label_LineWidth = new System.Windows.Forms.Label();
-			this.textBox_LineWidth = new System.Windows.Forms.TextBox();
+			this.comboBox_LineWidth = new System.Windows.Forms.ComboBox();
 			this.label_LogicalNames = new System.Windows.Forms.Label();
 			this.listBox_LogicalNames = new System.Windows.Forms.ListBox();
 			this.textBox_LogicalName = new System.Windows.Forms.TextBox();
@@ -117,7 +117,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			this.groupBox_Entry.Controls.Add(this.label_Timeout);
 			this.groupBox_Entry.Controls.Add(this.textBox_Timeout);
 			this.groupBox_Entry.Controls.Add(this.label_LineWidth);
-			this.groupBox_Entry.Controls.Add(this.textBox_LineWidth);
+			this.groupBox_Entry.Controls.Add(this.comboBox_LineWidth);
 			this.groupBox_Entry.Controls.Add(this.label_LogicalNames);
 			this.groupBox_Entry.Controls.Add(this.listBox_LogicalNames);
 			this.groupBox_Entry.Controls.Add(this.textBox_LogicalName);
@@ -221,12 +221,13 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			this.label_LineWidth.TabIndex = 17;
 			this.label_LineWidth.Text = Properties.Resources.Label_LineWidth;
 			// 
-			// textBox_LineWidth
+			// comboBox_LineWidth
 			// 
-			this.textBox_LineWidth.Location = new System.Drawing.Point(130, 184);
-			this.textBox_LineWidth.Name = "textBox_LineWidth";
-			this.textBox_LineWidth.Size = new System.Drawing.Size(80, 20);
-			this.textBox_LineWidth.TabIndex = 18;
+			this.comboBox_LineWidth.Location = new System.Drawing.Point(130, 184);
+			this.comboBox_LineWidth.Name = "comboBox_LineWidth";
+			this.comboBox_LineWidth.Size = new System.Drawing.Size(80, 21);
+			this.comboBox_LineWidth.TabIndex = 18;
+			this.comboBox_LineWidth.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			// 
 			// label_LogicalNames
 			// 
@@ -324,7 +325,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 		private System.Windows.Forms.Label label_Timeout;
 		private System.Windows.Forms.TextBox textBox_Timeout;
 		private System.Windows.Forms.Label label_LineWidth;
-		private System.Windows.Forms.TextBox textBox_LineWidth;
+		private System.Windows.Forms.ComboBox comboBox_LineWidth;
 		private System.Windows.Forms.Label label_LogicalNames;
 		private System.Windows.Forms.ListBox listBox_LogicalNames;
 		private System.Windows.Forms.TextBox textBox_LogicalName;

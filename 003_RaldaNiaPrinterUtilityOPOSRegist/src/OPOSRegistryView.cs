@@ -79,6 +79,11 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			set { checkBox_NvBitImage.Checked = value; }
 		}
 
+		bool IOPOSRegistryView.NvBitImageEnabled
+		{
+			set { checkBox_NvBitImage.Enabled = value; }
+		}
+
 		string IOPOSRegistryView.TimeOut
 		{
 			get { return textBox_Timeout.Text; }
@@ -87,8 +92,15 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 
 		string IOPOSRegistryView.LineWidth
 		{
-			get { return textBox_LineWidth.Text; }
-			set { textBox_LineWidth.Text = value; }
+			get { return comboBox_LineWidth.Text; }
+			set { comboBox_LineWidth.SelectedIndex = comboBox_LineWidth.Items.IndexOf(value); }
+		}
+
+		void IOPOSRegistryView.ListLineWidths(string[] lineWidths)
+		{
+			comboBox_LineWidth.Items.Clear();
+			comboBox_LineWidth.Items.AddRange(lineWidths);
+			comboBox_LineWidth.Enabled = lineWidths.Length > 0;
 		}
 
 		void IOPOSRegistryView.ListLogicalNames(string[] logicalNames)

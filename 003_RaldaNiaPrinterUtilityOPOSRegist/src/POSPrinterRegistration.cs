@@ -864,14 +864,60 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 				throw new Exception();
 			}
 
+			string[] CapRecNvBitImage;
+			string CapRecPaperCut;
+			string RecDotsToPaperCut;
+			string RecDotsToTearBar;
+			string[] RecLineWidth;
+			AcceptedPaperValues(printerModel, out CapRecNvBitImage, out CapRecPaperCut, out RecDotsToPaperCut, out RecDotsToTearBar, out RecLineWidth);
+			// Passes if the stored value equals either accepted slot.
+			if (((string)values["CapRecNvBitImage"] != CapRecNvBitImage[0]) && ((string)values["CapRecNvBitImage"] != CapRecNvBitImage[1]))
+			{
+				throw new Exception();
+			}
+			if ((string)values["CapRecPaperCut"] != CapRecPaperCut)
+			{
+				throw new Exception();
+			}
+			if ((string)values["RecDotsToPaperCut"] != RecDotsToPaperCut)
+			{
+				throw new Exception();
+			}
+			if ((string)values["RecDotsToTearBar"] != RecDotsToTearBar)
+			{
+				throw new Exception();
+			}
+			bool RecLineWidthMatch = false;
+			// The bound must equal the array length in AcceptedPaperValues. Adding widths past index 40 needs a
+			// larger array and bound.
+			for (int i = 0; i < 41; i++)
+			{
+				if ((string)values["RecLineWidth"] == RecLineWidth[i])
+				{
+					RecLineWidthMatch = true;
+					break;
+				}
+			}
+			if (RecLineWidthMatch == false)
+			{
+				throw new Exception();
+			}
+		}
+
+		/// <summary>
+		/// The CapRecNvBitImage, CapRecPaperCut, RecDotsToPaperCut, RecDotsToTearBar and RecLineWidth
+		/// values that LoadRegistration accepts for a model. The page offers only these.
+		/// </summary>
+		internal static void AcceptedPaperValues(PrinterModel printerModel, out string[] CapRecNvBitImage, out string CapRecPaperCut, out string RecDotsToPaperCut, out string RecDotsToTearBar, out string[] RecLineWidth)
+		{
 			// Two accepted CapRecNvBitImage values per model. A slot left unset stays null.
-			string[] CapRecNvBitImage = new string[2];
-			string CapRecPaperCut = null;
-			string RecDotsToPaperCut = null;
-			string RecDotsToTearBar = null;
+			CapRecNvBitImage = new string[2];
+			CapRecPaperCut = null;
+			RecDotsToPaperCut = null;
+			RecDotsToTearBar = null;
 			// Sized for the longest list, TM_T88II's 41 widths at indices 0 to 40. Unused slots
 			// stay null.
-			string[] RecLineWidth = new string[41];
+			RecLineWidth = new string[41];
 			switch (printerModel)
 			{
 				// These accepted sets are wider than what CreateRegistration and ResetDefaults
@@ -1068,38 +1114,6 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 					// Models not listed accept none or the "0" that ResetDefaults writes for every model.
 					CapRecNvBitImage[1] = "0";
 					break;
-			}
-			// Passes if the stored value equals either accepted slot.
-			if (((string)values["CapRecNvBitImage"] != CapRecNvBitImage[0]) && ((string)values["CapRecNvBitImage"] != CapRecNvBitImage[1]))
-			{
-				throw new Exception();
-			}
-			if ((string)values["CapRecPaperCut"] != CapRecPaperCut)
-			{
-				throw new Exception();
-			}
-			if ((string)values["RecDotsToPaperCut"] != RecDotsToPaperCut)
-			{
-				throw new Exception();
-			}
-			if ((string)values["RecDotsToTearBar"] != RecDotsToTearBar)
-			{
-				throw new Exception();
-			}
-			bool RecLineWidthMatch = false;
-			// The bound must equal the array length above. Adding widths past index 40 needs a
-			// larger array and bound.
-			for (int i = 0; i < 41; i++)
-			{
-				if ((string)values["RecLineWidth"] == RecLineWidth[i])
-				{
-					RecLineWidthMatch = true;
-					break;
-				}
-			}
-			if (RecLineWidthMatch == false)
-			{
-				throw new Exception();
 			}
 		}
 

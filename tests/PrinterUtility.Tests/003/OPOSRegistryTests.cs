@@ -71,26 +71,34 @@ namespace PrinterUtility.Tests.P003
             Assert.Equal("TSP800E", Value(device, "Model"));
         }
 
-        [Fact]
-        public void EditSaveLoadBack_ThenResetDefaults()
+        [Theory]
+        [InlineData(PrinterModel.TSP800, "TSP800E", "7", "8", "")] // not in the load's tables: no line width
+        [InlineData(PrinterModel.BSC10BR, "BSC10BRE", "13", "14", "150")] // the last width its load accepts
+        public void EditSaveLoadBack_ThenResetDefaults(PrinterModel model, string name, string normal, string japan, string width)
         {
+            conn.PrinterModel = model;
             Register(device);
+            ComboBox widths = Find<ComboBox>("comboBox_LineWidth");
+            Assert.Equal(width.Length > 0, widths.Enabled);
+            Assert.False(Find<CheckBox>("checkBox_NvBitImage").Enabled); // neither accepts "1"
+            if (widths.Enabled) widths.SelectedIndex = widths.Items.Count - 1;
             Find<ComboBox>("comboBox_CharacterRegion").SelectedIndex = (int)POSPrinterCharacterRegion.Japan;
-            Assert.Equal("TSP800E-J", Find<TextBox>("textBox_Model").Text);
+            Assert.Equal(name + "-J", Find<TextBox>("textBox_Model").Text);
             Find<TextBox>("textBox_Timeout").Text = "20000";
             Click("button_Save");
-            Assert.Equal(new[] { "8", "TSP800E-J", "20000" }, new[] { "DeviceClass", "Model", "Timeout" }.Select(n => Value(device, n)));
+            Assert.Equal(new[] { japan, name + "-J", "20000" }, new[] { "DeviceClass", "Model", "Timeout" }.Select(n => Value(device, n)));
 
             Find<TextBox>("textBox_Timeout").Text = "1";
             Click("button_Load");
             Assert.Equal((int)POSPrinterCharacterRegion.Japan, Find<ComboBox>("comboBox_CharacterRegion").SelectedIndex);
             Assert.Equal("20000", Find<TextBox>("textBox_Timeout").Text);
+            Assert.Equal(width, widths.Text);
 
             Click("button_ResetDefaults");
             Click("button_Save");
             Click("button_Load");
             Assert.Equal(Res.Msg_Saved, view.Messages.Last());
-            Assert.Equal(new[] { "7", "TSP800E", "10000", "0" }, new[] { "DeviceClass", "Model", "Timeout", "CapRecNvBitImage" }.Select(n => Value(device, n)));
+            Assert.Equal(new[] { normal, name, "10000", "0" }, new[] { "DeviceClass", "Model", "Timeout", "CapRecNvBitImage" }.Select(n => Value(device, n)));
             Assert.Equal("10000", Find<TextBox>("textBox_Timeout").Text);
         }
 
