@@ -79,6 +79,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			this.button_Register.TabIndex = 2;
 			this.button_Register.Text = Properties.Resources.Button_Register;
 			this.button_Register.UseVisualStyleBackColor = true;
+			this.button_Register.Click += new System.EventHandler(this.button_Register_Click);
 			// 
 			// button_Load
 			// 
@@ -88,6 +89,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			this.button_Load.TabIndex = 3;
 			this.button_Load.Text = Properties.Resources.Button_Load;
 			this.button_Load.UseVisualStyleBackColor = true;
+			this.button_Load.Click += new System.EventHandler(this.button_Load_Click);
 			// 
 			// button_AllDevices
 			// 
@@ -97,6 +99,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			this.button_AllDevices.TabIndex = 4;
 			this.button_AllDevices.Text = Properties.Resources.Button_AllDevices;
 			this.button_AllDevices.UseVisualStyleBackColor = true;
+			this.button_AllDevices.Click += new System.EventHandler(this.button_AllDevices_Click);
 			// 
 			// groupBox_Entry
 			// 
@@ -171,6 +174,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			this.comboBox_CharacterRegion.Size = new System.Drawing.Size(150, 21);
 			this.comboBox_CharacterRegion.TabIndex = 11;
 			this.comboBox_CharacterRegion.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.comboBox_CharacterRegion.SelectedIndexChanged += new System.EventHandler(this.comboBox_CharacterRegion_SelectedIndexChanged);
 			// 
 			// label_InkType
 			// 
@@ -187,6 +191,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			this.comboBox_InkType.Size = new System.Drawing.Size(150, 21);
 			this.comboBox_InkType.TabIndex = 13;
 			this.comboBox_InkType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.comboBox_InkType.SelectedIndexChanged += new System.EventHandler(this.comboBox_InkType_SelectedIndexChanged);
 			// 
 			// checkBox_NvBitImage
 			// 
@@ -259,6 +264,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			this.button_AddLogicalName.TabIndex = 22;
 			this.button_AddLogicalName.Text = Properties.Resources.Button_AddLogicalName;
 			this.button_AddLogicalName.UseVisualStyleBackColor = true;
+			this.button_AddLogicalName.Click += new System.EventHandler(this.button_AddLogicalName_Click);
 			// 
 			// button_DeleteLogicalName
 			// 
@@ -268,6 +274,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			this.button_DeleteLogicalName.TabIndex = 23;
 			this.button_DeleteLogicalName.Text = Properties.Resources.Button_DeleteLogicalName;
 			this.button_DeleteLogicalName.UseVisualStyleBackColor = true;
+			this.button_DeleteLogicalName.Click += new System.EventHandler(this.button_DeleteLogicalName_Click);
 			// 
 			// button_Save
 			// 
@@ -277,6 +284,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			this.button_Save.TabIndex = 24;
 			this.button_Save.Text = Properties.Resources.Button_Save;
 			this.button_Save.UseVisualStyleBackColor = true;
+			this.button_Save.Click += new System.EventHandler(this.button_Save_Click);
 			// 
 			// button_ResetDefaults
 			// 
@@ -286,6 +294,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			this.button_ResetDefaults.TabIndex = 25;
 			this.button_ResetDefaults.Text = Properties.Resources.Button_ResetDefaults;
 			this.button_ResetDefaults.UseVisualStyleBackColor = true;
+			this.button_ResetDefaults.Click += new System.EventHandler(this.button_ResetDefaults_Click);
 			// 
 			// OPOSRegistryView
 			// 

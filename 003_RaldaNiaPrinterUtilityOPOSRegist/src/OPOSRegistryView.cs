@@ -15,15 +15,6 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			// Item order follows the enum values.
 			comboBox_CharacterRegion.Items.AddRange(new object[] { Resources.Region_Normal, Resources.Region_Japan });
 			comboBox_InkType.Items.AddRange(new object[] { Resources.Ink_Black, Resources.Ink_BlackAndRed });
-			button_Register.Click += (s, e) => RegisterRequested?.Invoke();
-			button_Load.Click += (s, e) => LoadRequested?.Invoke();
-			button_Save.Click += (s, e) => SaveRequested?.Invoke();
-			button_ResetDefaults.Click += (s, e) => ResetDefaultsRequested?.Invoke();
-			button_AddLogicalName.Click += (s, e) => AddLogicalNameRequested?.Invoke();
-			button_DeleteLogicalName.Click += (s, e) => DeleteLogicalNameRequested?.Invoke();
-			button_AllDevices.Click += (s, e) => AllDevicesRequested?.Invoke();
-			comboBox_CharacterRegion.SelectedIndexChanged += (s, e) => CharacterRegionChanged?.Invoke();
-			comboBox_InkType.SelectedIndexChanged += (s, e) => InkTypeChanged?.Invoke();
 		}
 
 		public event Action RegisterRequested;
@@ -35,6 +26,51 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 		public event Action AllDevicesRequested;
 		public event Action CharacterRegionChanged;
 		public event Action InkTypeChanged;
+
+		private void button_Register_Click(object sender, EventArgs e)
+		{
+			if (this.RegisterRequested != null) { this.RegisterRequested(); }
+		}
+
+		private void button_Load_Click(object sender, EventArgs e)
+		{
+			if (this.LoadRequested != null) { this.LoadRequested(); }
+		}
+
+		private void button_Save_Click(object sender, EventArgs e)
+		{
+			if (this.SaveRequested != null) { this.SaveRequested(); }
+		}
+
+		private void button_ResetDefaults_Click(object sender, EventArgs e)
+		{
+			if (this.ResetDefaultsRequested != null) { this.ResetDefaultsRequested(); }
+		}
+
+		private void button_AddLogicalName_Click(object sender, EventArgs e)
+		{
+			if (this.AddLogicalNameRequested != null) { this.AddLogicalNameRequested(); }
+		}
+
+		private void button_DeleteLogicalName_Click(object sender, EventArgs e)
+		{
+			if (this.DeleteLogicalNameRequested != null) { this.DeleteLogicalNameRequested(); }
+		}
+
+		private void button_AllDevices_Click(object sender, EventArgs e)
+		{
+			if (this.AllDevicesRequested != null) { this.AllDevicesRequested(); }
+		}
+
+		private void comboBox_CharacterRegion_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (this.CharacterRegionChanged != null) { this.CharacterRegionChanged(); }
+		}
+
+		private void comboBox_InkType_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (this.InkTypeChanged != null) { this.InkTypeChanged(); }
+		}
 
 		Control IOPOSRegistryView.View => this;
 
