@@ -834,7 +834,8 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 
         /// <summary>
         /// The settings are comma-separated as baud,parity,data,stop,flow, for example
-        /// "9600,n,8,1,h". Each Map method indexes one field, so a shorter string throws
+        /// "9600,n,8,1,h", or in the connection's "Baud=... bps,..." form (see SerialField).
+        /// Each Map method indexes one field, so a shorter string throws
         /// IndexOutOfRangeException.
         /// </summary>
         public static string MapSerialBaudRate(string portSettings)
