@@ -144,7 +144,6 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 
 		void WhenSaveRequested()
 		{
-			uint lineWidth = 0;
 			try
 			{
 				registration.TimeOut = UInt32.Parse(view.TimeOut);
@@ -154,12 +153,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 				view.ShowMessageBox(Resources.Msg_Timeout, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
 			}
-			if (view.LineWidth.Length > 0 && !UInt32.TryParse(view.LineWidth, out lineWidth))
-			{
-				view.ShowMessageBox(Resources.Msg_LineWidth, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-				return;
-			}
-			if (view.LineWidth.Length > 0) registration.RecLineWidth = lineWidth;
+			if (view.LineWidth.Length > 0) registration.RecLineWidth = UInt32.Parse(view.LineWidth);
 			registration.Model = view.Model;
 			registration.Description = view.Description;
 			registration.CapRecNvBitImage = view.NvBitImage;

@@ -220,12 +220,6 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn.Properties {
             }
         }
         
-        internal static string Msg_LineWidth {
-            get {
-                return ResourceManager.GetString("Msg_LineWidth", resourceCulture);
-            }
-        }
-        
         internal static string Msg_Saved {
             get {
                 return ResourceManager.GetString("Msg_Saved", resourceCulture);

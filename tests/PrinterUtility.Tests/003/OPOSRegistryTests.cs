@@ -202,7 +202,7 @@ namespace PrinterUtility.Tests.P003
         static string Value(string device, string name)
         {
             using (RegistryKey key = Registry.LocalMachine.OpenSubKey(device == null ? PosKey : PosKey + @"\" + device))
-                return (string)key?.GetValue(name);
+                return key == null ? null : (string)key.GetValue(name);
         }
 
         T Find<T>(string name) where T : Control => (T)view.Controls.Find(name, true)[0];
