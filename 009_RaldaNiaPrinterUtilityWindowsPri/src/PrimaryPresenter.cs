@@ -171,11 +171,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
 
         private void WhenInstallDriver()
         {
-            Try(() =>
-            {
-                using (Helpers.Process.IProcess process = PrinterControl.I.InstallDriver(connection.PrinterModel))
-                    process.WaitForExit();
-            });
+            Try(() => PrinterControl.WaitForLauncher(PrinterControl.I.InstallDriver(connection.PrinterModel)));
             ShowDisplay();
         }
 

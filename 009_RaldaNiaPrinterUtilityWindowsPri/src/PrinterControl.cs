@@ -114,7 +114,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
             printerName = printerName.Replace("@", "\\@");
             printerName = printerName.Replace("\"", "\\\"");
             // /o opens the print queue window for the named printer.
-            starter.LaunchExecutable(launcherLocation, "printui.dll,PrintUIEntry /o /n \"" + printerName + "\"", "");
+            WaitForLauncher(starter.LaunchExecutable(launcherLocation, "printui.dll,PrintUIEntry /o /n \"" + printerName + "\"", ""));
         }
 
         bool IPrinterControl.IsDriverInstalled(PrinterModel model)
@@ -170,7 +170,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
             printerName = printerName.Replace("@", "\\@");
             printerName = printerName.Replace("\"", "\\\"");
             // /k prints the Windows test page to the named printer.
-            starter.LaunchExecutable(launcherLocation, "printui.dll,PrintUIEntry /k /n \"" + printerName + "\"", "");
+            WaitForLauncher(starter.LaunchExecutable(launcherLocation, "printui.dll,PrintUIEntry /k /n \"" + printerName + "\"", ""));
         }
 
         void IPrinterControl.SharePrinter(string printerName, string shareName, bool share)
@@ -430,6 +430,20 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
             // Returns the launched process so the caller can wait for the driver install to
             // finish.
             return starter.LaunchExecutable(launcherLocation, driver, "");
+        }
+
+        /// <summary>
+        /// Waits for the printui launcher, which exits with rundll32's exit code; when it cannot
+        /// start rundll32 (Mono has none) it fails, and a failure code becomes an exception.
+        /// </summary>
+        internal static void WaitForLauncher(Helpers.Process.IProcess launcher)
+        {
+            using (launcher)
+            {
+                launcher.WaitForExit();
+                if (launcher.ExitCode != 0)
+                    throw new Exception(string.Format(Resources1.PRINTUI_FAILED, launcher.ExitCode));
+            }
         }
 
         private void StartPropertiesProcess(string printerName)

@@ -29,6 +29,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn {
         internal static string CANT_DELETE_PAPERSIZE => ResourceManager.GetString("CANT_DELETE_PAPERSIZE", Culture);
         internal static string PRINTER_IN_USE => ResourceManager.GetString("PRINTER_IN_USE", Culture);
         internal static string ACTION_FAILED => ResourceManager.GetString("ACTION_FAILED", Culture);
+        internal static string PRINTUI_FAILED => ResourceManager.GetString("PRINTUI_FAILED", Culture);
         internal static global::System.Drawing.Bitmap Image_UtilityFnIcon => (global::System.Drawing.Bitmap)ResourceManager.GetObject("Image_UtilityFnIcon", Culture);
         internal static global::System.Drawing.Bitmap Default => (global::System.Drawing.Bitmap)ResourceManager.GetObject("Default", Culture);
         internal static global::System.Drawing.Bitmap shared => (global::System.Drawing.Bitmap)ResourceManager.GetObject("shared", Culture);

@@ -148,6 +148,37 @@ namespace PrinterUtility.Tests.P009
         }
 
         /// <summary>
+        /// Test print starts the launcher beside the plug-in, which hands printui's arguments to
+        /// rundll32.exe (a script on the PATH here); its failure code is shown.
+        /// </summary>
+        [Fact]
+        public void TestPrint_RunsPrintuiThroughTheLauncher_AndShowsItsFailure()
+        {
+            string path = Environment.GetEnvironmentVariable("PATH"), dir = Path.GetDirectoryName(file) + "/" + Path.GetFileName(file) + ".d";
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(dir + "/rundll32.exe", "#!/bin/sh\nprintf '%s|' \"$@\" > \"$0.args\"\nexit 3\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + dir + "/rundll32.exe").WaitForExit();
+            // xunit runs a shadow copy of the plug-in's DLL, beside which the launcher is wanted.
+            const string launcher = "RaldaNia.PrinterUtility.WindowsPrinterQueueFn.PrintUiLauncher.exe";
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, launcher), Path.GetDirectoryName(typeof(PrinterControl).Assembly.Location) + "/" + launcher, true);
+            Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
+            try
+            {
+                Seed("driver\t" + Driver, "port\t" + Port, "printer\tBar Printer\t" + Port + "\t" + Driver + "\t0\t0\t0\t");
+                Start(new Connection());
+                Select("Bar Printer");
+                Click(host, "button_TestPrint");
+                Assert.Equal("printui.dll,PrintUIEntry|/k|/n|Bar Printer|", File.ReadAllText(dir + "/rundll32.exe.args"));
+                Assert.Equal(new[] { "The action could not be completed: printui could not be run through rundll32 or reported a failure (exit code 3)." }, messages);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+                Directory.Delete(dir, true);
+            }
+        }
+
+        /// <summary>
         /// Opens the paper sizes of the queue Kitchen; only the forms that are not built in are listed.
         /// </summary>
         private Form OpenPaperSizes(params string[] forms)
