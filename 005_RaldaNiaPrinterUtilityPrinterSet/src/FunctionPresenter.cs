@@ -30,12 +30,22 @@ namespace RaldaNia.PrinterUtility.PrinterSettingsFn
         /// </summary>
         public void SetDefaults()
         {
-            printerSettings.SetDefaults();
+            try
+            {
+                printerSettings.SetDefaults();
+                view.Status = Resources.String_DefaultsSet;
+            }
+            catch (Exception exception)
+            {
+                view.Status = string.Format(Resources.String_CommunicationFailed, exception.Message);
+                throw;
+            }
         }
 
         private void WhenReadRequested(object sender, EventArgs e)
         {
-            Communicate(printerSettings.Read, Resources.String_SettingsRead);
+            // The Star modes can't read the switches back; the values are those last sent.
+            Communicate(printerSettings.Read, printerConnection.PrinterEmulation == PrinterEmulation.ESCPOS ? Resources.String_SettingsRead : Resources.String_SettingsLastSent);
         }
 
         private void WhenSendRequested(object sender, EventArgs e)

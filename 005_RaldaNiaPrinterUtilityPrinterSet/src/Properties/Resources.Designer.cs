@@ -53,6 +53,12 @@ namespace RaldaNia.PrinterUtility.PrinterSettingsFn.Properties {
             }
         }
         
+        internal static string String_SettingsLastSent {
+            get {
+                return ResourceManager.GetString("String_SettingsLastSent", resourceCulture);
+            }
+        }
+        
         internal static string String_SettingsSent {
             get {
                 return ResourceManager.GetString("String_SettingsSent", resourceCulture);

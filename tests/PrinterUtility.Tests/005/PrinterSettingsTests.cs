@@ -83,6 +83,16 @@ namespace PrinterUtility.Tests.P005
             Assert.Equal(0x80, printer.MemorySwitches[5]);
             Assert.Equal(0x00, printer.MemorySwitches[6]);
             Assert.Equal("0", Shown()[Res.Setting2_Print_Density_Title].Text);
+            Assert.Equal(Res.String_DefaultsSet, Find<Label>(form, "labelStatus").Text);
+        }
+
+        [Fact]
+        public void ReadInAStarMode_SaysTheValuesAreThoseLastSent()
+        {
+            printer.Stop();
+            Open(PrinterEmulation.StarLineMode);
+
+            Assert.Equal(Res.String_SettingsLastSent, Find<Label>(form, "labelStatus").Text);
         }
 
         [Fact]
