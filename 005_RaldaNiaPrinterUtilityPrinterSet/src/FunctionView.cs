@@ -34,22 +34,34 @@ namespace RaldaNia.PrinterUtility.PrinterSettingsFn
 
         private void FunctionView_Load(object sender, EventArgs e)
         {
-            ReadRequested?.Invoke(this, EventArgs.Empty);
+            if (ReadRequested != null)
+            {
+                ReadRequested(this, EventArgs.Empty);
+            }
         }
 
         private void buttonRead_Click(object sender, EventArgs e)
         {
-            ReadRequested?.Invoke(this, EventArgs.Empty);
+            if (ReadRequested != null)
+            {
+                ReadRequested(this, EventArgs.Empty);
+            }
         }
 
         private void buttonSend_Click(object sender, EventArgs e)
         {
-            SendRequested?.Invoke(this, EventArgs.Empty);
+            if (SendRequested != null)
+            {
+                SendRequested(this, EventArgs.Empty);
+            }
         }
 
         private void buttonSetDefaults_Click(object sender, EventArgs e)
         {
-            SetDefaultsRequested?.Invoke(this, EventArgs.Empty);
+            if (SetDefaultsRequested != null)
+            {
+                SetDefaultsRequested(this, EventArgs.Empty);
+            }
         }
     }
 }

@@ -81,7 +81,11 @@ namespace RaldaNia.PrinterUtility.PrinterSettingsFn
             foreach (SettingBaseInfo info in table)
             {
                 // A setting read before keeps its object, so views bound to it stay valid.
-                ISetting setting = settingData.Find(info) ?? settingFactory.New_Setting(info);
+                ISetting setting = settingData.Find(info);
+                if (setting == null)
+                {
+                    setting = settingFactory.New_Setting(info);
+                }
                 ushort bits = (ushort)(words[info.Group] & info.Mask);
                 foreach (IOption option in setting.Options)
                 {

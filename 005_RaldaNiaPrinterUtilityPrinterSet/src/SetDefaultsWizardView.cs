@@ -33,7 +33,10 @@ namespace RaldaNia.PrinterUtility.PrinterSettingsFn
                 DialogResult = DialogResult.OK;
                 return;
             }
-            NextRequested?.Invoke(this, EventArgs.Empty);
+            if (NextRequested != null)
+            {
+                NextRequested(this, EventArgs.Empty);
+            }
         }
     }
 }

@@ -35,7 +35,10 @@ namespace RaldaNia.PrinterUtility.PrinterSettingsFn
         {
             if (!filling)
             {
-                SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
+                if (SelectedIndexChanged != null)
+                {
+                    SelectedIndexChanged(this, EventArgs.Empty);
+                }
             }
         }
     }

@@ -56,7 +56,8 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
 
         private void textBox_TextChanged(object sender, EventArgs e)
         {
-            paperSizeChangedEvent?.Invoke(textBox_Name.Text, textBox_Width.Text, textBox_Height.Text);
+            if (paperSizeChangedEvent != null)
+                paperSizeChangedEvent(textBox_Name.Text, textBox_Width.Text, textBox_Height.Text);
         }
 
         private void button_Add_Click(object sender, EventArgs e)

@@ -80,7 +80,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
         internal static string ComConfig(string portSettings)
         {
             string baud = "", parity = "", dataBits = "", stopBits = "", flowControl = "n";
-            foreach (string setting in (portSettings ?? "").Split(','))
+            foreach (string setting in (portSettings == null ? "" : portSettings).Split(','))
             {
                 string[] pair = setting.Split('=');
                 if (pair.Length != 2)
@@ -133,9 +133,11 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
                     {
                         PrinterControl.I.AddPrinter(name, connection.PortName, connection.PrinterModel);
                     }
-                    catch (Win32Exception e) when (e.NativeErrorCode == ERROR_PRINTER_ALREADY_EXISTS && i < 100)
+                    catch (Win32Exception e)
                     {
-                        continue;
+                        if (e.NativeErrorCode == ERROR_PRINTER_ALREADY_EXISTS && i < 100)
+                            continue;
+                        throw;
                     }
                     UpdatePrinterList();
                     return;
@@ -171,7 +173,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
 
         private void WhenInstallDriver()
         {
-            Try(() => PrinterControl.WaitForLauncher(PrinterControl.I.InstallDriver(connection.PrinterModel)));
+            Try(() => PrinterControl.WaitForLauncher(PrinterControl.I.InstallDriver(connection.PrinterModel), System.Threading.Timeout.Infinite));
             ShowDisplay();
         }
 

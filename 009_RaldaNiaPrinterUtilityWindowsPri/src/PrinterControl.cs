@@ -11,6 +11,7 @@
     PrinterControl is supposed to execute those commands.
 */
 using System;
+using System.Threading;
 using System.Windows.Forms;
 using System.Reflection;
 using System.Drawing;
@@ -114,7 +115,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
             printerName = printerName.Replace("@", "\\@");
             printerName = printerName.Replace("\"", "\\\"");
             // /o opens the print queue window for the named printer.
-            WaitForLauncher(starter.LaunchExecutable(launcherLocation, "printui.dll,PrintUIEntry /o /n \"" + printerName + "\"", ""));
+            WaitForLauncher(starter.LaunchExecutable(launcherLocation, "printui.dll,PrintUIEntry /o /n \"" + printerName + "\"", ""), 3000);
         }
 
         bool IPrinterControl.IsDriverInstalled(PrinterModel model)
@@ -170,7 +171,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
             printerName = printerName.Replace("@", "\\@");
             printerName = printerName.Replace("\"", "\\\"");
             // /k prints the Windows test page to the named printer.
-            WaitForLauncher(starter.LaunchExecutable(launcherLocation, "printui.dll,PrintUIEntry /k /n \"" + printerName + "\"", ""));
+            WaitForLauncher(starter.LaunchExecutable(launcherLocation, "printui.dll,PrintUIEntry /k /n \"" + printerName + "\"", ""), Timeout.Infinite);
         }
 
         void IPrinterControl.SharePrinter(string printerName, string shareName, bool share)
@@ -433,14 +434,20 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
         }
 
         /// <summary>
-        /// Waits for the printui launcher, which exits with rundll32's exit code; when it cannot
-        /// start rundll32 (Mono has none) it fails, and a failure code becomes an exception.
+        /// Waits for the printui launcher, which exits with rundll32's exit code (it fails at once
+        /// where there is no rundll32, as under Mono); a failure code becomes an exception. A
+        /// launcher still running after timeout milliseconds (rundll32 keeps the queue window open)
+        /// is left running.
         /// </summary>
-        internal static void WaitForLauncher(Helpers.Process.IProcess launcher)
+        internal static void WaitForLauncher(Helpers.Process.IProcess launcher, int timeout)
         {
+            Thread waiter = new Thread(launcher.WaitForExit);
+            waiter.IsBackground = true;
+            waiter.Start();
+            if (!waiter.Join(timeout))
+                return;
             using (launcher)
             {
-                launcher.WaitForExit();
                 if (launcher.ExitCode != 0)
                     throw new Exception(string.Format(Resources1.PRINTUI_FAILED, launcher.ExitCode));
             }

@@ -270,10 +270,10 @@ namespace PrinterUtility.Tests.P004
             public void SubscribeRetryTemporaryIPAddressAssignmentRequestedEventHandler(RetryTemporaryIPAddressAssignmentRequestedEventHandler handler) { }
             public void Show(IWin32Window parent) { }
             public void Close() { }
-            public IWin32Window Window { get { return null; } }
-            public System.Net.NetworkInformation.PhysicalAddress PhysicalAddress { get { return System.Net.NetworkInformation.PhysicalAddress.Parse("00-11-62-0A-0B-0C"); } }
-            public IPAddress IPAddress { get { return IPAddress.Any; } }
-            public DialogResult dialogResult { get { return DialogResult.None; } }
+            public IWin32Window Window => null;
+            public System.Net.NetworkInformation.PhysicalAddress PhysicalAddress => System.Net.NetworkInformation.PhysicalAddress.Parse("00-11-62-0A-0B-0C");
+            public IPAddress IPAddress => IPAddress.Any;
+            public DialogResult dialogResult => DialogResult.None;
             public DialogResult ShowMessageBox(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { Messages.Add(text); return DialogResult.OK; }
         }
     }

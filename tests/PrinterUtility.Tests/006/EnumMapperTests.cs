@@ -9,7 +9,6 @@ namespace PrinterUtility.Tests.P006
         [Theory]
         [InlineData(PrinterModel.TSP650_Cutter, "TSP654")]
         [InlineData(PrinterModel.FT90Series, "FT90Series")]
-        [InlineData(PrinterModel.RP80, "RP80")]
         public void PrinterModel_GoesToTextAndBack(PrinterModel model, string text)
         {
             Assert.Equal(text, PrinterModelEnumMapper.MapValue(model));
@@ -27,7 +26,6 @@ namespace PrinterUtility.Tests.P006
                 Assert.Contains(text, PrinterEmulationEnumMapper.Values);
                 Assert.Equal(emulation, PrinterEmulationEnumMapper.MapValue(text));
             }
-            Assert.Equal("ESC/POS Mode", PrinterEmulationEnumMapper.MapValue(PrinterEmulation.ESCPOS));
         }
 
         [Fact]

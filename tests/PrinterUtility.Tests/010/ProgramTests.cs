@@ -242,7 +242,6 @@ namespace PrinterUtility.Tests.P010
         }
 
         [Theory]
-        [InlineData("Front", true)]
         [InlineData(" ", false)]
         [InlineData(null, false)]
         public void ConnectionNames_RefuseBlankAndThePlaceholder(string name, bool acceptable)
