@@ -35,13 +35,7 @@ namespace PrinterUtility.Tests.P004
         public void SendDataToPrinter(byte[] data, bool checkOnlineStatus) { throw new NotSupportedException(); }
     }
 
-    /// <summary>
-    /// Runs alone: the USB test sets the stand-in enumerator's device list for the whole process.
-    /// </summary>
-    [CollectionDefinition("P004", DisableParallelization = true)]
-    public class P004Collection { }
-
-    [Collection("P004")]
+    [Collection("WinForms")]
     public class WizardTests
     {
         readonly Connection connection = new Connection();
