@@ -32,7 +32,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 		string TimeOut { get; set; }
 		string LineWidth { get; set; }
 		/// <summary>
-		/// The widths LineWidth can be chosen from (or "" when none is listed); none disables the box.
+		/// The widths LineWidth can be chosen from; an empty list disables the box, and LineWidth stays "".
 		/// </summary>
 		void ListLineWidths(string[] lineWidths);
 		void ListLogicalNames(string[] logicalNames);
