@@ -137,13 +137,24 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
         void IPrinterControl.AddPrinter(string printerName, string portName, PrinterModel model)
         {
             var toolbox = Helpers.Printing.Factory.I.New_WindowsPrintingToolbox();
-            toolbox.AddPrinter(printerName, portName, WindowsPrinterDriverNameMapper.MapValue(model));
+            toolbox.AddPrinter(printerName, SpoolerPortName(toolbox, portName), WindowsPrinterDriverNameMapper.MapValue(model));
         }
 
         string[] IPrinterControl.GetPrinterNames(string portName, PrinterModel model)
         {
             var toolbox = Helpers.Printing.Factory.I.New_WindowsPrintingToolbox();
-            return toolbox.EnumPrinterNames("", portName, WindowsPrinterDriverNameMapper.MapValue(model));
+            return toolbox.EnumPrinterNames("", SpoolerPortName(toolbox, portName), WindowsPrinterDriverNameMapper.MapValue(model));
+        }
+
+        /// <summary>
+        /// A "USBPRN:&lt;queue name&gt;" port name stands for the spooler port of that queue; other
+        /// port names are the spooler's own.
+        /// </summary>
+        private static string SpoolerPortName(IWindowsPrintingToolbox toolbox, string portName)
+        {
+            if (portName.StartsWith("USBPRN:"))
+                return toolbox.GetPrinter(portName.Substring("USBPRN:".Length)).pPortName;
+            return portName;
         }
 
         void IPrinterControl.DeletePrinter(string printerName)

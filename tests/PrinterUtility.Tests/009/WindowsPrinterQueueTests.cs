@@ -134,6 +134,22 @@ namespace PrinterUtility.Tests.P009
             Assert.DoesNotContain("printer\t" + Driver + "\t", Spooler);
         }
 
+        /// <summary>
+        /// A USB connection's port "USBPRN:&lt;queue&gt;" stands for that queue's spooler port.
+        /// </summary>
+        [Fact]
+        public void UsbQueueConnection_ListsAndAddsQueuesOnTheQueuesPort()
+        {
+            const string tsp800 = "Star TSP800 (TSP847)";
+            Seed("driver\t" + tsp800, "port\tUSB001", "printer\tOffice Receipt\tUSB001\t" + tsp800 + "\t0\t0\t0\t");
+            Start(new Connection { PrinterModel = PrinterModel.TSP800, InterfaceType = InterfaceType.USB, PortName = "USBPRN:Office Receipt" });
+            Assert.Equal(new[] { "Office Receipt" }, Queues);
+            Click(host, "button_AddPrinter");
+            Assert.Equal(new[] { "Office Receipt", tsp800 }, Queues);
+            Assert.Contains("printer\t" + tsp800 + "\tUSB001\t" + tsp800 + "\t", Spooler);
+            Assert.Empty(messages);
+        }
+
         [Fact]
         public void ComSettings_DifferingFromTheConnection_AreShownAndConfigured()
         {
