@@ -265,12 +265,23 @@ namespace PrinterUtility.Tests.P002
             }
         }
 
-        /// <summary>Whether the stand-in has received these bytes (waiting up to 2 s for them to arrive).</summary>
+        /// <summary>Whether the stand-in has received these bytes (waiting up to 5 s for them to arrive).</summary>
         private bool Sent(params byte[] bytes)
         {
+            string file = Path.Combine(dir, "printer.bin");
             for (int tries = 0; tries < 50; tries++, System.Threading.Thread.Sleep(100))
             {
-                byte[] sent = File.ReadAllBytes(Path.Combine(dir, "printer.bin"));
+                // The stand-in makes the file on its first append, and appends while it is read here.
+                byte[] sent = new byte[0];
+                if (File.Exists(file))
+                {
+                    using (FileStream input = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                    using (MemoryStream copy = new MemoryStream())
+                    {
+                        input.CopyTo(copy);
+                        sent = copy.ToArray();
+                    }
+                }
                 if (Enumerable.Range(0, sent.Length - bytes.Length + 1).Any(i => sent.Skip(i).Take(bytes.Length).SequenceEqual(bytes)))
                 {
                     return true;

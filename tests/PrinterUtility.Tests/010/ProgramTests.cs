@@ -352,7 +352,11 @@ namespace PrinterUtility.Tests.P010
         private string Received()
         {
             Thread.Sleep(300);
-            return Encoding.ASCII.GetString(File.ReadAllBytes(file));
+            // The stand-in may be appending to the file while it is read.
+            using (StreamReader input = new StreamReader(new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite), Encoding.ASCII))
+            {
+                return input.ReadToEnd();
+            }
         }
 
         private static IEnumerable<Control> All(Control control)
