@@ -143,9 +143,8 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
                 width = originalBitmap.Size.Width;
             }
 
-            // Unlike Resize, this leaves size unchanged, so Size and ReloadBitmap keep the
-            // previous width until the next Resize.
             scaledBitmap = originalBitmap.Resize(width);
+            size = scaledBitmap.Size;
             ditheringMethod = DitheringMethod.FloydSteignberg;
             brightness = 1.0f;
             scaledAndDitheredBitmap = scaledBitmap.DoFloydSteinbergDithering(brightness);

@@ -90,15 +90,16 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
         }
 
         private void button_ExportEditedImage_Click(object sender, EventArgs e) {
-            SaveFileDialog dialog = new SaveFileDialog();
-            dialog.Filter = Resources.String_FileFilter;
+            using (SaveFileDialog dialog = new SaveFileDialog()) {
+                dialog.Filter = Resources.String_FileFilter;
 
-            // If the user cancels the file dialog, no export is raised and no file name is passed
-            // on.
-            if (dialog.ShowDialog() != DialogResult.OK) return;
+                // If the user cancels the file dialog, no export is raised and no file name is passed
+                // on.
+                if (dialog.ShowDialog() != DialogResult.OK) return;
 
-            if (editedLogoExportRequestedEvent != null) {
-                editedLogoExportRequestedEvent(dialog.FileName);
+                if (editedLogoExportRequestedEvent != null) {
+                    editedLogoExportRequestedEvent(dialog.FileName);
+                }
             }
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using RaldaNia.Helpers;
@@ -139,6 +140,7 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
                     catch (ArgumentException)
                     {
                         view.ShowMessageBox(Resources.String_KeyCodeIsAlreadyUsed.Replace("XXXXX", "\"" + keyCode + "\""), Resources.String_Failure, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        continue;
                     }
                     catch (Exception)
                     {
@@ -348,8 +350,9 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
             }
 
             // Load the data on the memory and edit it to a form that can be displayed here.
+            // A file that can't be read leaves the current list as it is.
             var formatter = new BinaryFormatter();
-            logoList.Clear();
+            formatter.Binder = new LogoListBinder();
             try
             {
                 logoList = (Dictionary<string, ILogo>)formatter.Deserialize(infile);
@@ -359,7 +362,6 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
             {
                 // write error message
                 view.ShowMessageBox(Resources.String_ImportError, Resources.String_Failure, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                logoList.Clear();
             }
             finally
             {
@@ -916,6 +918,7 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
             {
                 entryFile = new FileStream(LAST_SETTING, FileMode.Open);
                 var formatter = new BinaryFormatter();
+                formatter.Binder = new LogoListBinder();
                 logoList = (Dictionary<string, ILogo>)formatter.Deserialize(entryFile);
 
                 // Because the image data itself is not serialized, reconstruction is necessary.
@@ -965,5 +968,27 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
             }
         }
         #endregion
+
+        /// <summary>
+        /// Lets the formatter make only the types that a saved logo list holds, so a file that
+        /// names any other type is refused before anything in it is made.
+        /// </summary>
+        private sealed class LogoListBinder : SerializationBinder
+        {
+            private static readonly Type[] logoListTypes =
+            {
+                typeof(Dictionary<string, ILogo>), EqualityComparer<string>.Default.GetType(), typeof(KeyValuePair<string, ILogo>),
+                typeof(Logo), typeof(DitheringMethod), typeof(Size), typeof(System.Drawing.Bitmap)
+            };
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                foreach (Type type in logoListTypes)
+                {
+                    if (type.FullName == typeName) return type;
+                }
+                throw new SerializationException(typeName);
+            }
+        }
     }
 }

@@ -655,15 +655,17 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
         /// </returns>
         string[] ILogoStoreView.ShowAddLogoFileDialog()
         {
-            OpenFileDialog dialog = new OpenFileDialog();
-            dialog.Multiselect = true;
-            dialog.Title = Properties.Resources.String_OpenLogo;
-            dialog.Filter = Properties.Resources.String_FileFilter;
-            // A cancelled dialog returns null, so callers must check for null before using the
-            // array. When OK is pressed, FileNames holds every chosen file because Multiselect is
-            // on.
-            if (dialog.ShowDialog() != DialogResult.OK) { return null; }
-            return dialog.FileNames;
+            using (OpenFileDialog dialog = new OpenFileDialog())
+            {
+                dialog.Multiselect = true;
+                dialog.Title = Properties.Resources.String_OpenLogo;
+                dialog.Filter = Properties.Resources.String_FileFilter;
+                // A cancelled dialog returns null, so callers must check for null before using the
+                // array. When OK is pressed, FileNames holds every chosen file because Multiselect is
+                // on.
+                if (dialog.ShowDialog() != DialogResult.OK) { return null; }
+                return dialog.FileNames;
+            }
         }
 
         /// <summary>
@@ -676,24 +678,26 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
         /// </returns>
         bool ILogoStoreView.ShowExportFileDialog(out string filename, out int filterIndex)
         {
-            SaveFileDialog dialog = new SaveFileDialog();
-            dialog.Title = Properties.Resources.String_ExportLogoSaveDialog;
-            dialog.Filter =
-                Properties.Resources.String_filterSet + "|" +
-                Properties.Resources.String_filterPrn;
-            if (dialog.ShowDialog() != DialogResult.OK)
+            using (SaveFileDialog dialog = new SaveFileDialog())
             {
-                // On cancel the out values are still assigned as the language requires, but
-                // callers should rely only on the false return.
-                filename = string.Empty;
-                filterIndex = 0;
-                return false;
+                dialog.Title = Properties.Resources.String_ExportLogoSaveDialog;
+                dialog.Filter =
+                    Properties.Resources.String_filterSet + "|" +
+                    Properties.Resources.String_filterPrn;
+                if (dialog.ShowDialog() != DialogResult.OK)
+                {
+                    // On cancel the out values are still assigned as the language requires, but
+                    // callers should rely only on the false return.
+                    filename = string.Empty;
+                    filterIndex = 0;
+                    return false;
+                }
+                filename = dialog.FileName;
+                // FilterIndex is 1-based: 1 is String_filterSet and 2 is String_filterPrn, in the
+                // order they are joined into Filter above.
+                filterIndex = dialog.FilterIndex;
+                return true;
             }
-            filename = dialog.FileName;
-            // FilterIndex is 1-based: 1 is String_filterSet and 2 is String_filterPrn, in the
-            // order they are joined into Filter above.
-            filterIndex = dialog.FilterIndex;
-            return true;
         }
 
         /// <summary>
@@ -704,12 +708,14 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
         /// </returns>
         string ILogoStoreView.ShowImportFileDialog()
         {
-            OpenFileDialog dialog = new OpenFileDialog();
-            dialog.Title = Properties.Resources.String_ImportLogoOpenDialog;
-            dialog.Filter = Properties.Resources.String_filterSet;
-            // A cancelled dialog returns string.Empty, not null as the add dialog does.
-            if (dialog.ShowDialog() != DialogResult.OK) { return string.Empty; }
-            return dialog.FileName;
+            using (OpenFileDialog dialog = new OpenFileDialog())
+            {
+                dialog.Title = Properties.Resources.String_ImportLogoOpenDialog;
+                dialog.Filter = Properties.Resources.String_filterSet;
+                // A cancelled dialog returns string.Empty, not null as the add dialog does.
+                if (dialog.ShowDialog() != DialogResult.OK) { return string.Empty; }
+                return dialog.FileName;
+            }
         }
 
         /// <summary>

@@ -194,12 +194,38 @@ namespace PrinterUtility.Tests.P002
         }
 
         [Fact]
-        public void LocalList_IsKeptFromOneStartToTheNext()
+        public void Import_RefusesAFileNamingOtherTypes_AndKeepsTheList()
         {
             AddLogos(new Size(8, 1));
+            var other = new Dictionary<string, ILogo>(StringComparer.Ordinal) { { "09", new Logo(Path.Combine(dir, "0.png")) } };
+            view.ImportFile = Path.Combine(dir, "other.set");
+            using (FileStream file = File.Create(view.ImportFile))
+            {
+                new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(file, other);
+            }
+            Click("button_Import");
+
+            Assert.Equal(new[] { Res.String_ImportError }, view.Messages);
+            Assert.Equal(new[] { "01" }, Keys("listViewLogoList"));
+        }
+
+        [Fact]
+        public void LocalList_IsKeptFromOneStartToTheNext_WithARestoredSize()
+        {
+            AddLogos(new Size(96, 48));
+            Select("listViewLogoList", "01");
+            WhenShown<LogoEditorView>(editor =>
+            {
+                Find<HScrollBar>(editor, "hScrollBar_Size").Value = 48;
+                Find<Button>(editor, "button_RestoreOriginal").PerformClick();
+                Find<Button>(editor, "button_Close").PerformClick();
+            });
+            Click("button_EditLogo");
             view.Dispose();
             Open();
             Assert.Equal(new[] { "01" }, Keys("listViewLogoList"));
+            Select("listViewLogoList", "01");
+            Assert.StartsWith("96 x 48 ", Find<Label>("label_PreviewSize").Text);
         }
 
         private void Open()
