@@ -29,17 +29,23 @@ namespace RaldaNia.Helpers.ByteReader
         byte[] IByteReader.ReadToEnd()
         {
             List<byte> stuffRead = new List<byte>();
-            // Length does not shrink as data is read, so a file over Int32.MaxValue bytes keeps
-            // this loop running.
-            while (streamReader.BaseStream.Length > Int32.MaxValue)
+            try
             {
-                // Read the entire file
-                stuffRead.AddRange(streamReader.ReadBytes(Int32.MaxValue));
+                // Reads Int32.MaxValue bytes at a time while more than that is left.
+                while (streamReader.BaseStream.Length - streamReader.BaseStream.Position > Int32.MaxValue)
+                {
+                    // Read the entire file
+                    stuffRead.AddRange(streamReader.ReadBytes(Int32.MaxValue));
+                }
+                // The rest, up to Int32.MaxValue bytes, is read in one call.
+                stuffRead.AddRange(streamReader.ReadBytes((Int32)(streamReader.BaseStream.Length - streamReader.BaseStream.Position)));
             }
-            // For files up to Int32.MaxValue bytes, reads the whole file in one call.
-            stuffRead.AddRange(streamReader.ReadBytes((Int32)streamReader.BaseStream.Length));
-            // Closes the file, so ReadToEnd can be called only once per ByteReader.
-            streamReader.Close();
+            finally
+            {
+                // Closes the file, also when reading fails, so ReadToEnd can be called only once
+                // per ByteReader.
+                streamReader.Close();
+            }
 
             return stuffRead.ToArray();
         }

@@ -151,14 +151,15 @@ namespace RaldaNia.Helpers.IPAddress
         {
             get
             {
-                // An empty field reads as 0, because Byte.Parse throws on an empty string. For
-                // example, "192", "", "1", "" gives 192.0.1.0. The key filter keeps every field at
-                // 0 to 255, so Byte.Parse does not overflow.
+                // An empty field reads as 0. For example, "192", "", "1", "" gives 192.0.1.0. The
+                // key filter keeps typed fields at 0 to 255, but pasted text is not filtered, so a
+                // field that is not a number from 0 to 255 reads as 0 too.
+                Byte field1, field2, field3, field4;
                 return new System.Net.IPAddress(new Byte[] {
-                    textBox_Field1.Text.Length > 0 ? Byte.Parse(textBox_Field1.Text) : (Byte)0,
-                    textBox_Field2.Text.Length > 0 ? Byte.Parse(textBox_Field2.Text) : (Byte)0,
-                    textBox_Field3.Text.Length > 0 ? Byte.Parse(textBox_Field3.Text) : (Byte)0,
-                    textBox_Field4.Text.Length > 0 ? Byte.Parse(textBox_Field4.Text) : (Byte)0
+                    Byte.TryParse(textBox_Field1.Text, out field1) ? field1 : (Byte)0,
+                    Byte.TryParse(textBox_Field2.Text, out field2) ? field2 : (Byte)0,
+                    Byte.TryParse(textBox_Field3.Text, out field3) ? field3 : (Byte)0,
+                    Byte.TryParse(textBox_Field4.Text, out field4) ? field4 : (Byte)0
                 });
             }
             set

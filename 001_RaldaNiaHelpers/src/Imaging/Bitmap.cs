@@ -13,10 +13,12 @@ namespace RaldaNia.Helpers.Imaging {
 
 
         public Bitmap(string path) {
-            // The image is decoded while the stream is open, and the stream is closed once the
-            // constructor returns.
-            using (System.IO.FileStream sourceStream = System.IO.File.OpenRead(path)) {
-                this.bitmap = new global::System.Drawing.Bitmap(sourceStream);
+            // The image is decoded while the stream is open and copied into a bitmap of its own,
+            // since a bitmap made from a stream needs that stream for as long as it lives; the
+            // stream is closed once the constructor returns.
+            using (System.IO.FileStream sourceStream = System.IO.File.OpenRead(path))
+            using (global::System.Drawing.Bitmap decoded = new global::System.Drawing.Bitmap(sourceStream)) {
+                this.bitmap = new global::System.Drawing.Bitmap(decoded);
             }
         }
 

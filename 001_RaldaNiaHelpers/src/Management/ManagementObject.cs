@@ -16,13 +16,16 @@ namespace RaldaNia.Helpers.Management
         public ManagementObject(String selectStatement)
         {
             // Only the first result of the query is kept; any later matches are ignored.
-            System.Management.ManagementObjectSearcher q = new System.Management.ManagementObjectSearcher(selectStatement);
             // If the query returns nothing, systemManagementObject stays null and InvokeMethod
-            // will fail on first use.
-            foreach (System.Management.ManagementObject o in q.Get())
+            // says so.
+            using (System.Management.ManagementObjectSearcher q = new System.Management.ManagementObjectSearcher(selectStatement))
+            using (System.Management.ManagementObjectCollection results = q.Get())
             {
-                systemManagementObject = o;
-                break;
+                foreach (System.Management.ManagementObject o in results)
+                {
+                    systemManagementObject = o;
+                    break;
+                }
             }
         }
 
@@ -35,6 +38,7 @@ namespace RaldaNia.Helpers.Management
         object IManagementObject.InvokeMethod(String methodName, Object[] input)
         {
             // Runs against whichever object the constructor's query returned first.
+            if (systemManagementObject == null) throw new InvalidOperationException("No management object matches the query.");
             return systemManagementObject.InvokeMethod(methodName, input);
         }
     }

@@ -7,10 +7,12 @@ namespace RaldaNia.Helpers.MsgBox
 	{
 		DialogResult IMsgBoxProvider.Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
 		{
-			RaldaNia.Helpers.MsgBox.MsgBox msgBox = new RaldaNia.Helpers.MsgBox.MsgBox(text, caption, buttons, icon);
-			msgBox.ShowDialog();
+			using (RaldaNia.Helpers.MsgBox.MsgBox msgBox = new RaldaNia.Helpers.MsgBox.MsgBox(text, caption, buttons, icon))
+			{
+				msgBox.ShowDialog();
 
-			return msgBox.DialogResult;
+				return msgBox.DialogResult;
+			}
 		}
 
 		/// <summary>
@@ -18,23 +20,27 @@ namespace RaldaNia.Helpers.MsgBox
 		/// </summary>
 		DialogResult IMsgBoxProvider.Show(IWin32Window parentWindow, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
 		{
-			RaldaNia.Helpers.MsgBox.MsgBox msgBox = new RaldaNia.Helpers.MsgBox.MsgBox(text, caption, buttons, icon);
-			msgBox.ShowDialog(parentWindow);
+			using (RaldaNia.Helpers.MsgBox.MsgBox msgBox = new RaldaNia.Helpers.MsgBox.MsgBox(text, caption, buttons, icon))
+			{
+				msgBox.ShowDialog(parentWindow);
 
-			return msgBox.DialogResult;
+				return msgBox.DialogResult;
+			}
 		}
 
 		/// <summary>
-		/// Modeless: Show returns at once, and the location is applied after the box is already on
-		/// screen. The result is read without waiting for a button press.
+		/// Modal at the given location, so the result is the button the user pressed.
 		/// </summary>
 		DialogResult IMsgBoxProvider.Show(Point centerlocation, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
 		{
-			RaldaNia.Helpers.MsgBox.MsgBox msgBox = new RaldaNia.Helpers.MsgBox.MsgBox(text, caption, buttons, icon);
-			msgBox.Show();
-			msgBox.Location = centerlocation;
+			using (RaldaNia.Helpers.MsgBox.MsgBox msgBox = new RaldaNia.Helpers.MsgBox.MsgBox(text, caption, buttons, icon))
+			{
+				msgBox.StartPosition = FormStartPosition.Manual;
+				msgBox.Location = centerlocation;
+				msgBox.ShowDialog();
 
-			return msgBox.DialogResult;
+				return msgBox.DialogResult;
+			}
 		}
 	}
 }

@@ -30,8 +30,10 @@ namespace RaldaNia.Helpers.Service
         /// </summary>
         void IServiceToolBox.StartService()
         {
-            ServiceController serviceController = new ServiceController(serviceName);
-            serviceController.Start();
+            using (ServiceController serviceController = new ServiceController(serviceName))
+            {
+                serviceController.Start();
+            }
         }
 
         /// <summary>
@@ -39,8 +41,10 @@ namespace RaldaNia.Helpers.Service
         /// </summary>
         void IServiceToolBox.StopService()
         {
-            ServiceController serviceController = new ServiceController(serviceName);
-            serviceController.Stop();
+            using (ServiceController serviceController = new ServiceController(serviceName))
+            {
+                serviceController.Stop();
+            }
         }
 
         /// <summary>
@@ -52,31 +56,33 @@ namespace RaldaNia.Helpers.Service
             {
                 INativeMethods nmi = new NativeMethodInterpreter();
                 IMarshalMethods mmi = new MarshalMethods();
-                ServiceController serviceController = new ServiceController(serviceName);
-                IntPtr serviceHandle = serviceController.ServiceHandle.DangerousGetHandle();
-                // These numbers are the Windows service start types: 2 automatic, 3 manual, 4
-                // disabled. Any other value defaults to automatic.
-                uint dwStartType = 2;
-                switch (value)
+                using (ServiceController serviceController = new ServiceController(serviceName))
                 {
-                    case StartupType.AUTOMATIC:
-                        dwStartType = 2;
-                        break;
-                    case StartupType.DISABLED:
-                        dwStartType = 4;
-                        break;
-                    case StartupType.MANUAL:
-                        dwStartType = 3;
-                        break;
-                }
-                bool success = true;
-                //  ChangeServiceConfig is very particular about NULL string types
-                success = nmi.ChangeServiceConfigW(serviceHandle, NativeMethods.SERVICE_NO_CHANGE, dwStartType, NativeMethods.SERVICE_NO_CHANGE, null, null, IntPtr.Zero, null, null, null, null);
-                if (!success)
-                {
-                    // Must be read straight after the native call, before anything else can
-                    // overwrite the last Win32 error.
-                    throw new Win32Exception(mmi.GetLastWin32Error());
+                    IntPtr serviceHandle = serviceController.ServiceHandle.DangerousGetHandle();
+                    // These numbers are the Windows service start types: 2 automatic, 3 manual, 4
+                    // disabled. Any other value defaults to automatic.
+                    uint dwStartType = 2;
+                    switch (value)
+                    {
+                        case StartupType.AUTOMATIC:
+                            dwStartType = 2;
+                            break;
+                        case StartupType.DISABLED:
+                            dwStartType = 4;
+                            break;
+                        case StartupType.MANUAL:
+                            dwStartType = 3;
+                            break;
+                    }
+                    bool success = true;
+                    //  ChangeServiceConfig is very particular about NULL string types
+                    success = nmi.ChangeServiceConfigW(serviceHandle, NativeMethods.SERVICE_NO_CHANGE, dwStartType, NativeMethods.SERVICE_NO_CHANGE, null, null, IntPtr.Zero, null, null, null, null);
+                    if (!success)
+                    {
+                        // Must be read straight after the native call, before anything else can
+                        // overwrite the last Win32 error.
+                        throw new Win32Exception(mmi.GetLastWin32Error());
+                    }
                 }
             }
             get
@@ -84,39 +90,44 @@ namespace RaldaNia.Helpers.Service
                 INativeMethods nmi = new NativeMethodInterpreter();
                 IMarshalMethods mmi = new MarshalMethods();
                 uint needed = 0;
-                ServiceController serviceController = new ServiceController(serviceName);
-                IntPtr serviceHandle = serviceController.ServiceHandle.DangerousGetHandle();
-                // The first call passes an empty buffer only to learn the required size in needed;
-                // its result is not checked.
-                nmi.QueryServiceConfigW(serviceHandle, IntPtr.Zero, 0, out needed);
-                // The size from the first call sets the buffer, which is then filled by the second
-                // call.
-                IntPtr buffer = mmi.AllocHGlobal((int)needed);
-                bool success = nmi.QueryServiceConfigW(serviceHandle, buffer, needed, out needed);
-                if (!success)
+                using (ServiceController serviceController = new ServiceController(serviceName))
                 {
-                    // The buffer is freed before throwing so that a failed query does not leak it.
+                    IntPtr serviceHandle = serviceController.ServiceHandle.DangerousGetHandle();
+                    // The first call passes an empty buffer only to learn the required size in needed;
+                    // its result is not checked.
+                    nmi.QueryServiceConfigW(serviceHandle, IntPtr.Zero, 0, out needed);
+                    // The size from the first call sets the buffer, which is then filled by the second
+                    // call.
+                    IntPtr buffer = mmi.AllocHGlobal((int)needed);
+                    bool success = nmi.QueryServiceConfigW(serviceHandle, buffer, needed, out needed);
+                    if (!success)
+                    {
+                        // The error is read before the buffer is freed, so that the free can't
+                        // overwrite it, and the buffer is freed before throwing so that a failed
+                        // query does not leak it.
+                        int error = mmi.GetLastWin32Error();
+                        mmi.FreeHGlobal(buffer);
+                        throw new Win32Exception(error);
+                    }
+                    // The structure is copied out of the buffer before it is freed, so result stays
+                    // valid afterwards.
+                    QUERY_SERVICE_CONFIGW result = (QUERY_SERVICE_CONFIGW)mmi.PtrToStructure(buffer, typeof(QUERY_SERVICE_CONFIGW));
                     mmi.FreeHGlobal(buffer);
-                    throw new Win32Exception(mmi.GetLastWin32Error());
-                }
-                // The structure is copied out of the buffer before it is freed, so result stays
-                // valid afterwards.
-                QUERY_SERVICE_CONFIGW result = (QUERY_SERVICE_CONFIGW)mmi.PtrToStructure(buffer, typeof(QUERY_SERVICE_CONFIGW));
-                mmi.FreeHGlobal(buffer);
-                if (result.dwStartType == 2)
-                {
+                    if (result.dwStartType == 2)
+                    {
+                        return StartupType.AUTOMATIC;
+                    }
+                    else if (result.dwStartType == 3)
+                    {
+                        return StartupType.MANUAL;
+                    }
+                    else if (result.dwStartType == 4)
+                    {
+                        return StartupType.DISABLED;
+                    }
+                    // Start types other than 2, 3 or 4 are reported as automatic.
                     return StartupType.AUTOMATIC;
                 }
-                else if (result.dwStartType == 3)
-                {
-                    return StartupType.MANUAL;
-                }
-                else if (result.dwStartType == 4)
-                {
-                    return StartupType.DISABLED;
-                }
-                // Start types other than 2, 3 or 4 are reported as automatic.
-                return StartupType.AUTOMATIC;
             }
         }
 
@@ -127,26 +138,28 @@ namespace RaldaNia.Helpers.Service
         {
             get
             {
-                ServiceController serviceController = new ServiceController(serviceName);
-                switch (serviceController.Status)
+                using (ServiceController serviceController = new ServiceController(serviceName))
                 {
-                    case ServiceControllerStatus.ContinuePending:
-                        return ServiceStatus.ContinuePending;
-                    case ServiceControllerStatus.Paused:
-                        return ServiceStatus.Paused;
-                    case ServiceControllerStatus.PausePending:
-                        return ServiceStatus.PausePending;
-                    case ServiceControllerStatus.Running:
-                        return ServiceStatus.Running;
-                    case ServiceControllerStatus.StartPending:
-                        return ServiceStatus.StartPending;
-                    case ServiceControllerStatus.Stopped:
-                        return ServiceStatus.Stopped;
-                    case ServiceControllerStatus.StopPending:
-                        return ServiceStatus.StopPending;
-                    // Any status not listed here is reported as Stopped.
-                    default:
-                        return ServiceStatus.Stopped;
+                    switch (serviceController.Status)
+                    {
+                        case ServiceControllerStatus.ContinuePending:
+                            return ServiceStatus.ContinuePending;
+                        case ServiceControllerStatus.Paused:
+                            return ServiceStatus.Paused;
+                        case ServiceControllerStatus.PausePending:
+                            return ServiceStatus.PausePending;
+                        case ServiceControllerStatus.Running:
+                            return ServiceStatus.Running;
+                        case ServiceControllerStatus.StartPending:
+                            return ServiceStatus.StartPending;
+                        case ServiceControllerStatus.Stopped:
+                            return ServiceStatus.Stopped;
+                        case ServiceControllerStatus.StopPending:
+                            return ServiceStatus.StopPending;
+                        // Any status not listed here is reported as Stopped.
+                        default:
+                            return ServiceStatus.Stopped;
+                    }
                 }
             }
         }
@@ -161,22 +174,25 @@ namespace RaldaNia.Helpers.Service
                 INativeMethods nmi = new NativeMethodInterpreter();
                 IMarshalMethods mmi = new MarshalMethods();
                 uint needed = 0;
-                ServiceController serviceController = new ServiceController(serviceName);
-                IntPtr serviceHandle = serviceController.ServiceHandle.DangerousGetHandle();
-                // Same two-step query as StartUpType: size first, then the filled buffer.
-                nmi.QueryServiceConfigW(serviceHandle, IntPtr.Zero, 0, out needed);
-                IntPtr buffer = mmi.AllocHGlobal((int)needed);
-                bool success = nmi.QueryServiceConfigW(serviceHandle, buffer, needed, out needed);
-                if (!success)
+                using (ServiceController serviceController = new ServiceController(serviceName))
                 {
+                    IntPtr serviceHandle = serviceController.ServiceHandle.DangerousGetHandle();
+                    // Same two-step query as StartUpType: size first, then the filled buffer.
+                    nmi.QueryServiceConfigW(serviceHandle, IntPtr.Zero, 0, out needed);
+                    IntPtr buffer = mmi.AllocHGlobal((int)needed);
+                    bool success = nmi.QueryServiceConfigW(serviceHandle, buffer, needed, out needed);
+                    if (!success)
+                    {
+                        int error = mmi.GetLastWin32Error();
+                        mmi.FreeHGlobal(buffer);
+                        throw new Win32Exception(error);
+                    }
+                    QUERY_SERVICE_CONFIGW result = (QUERY_SERVICE_CONFIGW)mmi.PtrToStructure(buffer, typeof(QUERY_SERVICE_CONFIGW));
                     mmi.FreeHGlobal(buffer);
-                    throw new Win32Exception(mmi.GetLastWin32Error());
+                    // The path string is copied into a managed string while the structure is being
+                    // marshalled, so it outlives the freed buffer.
+                    return result.lpBinaryPathName;
                 }
-                QUERY_SERVICE_CONFIGW result = (QUERY_SERVICE_CONFIGW)mmi.PtrToStructure(buffer, typeof(QUERY_SERVICE_CONFIGW));
-                mmi.FreeHGlobal(buffer);
-                // The path string is copied into a managed string while the structure is being
-                // marshalled, so it outlives the freed buffer.
-                return result.lpBinaryPathName;
             }
         }
     }

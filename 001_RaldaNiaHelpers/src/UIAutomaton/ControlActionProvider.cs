@@ -25,8 +25,9 @@ namespace RaldaNia.Helpers.UIAutomaton
                TreeScope.Descendants,
                 modalDialogOpenedHandler);
             // The click runs on its own thread because invoking a button that shows a modal dialog
-            // can block until the dialog closes.
-            Thread invoker = new Thread(() => { ClickButton(button); });
+            // can block until the dialog closes. A failure of the click is handed on to the caller.
+            Exception clickFailure = null;
+            Thread invoker = new Thread(() => { try { ClickButton(button); } catch (Exception e) { clickFailure = e; } });
             invoker.Start();
             invoker.Join();
             // Removed only after the click thread finishes, so the handler sees the dialog open
@@ -35,6 +36,7 @@ namespace RaldaNia.Helpers.UIAutomaton
                 WindowPattern.WindowOpenedEvent,
                 modalDialogParent,
                 modalDialogOpenedHandler);
+            if (clickFailure != null) throw clickFailure;
         }
 
         public static String GetTextBoxText(AutomationElement textBox)

@@ -59,10 +59,15 @@ namespace RaldaNia.Helpers.WizardControl
         #region Switching The Current Presented Pane
 
         /// <summary>
-        /// Kept so the presenter holds the handler it subscribed on the current pane; earlier panes
-        /// are never unsubscribed, so they can still change the buttons.
+        /// Kept so the presenter holds the handler it subscribed on the current pane; it passes on
+        /// the changes of the shown pane only, so an earlier pane can't change the buttons.
         /// </summary>
         WizardNavigationCapabilityChangeEventHandler currentSubscribeWizardNavigationCapabilityChangeEventHandler;
+
+        /// <summary>
+        /// The panes already subscribed, so a pane shown again is not subscribed twice.
+        /// </summary>
+        System.Collections.Generic.HashSet<IWizardPane> subscribedPanes = new System.Collections.Generic.HashSet<IWizardPane>();
 
         /// <summary>
         /// Order matters: the pane's capability handler is subscribed before StartDisplay, so
@@ -75,12 +80,12 @@ namespace RaldaNia.Helpers.WizardControl
 
             //Create the current pane navigation capabilities handler.
             currentSubscribeWizardNavigationCapabilityChangeEventHandler =
-                new WizardNavigationCapabilityChangeEventHandler(
-                    WizardNavigationCapabilityChangeHandler);
+                (back, next, cancel) => { if (nextPane == currentPane) WizardNavigationCapabilityChangeHandler(back, next, cancel); };
 
-            //Setup the current pane navigation capabilities handler.
-            currentPane.SubscribeWizardNavigationCapabilityChangeEvent(
-                currentSubscribeWizardNavigationCapabilityChangeEventHandler);
+            //Setup the current pane navigation capabilities handler, once a pane.
+            if (subscribedPanes.Add(currentPane))
+                currentPane.SubscribeWizardNavigationCapabilityChangeEvent(
+                    currentSubscribeWizardNavigationCapabilityChangeEventHandler);
 
             //Get the starting display for the pane and transfer this
             //  when showing.

@@ -1,6 +1,8 @@
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using RaldaNia.Helpers.InputBox;
+using RaldaNia.Helpers.IPAddress;
 using Xunit;
 
 namespace PrinterUtility.Tests.P001
@@ -45,6 +47,47 @@ namespace PrinterUtility.Tests.P001
             Assert.Equal(expected, response);
             Assert.Equal(stayedOpen, wasOpen);
             Assert.Equal(5, maxLength);
+        }
+
+        /// <summary>
+        /// The message box shown at a point waits for the button the user presses and gives it back.
+        /// </summary>
+        [Fact]
+        public void MessageBoxAtAPoint_GivesThePressedButton()
+        {
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Sure?");
+                if (box == null) return;
+                timer.Stop();
+                box.Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<Button>()).First(b => b.Text == "No").PerformClick();
+            };
+            timer.Start();
+            DialogResult result = RaldaNia.Helpers.MsgBox.Factory.I.New_MsgBoxProvider()
+                .Show(new Point(50, 60), "Delete?", "Sure?", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            timer.Dispose();
+
+            Assert.Equal(DialogResult.No, result);
+        }
+
+        /// <summary>
+        /// Text pasted into a field is not filtered by the keys: a field that is not a number from
+        /// 0 to 255 reads as 0 in the address it reports.
+        /// </summary>
+        [Fact]
+        public void IPAddressBox_ReadsAPastedNonNumberAsZero()
+        {
+            using (IPAddressInputBox box = new IPAddressInputBox())
+            {
+                System.Net.IPAddress reported = null;
+                box.IPAddress = System.Net.IPAddress.Parse("192.168.0.7");
+                box.IPAddressChanged += (s, address) => reported = address;
+                box.Controls.Find("textBox_Field2", true)[0].Text = "abc";
+                box.Controls.Find("textBox_Field3", true)[0].Text = "999";
+
+                Assert.Equal(System.Net.IPAddress.Parse("192.0.0.7"), reported);
+            }
         }
     }
 }
