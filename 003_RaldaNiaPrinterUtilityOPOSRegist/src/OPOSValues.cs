@@ -763,7 +763,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 
                 case PrinterModel.TUP542:
                 case PrinterModel.TUP592:
-                    mappedModel = (targetDevice == TargetDevice.SurePOS) ? VAL_TUP592_MODEL : VAL_TUP900_MODEL;
+                    mappedModel = (targetDevice == TargetDevice.SurePOS) ? VAL_TUP592_MODEL : VAL_TUP500_MODEL;
                     break;
 
                 case PrinterModel.FVP10:

@@ -103,6 +103,14 @@ namespace PrinterUtility.Tests.P003
         }
 
         [Fact]
+        public void Register_NamesATUP542AfterTheTUP500Family()
+        {
+            conn.PrinterModel = PrinterModel.TUP542;
+            Register(device);
+            Assert.Equal("TUP500E", Value(device, "Model"));
+        }
+
+        [Fact]
         public void LogicalNames_TakenOnesRefused_OthersDevicesNotListed_Delete()
         {
             Registry.LocalMachine.CreateSubKey(PosKey).SetValue(device + "_Other", device + "x");
