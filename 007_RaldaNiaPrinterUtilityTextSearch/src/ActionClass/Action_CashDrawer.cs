@@ -186,8 +186,8 @@ namespace RaldaNia.PrinterUtility.TextSearchFn.ActionClass
             }
         }
         /// <summary>
-        /// The list depends on emulation and drawer, so changing Emulation afterwards can leave
-        /// parameterIndex pointing into a different or shorter list.
+        /// The list depends on emulation and drawer, so changing Emulation afterwards leaves
+        /// parameterIndex pointing into a different list; past its end, the selection is cleared.
         /// </summary>
         private string[] CreateParameterList()
         {
@@ -287,7 +287,11 @@ namespace RaldaNia.PrinterUtility.TextSearchFn.ActionClass
         #region ICommand Members
         PrinterEmulation ICommand.Emulation
         {
-            set { emulation = value; }
+            set
+            {
+                emulation = value;
+                if (parameterIndex >= CreateParameterList().Length) parameterIndex = -1;
+            }
         }
 
         byte[] ICommand.MacroCommand
@@ -309,21 +313,22 @@ namespace RaldaNia.PrinterUtility.TextSearchFn.ActionClass
         byte[] ICommand.MacroDescriptionCommand
         {
             get {
-                // Indexes the same list as SelectedItem; parameterIndex must be valid for the
-                // current list.
+                // Indexes the same list as SelectedItem. With no selection (-1) it names the first
+                // entry, the pulse time the command sends then.
+                int index = parameterIndex < 0 ? 0 : parameterIndex;
                 if (emulation == PrinterEmulation.ESCPOS)
                 {
-                    return CommandCommonFunction.CommentOut(parameterList_escpos[parameterIndex], codepage);
+                    return CommandCommonFunction.CommentOut(parameterList_escpos[index], codepage);
                 }
 
                 string message;
                 if (no == 1)
                 {
-                    message = parameterList_1[parameterIndex];
+                    message = parameterList_1[index];
                 }
                 else
                 {
-                    message = parameterList_2[parameterIndex];
+                    message = parameterList_2[index];
                 }
                 return CommandCommonFunction.CommentOut(message,codepage);
             }

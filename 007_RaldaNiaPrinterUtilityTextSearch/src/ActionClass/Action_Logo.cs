@@ -173,8 +173,8 @@ namespace RaldaNia.PrinterUtility.TextSearchFn.ActionClass
         {
             get
             {
-                // parameterIndex must be 0 or more here; there is no guard for the -1 state.
-                string message = parameterList[parameterIndex];
+                // With no selection (-1) the description is empty, as SelectedItem is.
+                string message = ((IAction)this).SelectedItem;
                 return CommandCommonFunction.CommentOut(message,codepage);
             }
         }

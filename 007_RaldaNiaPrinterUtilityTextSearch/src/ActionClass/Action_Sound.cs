@@ -122,7 +122,8 @@ namespace RaldaNia.PrinterUtility.TextSearchFn.ActionClass
         byte[] ICommand.MacroDescriptionCommand
         {
             get {
-                string message = parameterList[parameterIndex];
+                // With no selection (-1) the description is empty, as SelectedItem is.
+                string message = ((IAction)this).SelectedItem;
                 return CommandCommonFunction.CommentOut(message,codepage);
             }
         }

@@ -31,6 +31,28 @@ namespace PrinterUtility.Tests.P007
         }
 
         [Theory]
+        [InlineData("Logo", "")]
+        [InlineData("Sound", "")]
+        [InlineData("Cash drawer 1", "31 30 6D 73 65 63")] // "10msec", the time sent with no selection
+        public void DescriptionWithNoParameterChosen(string name, string description)
+        {
+            IAction action = ActionFactory.I.New_Action(name, PrinterEmulation.StarLineMode, new Language(0x409));
+            Assert.Equal(description, TextSearchTests.Hex(action.GetCommandInterface().MacroDescriptionCommand));
+        }
+
+        [Fact]
+        public void CashDrawerTime_PastTheEndOfTheNewEmulationsList_IsCleared()
+        {
+            IAction action = ActionFactory.I.New_Action("Cash drawer 1", PrinterEmulation.StarLineMode, new Language(0x409));
+            action.SelectedItem = "1200msec";
+            action.GetCommandInterface().Emulation = PrinterEmulation.ESCPOS;
+
+            Assert.Equal("", action.SelectedItem);
+            Assert.Equal("1B 70 00 32 32", TextSearchTests.Hex(action.GetCommandInterface().MacroCommand));
+            Assert.Equal("35 30 6D 73 65 63", TextSearchTests.Hex(action.GetCommandInterface().MacroDescriptionCommand));
+        }
+
+        [Theory]
         [InlineData(PrinterModel.GM, 0x411, 932, true)]
         [InlineData(PrinterModel.SK1, 0x412, 949, true)]
         [InlineData(PrinterModel.GM, 0x404, 950, true)]
