@@ -38,95 +38,101 @@ namespace RaldaNia.PrinterUtility.USBVendorClassEnumeration
             si.RedirectStandardOutput = true;
             
             Process p = Process.Start(si);
-            // The process is awaited before stdout is read, so a tool that fills the pipe buffer
-            // would block here.
-            p.WaitForExit();
             List<string> l = new List<string>();
-            while (!p.StandardOutput.EndOfStream)
+            try
             {
-                string line = p.StandardOutput.ReadLine();
-                if (line.StartsWith("COM"))
+                while (!p.StandardOutput.EndOfStream)
                 {
-                    char[] id = line.ToCharArray();
-                    string port = null;
-                    string[] deviceId = null;
-                    // "COM3" or "COM12" alone is a bare port with no device ID after it.
-                    if (id.Length == 4)
+                    string line = p.StandardOutput.ReadLine();
+                    if (line.StartsWith("COM"))
                     {
-                        port = line;
-                    }
-                    else if (id.Length == 5)
-                    {
-                        port = line;
-                    }
-                    else if (id[4] == ' ')
-                    {
-                        port = line.Substring(0, 4);
-                        if (matchingDeviceIds.Length > 0)
+                        char[] id = line.ToCharArray();
+                        string port = null;
+                        string[] deviceId = null;
+                        // "COM3" or "COM12" alone is a bare port with no device ID after it.
+                        if (id.Length == 4)
                         {
-                            deviceId = line.Substring(4).Split(';');
+                            port = line;
                         }
-                    }
-                    else if (id[5] == ' ')
-                    {
-                        port = line.Substring(0, 5);
-                        if (matchingDeviceIds.Length > 0)
+                        else if (id.Length == 5)
                         {
-                            deviceId = line.Substring(5).Split(';');
+                            port = line;
                         }
-                    }
-                    else
-                    {
-                        // Lines that match none of these shapes are skipped.
-                        continue;
-                    }
-
-                    if (matchingDeviceIds.Length > 0)
-                    {
-                        //The device ID format is not consistent it seems.
-                        //Windows XP
-                        //0. Device ID
-                        //1. PID_C418
-                        //2. MDL:TCP-L220
-                        //3. MFG:Toshiba TEC
-                        //4. CMD:CBP
-                        //5. CLS:PRINTER
-                        //Windows Server 2008 R2
-                        //0. Device ID
-                        //1. MFG:Toshiba TEC
-                        //2. MDL:TCP-L220PID_C418
-                        //3. CMD:CBP
-                        //4. CLS:PRINTER
-                        if ((deviceId.Length == 5 || deviceId.Length == 6) && deviceId[2].StartsWith("MDL:"))
+                        else if (id[4] == ' ')
                         {
-                            string id_tmp = deviceId[2].Substring(4);
-
-                            foreach (string matchingDeviceId in matchingDeviceIds)
+                            port = line.Substring(0, 4);
+                            if (matchingDeviceIds.Length > 0)
                             {
-                                if (matchingDeviceId == id_tmp)
-                                {
-                                    l.Add(port);
-                                    break;
-                                }
+                                deviceId = line.Substring(4).Split(';');
+                            }
+                        }
+                        else if (id[5] == ' ')
+                        {
+                            port = line.Substring(0, 5);
+                            if (matchingDeviceIds.Length > 0)
+                            {
+                                deviceId = line.Substring(5).Split(';');
+                            }
+                        }
+                        else
+                        {
+                            // Lines that match none of these shapes are skipped.
+                            continue;
+                        }
 
-                                // Covers the layout where the PID is a separate field, e.g.
-                                // "TCP-L220" plus "C418" from "PID_C418" gives "TCP-L220C418".
-                                string id_tmp2 = id_tmp + deviceId[1].Substring(3);
-                                if (matchingDeviceId == id_tmp2)
+                        if (matchingDeviceIds.Length > 0)
+                        {
+                            //The device ID format is not consistent it seems.
+                            //Windows XP
+                            //0. Device ID
+                            //1. PID_C418
+                            //2. MDL:TCP-L220
+                            //3. MFG:Toshiba TEC
+                            //4. CMD:CBP
+                            //5. CLS:PRINTER
+                            //Windows Server 2008 R2
+                            //0. Device ID
+                            //1. MFG:Toshiba TEC
+                            //2. MDL:TCP-L220PID_C418
+                            //3. CMD:CBP
+                            //4. CLS:PRINTER
+                            if (deviceId != null && (deviceId.Length == 5 || deviceId.Length == 6) && deviceId[2].StartsWith("MDL:"))
+                            {
+                                string id_tmp = deviceId[2].Substring(4);
+
+                                foreach (string matchingDeviceId in matchingDeviceIds)
                                 {
-                                    l.Add(port);
-                                    break;
+                                    if (matchingDeviceId == id_tmp)
+                                    {
+                                        l.Add(port);
+                                        break;
+                                    }
+
+                                    // Covers the layout where the PID is a separate field, e.g.
+                                    // "TCP-L220" plus "C418" from "PID_C418" gives "TCP-L220C418".
+                                    string id_tmp2 = id_tmp + deviceId[1].Substring(4);
+                                    if (matchingDeviceId == id_tmp2)
+                                    {
+                                        l.Add(port);
+                                        break;
+                                    }
                                 }
                             }
                         }
-                    }
-                    else
-                    {
-                        l.Add(port);
+                        else
+                        {
+                            l.Add(port);
+                        }
                     }
                 }
+                // Stdout is read to its end before the process is awaited, so a tool that fills the
+                // pipe buffer is never left blocked.
+                p.WaitForExit();
             }
-            p.Close();
+            finally
+            {
+                p.Close();
+            }
             return l.ToArray();
         }
 

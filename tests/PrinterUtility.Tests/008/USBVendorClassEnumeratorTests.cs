@@ -19,6 +19,8 @@ namespace PrinterUtility.Tests.P008
                 HardwareId + " COM3 USB\\VID_0519&PID_0002;PID_0002;MDL:TSP800;MFG:Star;CLS:PRINTER",
                 HardwareId + " COM12 USB\\VID_0519&PID_0002;PID_0002;MDL:FVP10;MFG:Star;CLS:PRINTER",
                 "USB\\VID_1234&PID_0001 COM5 USB\\VID_1234&PID_0001;PID_0001;MDL:Other;MFG:X;CLS:PRINTER",
+                HardwareId + " COM7 USB\\VID_0519&PID_0002;PID_C418;MDL:TCP-L220;MFG:T;CMD:CBP;CLS:PRINTER",
+                HardwareId + " COM9",
             });
             Environment.SetEnvironmentVariable("RALDANIA_USB_DEVICES", listPath);
             // Windows finds the tool beside the program; Mono looks for it on the PATH.
@@ -38,6 +40,7 @@ namespace PrinterUtility.Tests.P008
             var enumerator = Factory.I.New_USBVendorClassEnumerator();
             Assert.Equal(new[] { "COM12" }, enumerator.Enumerate(HardwareId, new[] { "FVP10" }));
             Assert.Empty(enumerator.Enumerate(HardwareId, new[] { "TSP650" }));
+            Assert.Equal(new[] { "COM7" }, enumerator.Enumerate(HardwareId, new[] { "TCP-L220C418" }));
         }
     }
 }
