@@ -53,9 +53,9 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
                     break;
                 }
             }
-            // The view's values are scaled by 1000 and truncated toward zero, so 210.5 becomes
-            // 210500, and 0.0005 becomes 0.
-            form.size = new System.Drawing.Size((int)(width * 1000), (int)(height * 1000));
+            // The view's values are scaled by 1000 and rounded to the nearest unit, so 210.5
+            // becomes 210500 and 72.1 becomes 72100.
+            form.size = new System.Drawing.Size((int)Math.Round(width * 1000), (int)Math.Round(height * 1000));
             try
             {
                 PrinterControl.I.SetForm(printerName, form);
@@ -68,7 +68,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
         private void WhenAddPaperSize( string name, float height, float width )
         {
 
-            // Only exact zero is rejected. Negative values, or values that truncate to 0 after
+            // Only exact zero is rejected. Negative values, or values that round to 0 after
             // scaling, still reach AddForm.
             if (height == 0 || width == 0) 
             {
@@ -77,7 +77,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
             }
             FormInfo form = new FormInfo() ; 
             form.name = name;
-            form.size = new System.Drawing.Size((int)(width*1000),(int)(height*1000));
+            form.size = new System.Drawing.Size((int)Math.Round(width*1000),(int)Math.Round(height*1000));
             try
             {
                 PrinterControl.I.AddForm(printerName, form);

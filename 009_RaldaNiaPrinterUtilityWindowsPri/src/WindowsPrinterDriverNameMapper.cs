@@ -160,7 +160,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
         /// Returns the model for an installed driver name. The comparison is exact and
         /// case-sensitive, so names differing only in case or spacing, a null, or an empty string
         /// all map to the TSP700II. Only names tested below come back as their own model. Other
-        /// names defined above, such as the FVP10 and the plain SP500, SP700 and TSP650 names, also
+        /// names defined above, such as the plain SP500, SP700 and TSP650 names, also
         /// map to the TSP700II. A model therefore survives a round trip through both methods only
         /// when it has a branch in each.
         /// </summary>
@@ -173,6 +173,10 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
             else if (windowsPrinterDriverName == WindowsPrinterDriverNameMapper.TSP800II_WINDOWSPRINTERDRIVERNAME)
             {
                 return PrinterModel.TSP800II;
+            }
+            else if (windowsPrinterDriverName == WindowsPrinterDriverNameMapper.FVP10_WINDOWSPRINTERDRIVERNAME)
+            {
+                return PrinterModel.FVP10;
             }
             else if (windowsPrinterDriverName == WindowsPrinterDriverNameMapper.SP500_Cutter_WINDOWSPRINTERDRIVERNAME)
             {

@@ -61,11 +61,11 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
                     {
                         throw new FunctionNotSupportedException("Cannot find driver file");
                     }
-                    // TSP650 and TSP650II both check the SP500 folder. TSP300 and TSP300II,
-                    // further down, check the TSP650 folder instead.
+                    // TSP650 and TSP650II check the TSP650 folder, as TSP300 and TSP300II do further
+                    // down.
                     if (applicationSettings.PrinterModel == PrinterModel.TSP650 || applicationSettings.PrinterModel == PrinterModel.TSP650II)
                     {
-                        if (!File.Exists(path + @"\Star SP500\smjs500.inf"))
+                        if (!File.Exists(path + @"\Star TSP650\smjt650.inf"))
                         {
                             throw new FunctionNotSupportedException("Cannot find driver file");
                         }

@@ -269,6 +269,12 @@ namespace PrinterUtility.Tests.P009
             Assert.Equal(installed, PrinterControl.I.IsDriverInstalled(model));
         }
 
+        [Fact]
+        public void DriverName_OfAnFVP10_MapsBackToTheFVP10()
+        {
+            Assert.Equal(PrinterModel.FVP10, WindowsPrinterDriverNameMapper.MapValue(WindowsPrinterDriverNameMapper.MapValue(PrinterModel.FVP10)));
+        }
+
         [Theory]
         [InlineData(PrinterModel.TSP800II, Port, PrinterEmulation.StarLineMode)]
         [InlineData(PrinterModel.TSP650_Cutter, "USBVEN_0519", PrinterEmulation.StarLineMode)]
