@@ -878,8 +878,8 @@ namespace RaldaNia.PrinterUtility
 
         private void DisplayPrinterConnectionWizard(bool allowCancellation, bool _destroyActiveConnectionIfCanceled)
         {
-            // Each wizard subscribes the changed event again on the active connection, so a
-            // connection shown in the wizard more than once is subscribed more than once.
+            // Each wizard subscribes the changed event on the active connection; a connection shown
+            // in the wizard more than once keeps a single subscription.
             this.destroyActiveConnectionIfCanceled = _destroyActiveConnectionIfCanceled;
             this.activePrinterConnection.SubscribePrinterConnectionChangedEvent(this.WhenPrinterConnectionChanged);
             ((IChangeTracker)activePrinterConnection).SetRollbackPoint();

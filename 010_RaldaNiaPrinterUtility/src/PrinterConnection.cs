@@ -237,6 +237,8 @@ namespace RaldaNia.PrinterUtility
         //******************************************************************************************************
         public void SubscribePrinterConnectionChangedEvent(PrinterConnectionChangedEventHandler handler)
         {
+            // A handler that is already subscribed is not added a second time.
+            this.printerConnectionChanged -= handler;
             this.printerConnectionChanged += handler;
         }
 

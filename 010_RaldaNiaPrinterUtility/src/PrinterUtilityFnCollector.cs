@@ -32,7 +32,7 @@ namespace RaldaNia.PrinterUtility
                     var dllAssembly = Assembly.LoadFrom(dll);
                     foreach (var assemblyType in dllAssembly.GetTypes())
                     {
-                        if (assemblyType.IsClass && !assemblyType.IsNotPublic)
+                        if (assemblyType.IsClass && !assemblyType.IsAbstract && !assemblyType.IsNotPublic)
                         {
                             var typeInterfaces = new List<Type>(assemblyType.GetInterfaces());
                             if (typeInterfaces.Contains(typeof(IPrinterUtilityFn)))

@@ -295,6 +295,38 @@ namespace PrinterUtility.Tests.P010
             Assert.Empty(asked);
         }
 
+        [Fact]
+        public void PlugIns_AnAbstractFunctionIsSkipped_AndTheFunctionsAfterItInItsLibraryLoad()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "p010_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.Copy(typeof(ProgramTests).Assembly.Location, Path.Combine(dir, "PlugIn.dll"));
+            try
+            {
+                IPrinterUtilityFn[] fns = ((IPrinterUtilityFnCollector)new PrinterUtilityFnCollector()).GetPrinterUtilityFns(dir, null);
+                Assert.Equal(new[] { typeof(ConcreteFn).FullName }, fns.Select(f => f.GetType().FullName));
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        /// <summary>A plug-in's base class, before the function that derives from it.</summary>
+        public abstract class AbstractFn : IPrinterUtilityFn
+        {
+            public void Initialize(IPrinterConnection printerConnection) { }
+            public System.Drawing.Image Icon => null;
+            public string Title => "Fn";
+            public string Description => "";
+            public Control Display => null;
+            public string Help => null;
+            public Version Version => null;
+            public int DisplayOrderRank => 0;
+        }
+
+        public class ConcreteFn : AbstractFn { }
+
         //******************************************************************************************************
         //*** helpers
         //******************************************************************************************************
