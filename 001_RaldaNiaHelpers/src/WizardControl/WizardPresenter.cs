@@ -59,7 +59,7 @@ namespace RaldaNia.Helpers.WizardControl
         #region Switching The Current Presented Pane
 
         /// <summary>
-        /// Kept so the presenter holds the handler it subscribed on the current pane; it passes on
+        /// Kept so the presenter holds the handler it made for the current pane; it passes on
         /// the changes of the shown pane only, so an earlier pane can't change the buttons.
         /// </summary>
         WizardNavigationCapabilityChangeEventHandler currentSubscribeWizardNavigationCapabilityChangeEventHandler;
