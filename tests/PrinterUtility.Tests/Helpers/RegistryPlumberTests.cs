@@ -6,7 +6,7 @@ using Microsoft.Win32;
 using RaldaNia.Helpers.Registry;
 using Xunit;
 
-namespace PrinterUtility.Tests.P001
+namespace PrinterUtility.Tests.Helpers
 {
     /// <summary>
     /// Works under a unique HKCU key (Mono: ~/.mono/registry), deleted afterwards.

@@ -5,7 +5,7 @@ using RaldaNia.Helpers.CommandBuilders;
 using RaldaNia.Helpers.CRC;
 using Xunit;
 
-namespace PrinterUtility.Tests.P001
+namespace PrinterUtility.Tests.Helpers
 {
     public class CommandBuilderTests
     {

@@ -5,7 +5,7 @@ using NMock2.Monitoring;
 using RaldaNia.Helpers.Testing;
 using Xunit;
 
-namespace PrinterUtility.Tests.P001
+namespace PrinterUtility.Tests.Helpers
 {
     public class NMockHelperTests
     {

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 using RaldaNia.Helpers.CountDownMessageBox;
 using Xunit;
 
-namespace PrinterUtility.Tests.P001
+namespace PrinterUtility.Tests.Helpers
 {
     [Collection("WinForms")]
     public class CountDownMessageBoxTests

@@ -5,7 +5,7 @@ using RaldaNia.Helpers.InputBox;
 using RaldaNia.Helpers.IPAddress;
 using Xunit;
 
-namespace PrinterUtility.Tests.P001
+namespace PrinterUtility.Tests.Helpers
 {
     [Collection("WinForms")]
     public class InputBoxTests

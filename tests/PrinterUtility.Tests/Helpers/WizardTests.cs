@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using RaldaNia.Helpers.WizardControl;
 using Xunit;
 
-namespace PrinterUtility.Tests.P001
+namespace PrinterUtility.Tests.Helpers
 {
     class TestPane : IWizardPane
     {
