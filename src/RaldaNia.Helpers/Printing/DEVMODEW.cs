@@ -16,7 +16,7 @@ namespace RaldaNia.Helpers.Printing {
         /// <summary>
         /// Union of the printer and display layouts; which part applies is decided by dmFields.
         /// </summary>
-        public Anonymous_7a7460d9_d99f_4e9a_9ebb_cdd10c08463d Union1;
+        public DevModePrinterDisplayUnion Union1;
         public short dmColor;
         public short dmDuplex;
         public short dmYResolution;
@@ -28,7 +28,7 @@ namespace RaldaNia.Helpers.Printing {
         public uint dmBitsPerPel;
         public uint dmPelsWidth;
         public uint dmPelsHeight;
-        public Anonymous_084dbe97_5806_4c28_a299_ed6037f61d90 Union2;
+        public DevModeDisplayFlagsNupUnion Union2;
         public uint dmDisplayFrequency;
         public uint dmICMMethod;
         public uint dmICMIntent;

@@ -2,7 +2,7 @@ namespace RaldaNia.Helpers.Printing {
     /// <summary>
     /// Printer-specific members of the union, in the order the native layout requires.
     /// </summary>
-    public struct Anonymous_865d3c92_fe8c_4ee6_9601_a9eb2536957e {
+    public struct DevModePrinterFields {
         public short dmOrientation;
         public short dmPaperSize;
         public short dmPaperLength;
