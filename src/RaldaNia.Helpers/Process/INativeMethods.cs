@@ -4,7 +4,7 @@ namespace RaldaNia.Helpers.Process
 {
     internal interface INativeMethods
     {
-        bool SetForgroundWindow(IntPtr hWnd);
+        bool SetForegroundWindow(IntPtr hWnd);
 
         bool ShowWindow(IntPtr hWnd, int nCmdShow);
     }

@@ -4,7 +4,7 @@ namespace RaldaNia.Helpers.Process
 {
     class ProcessStarter : IProcessStarter
     {
-        public INativeMethods nativeMethods = new NativeMethodInterperter();
+        public INativeMethods nativeMethods = new NativeMethodInterpreter();
         public IMarshalMethods marshalMethods = new MarshalMethods();
 
         #region IProcessStarter Members
@@ -72,14 +72,14 @@ namespace RaldaNia.Helpers.Process
         /// </summary>
         void IProcessStarter.BringProcessWindowToFront(IProcess process)
         {
-            if (!nativeMethods.SetForgroundWindow(process.MainWindow))
+            if (!nativeMethods.SetForegroundWindow(process.MainWindow))
             {
                 //Throw the error.
                 throw new System.ComponentModel.Win32Exception(marshalMethods.GetLastWin32Error());
             }
 
             // SW_RESTORE un-minimizes the window after it is made the foreground window.
-            if (!nativeMethods.ShowWindow(process.MainWindow, (int)NativeMethodInterperter.ShowWindowStyles.SW_RESTORE))
+            if (!nativeMethods.ShowWindow(process.MainWindow, (int)NativeMethodInterpreter.ShowWindowStyles.SW_RESTORE))
             {
                 //Throw the error.
                 throw new System.ComponentModel.Win32Exception(marshalMethods.GetLastWin32Error());

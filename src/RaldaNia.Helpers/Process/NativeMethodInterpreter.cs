@@ -5,14 +5,14 @@ namespace RaldaNia.Helpers.Process
     /// <summary>
     /// INativeMethods over the user32 calls in NativeMethods.
     /// </summary>
-    internal class NativeMethodInterperter : INativeMethods
+    internal class NativeMethodInterpreter : INativeMethods
     {
         internal enum ShowWindowStyles
         {
             SW_RESTORE = 9
         }
 
-        bool INativeMethods.SetForgroundWindow(IntPtr hWnd)
+        bool INativeMethods.SetForegroundWindow(IntPtr hWnd)
         {
             return NativeMethods.SetForegroundWindow(hWnd);
         }
