@@ -31,7 +31,7 @@ namespace RaldaNia.Helpers.Printing
         public const Int32 INVALID_HANDLE_VALUE = -1;
         public const Int32 PRINTER_ATTRIBUTE_SHARED = 8;
         public const Int32 FORM_USER = 0;    // User-defined form. 
-        public const Int32 FORM_BUILDIN = 1; // Built-in form. 
+        public const Int32 FORM_BUILTIN = 1; // Built-in form. 
         public const Int32 FORM_PRINTER = 2; // Form that is printer-specific. 
         public const int DIGCF_ALLCLASSES = 0x00000004;
         public const int DIGCF_PRESENT = 0x00000002;
