@@ -10,5 +10,5 @@ namespace RaldaNia.Helpers.IPAddress
     /// <summary>
     /// Raised with the new physical address value after it changes.
     /// </summary>
-    public delegate void PhysicalAddressChangedEventHandler(object sender, PhysicalAddress physcialAddress);
+    public delegate void PhysicalAddressChangedEventHandler(object sender, PhysicalAddress physicalAddress);
 }

@@ -12,6 +12,6 @@ namespace RaldaNia.Helpers.MsgBox
         /// <summary>
         /// This overload takes a screen Point, which places the box, rather than an owner window.
         /// </summary>
-        DialogResult Show(Point parentWindow, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon);
+        DialogResult Show(Point location, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon);
     }
 }

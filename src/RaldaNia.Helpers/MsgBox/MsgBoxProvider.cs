@@ -31,12 +31,12 @@ namespace RaldaNia.Helpers.MsgBox
 		/// <summary>
 		/// Modal at the given location, so the result is the button the user pressed.
 		/// </summary>
-		DialogResult IMsgBoxProvider.Show(Point centerlocation, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+		DialogResult IMsgBoxProvider.Show(Point location, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
 		{
 			using (RaldaNia.Helpers.MsgBox.MsgBox msgBox = new RaldaNia.Helpers.MsgBox.MsgBox(text, caption, buttons, icon))
 			{
 				msgBox.StartPosition = FormStartPosition.Manual;
-				msgBox.Location = centerlocation;
+				msgBox.Location = location;
 				msgBox.ShowDialog();
 
 				return msgBox.DialogResult;
