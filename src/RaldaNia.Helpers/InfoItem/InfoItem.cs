@@ -108,10 +108,10 @@ namespace RaldaNia.Helpers.InfoItem
             InitializeComponent();
             // The members are implemented explicitly, so the constructor must cast to IInfoItem to
             // reach them.
-            var temp = (IInfoItem)this;
-            temp.Title = Title;
-            temp.Body = Body;
-            temp.Icon = Icon;
+            var infoItem = (IInfoItem)this;
+            infoItem.Title = Title;
+            infoItem.Body = Body;
+            infoItem.Icon = Icon;
         }
 
         #endregion
