@@ -92,7 +92,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
                     // Restore before bringing to front, so a minimized dialog is actually shown
                     // rather than just focused.
                     propertiesWindow.SetWindowStateNormal();
-                    propertiesWindow.SetWindowToForground();
+                    propertiesWindow.SetWindowToForeground();
                 }
             }
             catch

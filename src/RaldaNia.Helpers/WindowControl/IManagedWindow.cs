@@ -10,6 +10,6 @@ namespace RaldaNia.Helpers.WindowControl
         /// </summary>
         void SetWindowStateNormal();
 
-        void SetWindowToForground();
+        void SetWindowToForeground();
     }
 }

@@ -32,7 +32,7 @@ namespace RaldaNia.Helpers.WindowControl
             NativeMethods.ShowWindow(handle, NativeMethods.SW_RESTORE);
         }
 
-        void IManagedWindow.SetWindowToForground()
+        void IManagedWindow.SetWindowToForeground()
         {
             if (!NativeMethods.SetForegroundWindow(handle))
             {
