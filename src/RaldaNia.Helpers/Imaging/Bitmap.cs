@@ -165,7 +165,7 @@ namespace RaldaNia.Helpers.Imaging {
 
             // Keeps the aspect ratio; e.g. 800x600 resized to width 384 gives height 288. Height
             // is clamped to at least 1.
-            int newHeight = (int)(bitmap.Height * ((float)newWidth / (float)bitmap.Width));
+            int newHeight = (int)(bitmap.Height * ((float)newWidth / bitmap.Width));
 
             if (newHeight == 0) {
                 newHeight = 1;
@@ -190,7 +190,7 @@ namespace RaldaNia.Helpers.Imaging {
 
             // Integer average of R, G and B scaled by intensity; the result is capped at 255, e.g.
             // 200 * 1.5 = 300 becomes 255.
-            int gray = (int)(((int)source.R + (int)source.G + (int)source.B) / 3 * intensity);
+            int gray = (int)((source.R + source.G + source.B) / 3 * intensity);
 
             if (gray > 255) {
 
