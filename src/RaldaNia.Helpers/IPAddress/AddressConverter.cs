@@ -55,13 +55,12 @@ namespace RaldaNia.Helpers.IPAddress
 			// Only the first six bytes are formatted, so an address shorter than six bytes throws
 			// and a longer one is cut off, e.g. 00-1A-2B-3C-4D-5E.
 			byte[] bytes = physicalAddress.GetAddressBytes();
-			string stringyPhysicalAddress = bytes[0].ToString("X2")
+			return bytes[0].ToString("X2")
 												+ "-" + bytes[1].ToString("X2")
 												+ "-" + bytes[2].ToString("X2")
 												+ "-" + bytes[3].ToString("X2")
 												+ "-" + bytes[4].ToString("X2")
 												+ "-" + bytes[5].ToString("X2");
-			return stringyPhysicalAddress;
 		}
 
 

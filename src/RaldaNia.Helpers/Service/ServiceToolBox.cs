@@ -74,10 +74,8 @@ namespace RaldaNia.Helpers.Service
                             dwStartType = 3;
                             break;
                     }
-                    bool success = true;
                     //  ChangeServiceConfig is very particular about NULL string types
-                    success = nmi.ChangeServiceConfigW(serviceHandle, NativeMethods.SERVICE_NO_CHANGE, dwStartType, NativeMethods.SERVICE_NO_CHANGE, null, null, IntPtr.Zero, null, null, null, null);
-                    if (!success)
+                    if (!nmi.ChangeServiceConfigW(serviceHandle, NativeMethods.SERVICE_NO_CHANGE, dwStartType, NativeMethods.SERVICE_NO_CHANGE, null, null, IntPtr.Zero, null, null, null, null))
                     {
                         // Must be read straight after the native call, before anything else can
                         // overwrite the last Win32 error.
@@ -99,8 +97,7 @@ namespace RaldaNia.Helpers.Service
                     // The size from the first call sets the buffer, which is then filled by the second
                     // call.
                     IntPtr buffer = mmi.AllocHGlobal((int)needed);
-                    bool success = nmi.QueryServiceConfigW(serviceHandle, buffer, needed, out needed);
-                    if (!success)
+                    if (!nmi.QueryServiceConfigW(serviceHandle, buffer, needed, out needed))
                     {
                         // The error is read before the buffer is freed, so that the free can't
                         // overwrite it, and the buffer is freed before throwing so that a failed
@@ -180,8 +177,7 @@ namespace RaldaNia.Helpers.Service
                     // Same two-step query as StartUpType: size first, then the filled buffer.
                     nmi.QueryServiceConfigW(serviceHandle, IntPtr.Zero, 0, out needed);
                     IntPtr buffer = mmi.AllocHGlobal((int)needed);
-                    bool success = nmi.QueryServiceConfigW(serviceHandle, buffer, needed, out needed);
-                    if (!success)
+                    if (!nmi.QueryServiceConfigW(serviceHandle, buffer, needed, out needed))
                     {
                         int error = mmi.GetLastWin32Error();
                         mmi.FreeHGlobal(buffer);
