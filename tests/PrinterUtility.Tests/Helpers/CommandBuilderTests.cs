@@ -33,9 +33,9 @@ namespace PrinterUtility.Tests.Helpers
                 byte[] store = ESCPOSCommandBuilder.BuildLogoStoreCommand2(bitmap, new[] { 'A', '1' }, ESCPOSCommandBuilder.ColorType.Auto);
                 Assert.Equal(new byte[] { 0x1D, 0x38, 0x4C, 15, 0, 0, 0, 0x30, 0x43, 0x30, (byte)'A', (byte)'1', 0x01, 10, 0, 2, 0, 0x31,
                                           0x80, 0x40, 0x40, 0x00 }, store);
-                // 002 stores with the two-argument form and checks the CRC against the Auto form.
+                // LogoStoreFn2 stores with the two-argument form and checks the CRC against the Auto form.
                 Assert.Equal(store, ESCPOSCommandBuilder.BuildLogoStoreCommand2(bitmap, new[] { 'A', '1' }));
-                // 002 Logo.FileSize: the size counted by p1..p4 (11 + data).
+                // LogoStoreFn2's Logo.FileSize: the size counted by p1..p4 (11 + data).
                 Assert.Equal(15, ESCPOSCommandBuilder.CalculateLogoStoreCommand2Size(bitmap, false));
                 Assert.Equal(store.Length, ESCPOSCommandBuilder.CalculateLogoStoreCommand2Size(bitmap, true));
             }

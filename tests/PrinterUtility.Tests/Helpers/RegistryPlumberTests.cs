@@ -13,7 +13,7 @@ namespace PrinterUtility.Tests.Helpers
     /// </summary>
     public class RegistryPlumberTests : IDisposable
     {
-        readonly string root = @"Software\PrinterUtilityTests_P001_" + Guid.NewGuid().ToString("N");
+        readonly string root = @"Software\PrinterUtilityTests_Helpers_" + Guid.NewGuid().ToString("N");
         readonly IRegistryPlumber plumber = Factory.I.New_RegistryPlumber();
 
         public void Dispose()
@@ -39,7 +39,7 @@ namespace PrinterUtility.Tests.Helpers
             Assert.Equal(new[] { "device1" }, plumber.GetSubKeyNames(hkcu, root).Select(n => n.ToLowerInvariant()));
             Assert.True(plumber.DoesKeyExist(hkcu, device));
 
-            // A missing value must throw IOException: 003 AddLogicalName detects a free name so.
+            // A missing value must throw IOException: OPOSRegistryFn's AddLogicalName detects a free name so.
             plumber.DeleteKeyValue(hkcu, root, "Logical1");
             Assert.Throws<IOException>(() => plumber.ReadKeyValue(hkcu, root, "Logical1", RegistryValueKind.String));
 
