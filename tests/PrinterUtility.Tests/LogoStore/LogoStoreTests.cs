@@ -12,7 +12,7 @@ using RaldaNia.PrinterUtility.PrinterUtilityFn;
 using Xunit;
 using Res = RaldaNia.PrinterUtility.LogoStoreFn2.Properties.Resources;
 
-namespace PrinterUtility.Tests.P002
+namespace PrinterUtility.Tests.LogoStore
 {
     /// <summary>
     /// The logo store screen (real LogoStoreView, LogoStorePresenter and Printer) against the printer
