@@ -33,16 +33,16 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
 
         DialogResult ILogoEditorView.ShowDialog(ILogo logo) {
             // The int cast truncates, so a brightness of 1.257 shows as 125 %.
-            UpdateLogoPreview2(logo.ScaledAndDitheredBitmap.Bitmap, logo.DitheringMethod, (int)(logo.Brightness * 100));
+            UpdateLogoPreview(logo.ScaledAndDitheredBitmap.Bitmap, logo.DitheringMethod, (int)(logo.Brightness * 100));
             DialogResult result = ShowDialog();
             return result;
         }
                 
         void ILogoEditorView.UpdateLogoPreview(Bitmap bitmap, DitheringMethod ditheringMethod, int brightness) {
-            UpdateLogoPreview2(bitmap, ditheringMethod, brightness);
+            UpdateLogoPreview(bitmap, ditheringMethod, brightness);
         }
 
-        private void UpdateLogoPreview2(Bitmap bitmap, DitheringMethod ditheringMethod, int brightness) {
+        private void UpdateLogoPreview(Bitmap bitmap, DitheringMethod ditheringMethod, int brightness) {
             doingUIUpdates = true;
 
             pictureBox_Preview.Image = bitmap;

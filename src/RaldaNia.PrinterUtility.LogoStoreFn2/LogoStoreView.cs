@@ -722,7 +722,7 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
         /// Refreshes the visual element of the interface, including the enabling state
         /// of the buttons.
         /// </summary>
-        private void RefreshUI2()
+        private void RefreshUI()
         {
             #region Local list UI processing
             // Delete and test print need one or more selected logos. Edit needs exactly one,
@@ -783,7 +783,7 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
         /// </summary>
         void ILogoStoreView.RefreshUI()
         {
-            RefreshUI2();
+            RefreshUI();
         }
 
         /// <summary>
@@ -832,7 +832,7 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
         /// An array of the selected indices of the <see cref="ListView.SelectedListViewItemCollection"/>.
         /// </returns>
         int[] ILogoStoreView.GetSelectedLogoListIndices()
-        { return GetSelectedLogoListIndices2(); }
+        { return GetSelectedLogoListIndices(); }
 
         /// <summary>
         /// Gets the set of key code selected on the stored key code list.
@@ -842,7 +842,7 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
         /// </returns>
         string[] ILogoStoreView.GetSelectedStoredLogoKeyCodes()
         {
-            return GetSelectedStoredLogoKeyCode2();
+            return GetSelectedStoredLogoKeyCodes();
         }
 
         /// <summary>
@@ -851,7 +851,7 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
         /// <returns>
         /// An array of key code selected on the stored key code list.
         /// </returns>
-        private string[] GetSelectedStoredLogoKeyCode2()
+        private string[] GetSelectedStoredLogoKeyCodes()
         {
             List<string> keyCodes = new List<string>();
             foreach (ListViewItem item in listView_StoredKeyCode.SelectedItems)
@@ -868,7 +868,7 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
         /// <returns>
         /// An array of the selected indices of the <see cref="ListView.SelectedListViewItemCollection"/>.
         /// </returns>
-        private int[] GetSelectedLogoListIndices2()
+        private int[] GetSelectedLogoListIndices()
         {
             List<int> list = new List<int>();
             // Index is the position in the sorted display, so these indices follow the ascending
@@ -918,7 +918,7 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
         /// </summary>
         /// <param name="bitmap">The <see cref="IBitmap"/> of the logo to display.</param>
         void ILogoStoreView.SetPreviewImage(IBitmap bitmap)
-        { SetPreviewImage2(bitmap); }
+        { SetPreviewImage(bitmap); }
 
         /// <summary>
         /// Sets the capacity of the printer's logo memory.
@@ -941,8 +941,8 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
             // the label keeps its normal color.
             if (rest == null)
             {
-                // RefreshUI2 sets button_StoreLogos from the queue item count alone, so a later
-                // RefreshUI2 call replaces whatever state is set in this method.
+                // RefreshUI sets button_StoreLogos from the queue item count alone, so a later
+                // RefreshUI call replaces whatever state is set in this method.
                 button_StoreLogos.Enabled = true;
                 label_Rest.ForeColor = SystemColors.ControlText;
                 return;
@@ -982,7 +982,7 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
         /// Sets the preview of the logo.
         /// </summary>
         /// <param name="bitmap">The <see cref="IBitmap"/> of the logo to display.</param>
-        private void SetPreviewImage2(IBitmap bitmap)
+        private void SetPreviewImage(IBitmap bitmap)
         {
             // A null bitmap clears both the image and the size text.
             if (bitmap == null)
@@ -1103,7 +1103,7 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
             this.Refresh();
             if (reloadStoredLogoRequestedEvent != null) { reloadStoredLogoRequestedEvent(); }
             // This runs last so the button states reflect the lists filled by the handlers above.
-            RefreshUI2();
+            RefreshUI();
         }
 
         #region UI event handling
@@ -1342,7 +1342,7 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
         {
             // The stored list refreshes button states directly on each selection change, because
             // nothing else enables its buttons.
-            RefreshUI2();
+            RefreshUI();
         }
 
         /// <summary>
