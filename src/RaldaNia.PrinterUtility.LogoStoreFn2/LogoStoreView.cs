@@ -803,16 +803,16 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
             int totalSize = 0;
             foreach (string key in keys)
             {
-                ILogo l = logoList[key];
+                ILogo logo = logoList[key];
                 // Worked example: a 512 x 256 bitmap gives (131072 + 14) / 8 = 16385 bytes after
                 // integer division. The pixel count is taken from ScaledAndDitheredBitmap, not
                 // from the source file.
-                int dataSize = ((l.ScaledAndDitheredBitmap.Size.Width * l.ScaledAndDitheredBitmap.Size.Height) + 14) / 8;
+                int dataSize = ((logo.ScaledAndDitheredBitmap.Size.Width * logo.ScaledAndDitheredBitmap.Size.Height) + 14) / 8;
                 totalSize += dataSize;
                 // Integer division truncates, so 16385 bytes shows as 16, and any logo under 1024
                 // bytes shows as 0 in the size column.
                 int displaySize = (int)(dataSize / 1024);
-                ListViewItem item = new ListViewItem(new string[] { key, l.Filename, displaySize.ToString() });
+                ListViewItem item = new ListViewItem(new string[] { key, logo.Filename, displaySize.ToString() });
                 listViewLogoList.Items.Add(item);
             }
         }
@@ -874,7 +874,7 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
             // Index is the position in the sorted display, so these indices follow the ascending
             // key code order shown on screen, not the order of the dictionary passed to
             // RefreshLogoList.
-            foreach (ListViewItem i in listViewLogoList.SelectedItems) { list.Add(i.Index); }
+            foreach (ListViewItem item in listViewLogoList.SelectedItems) { list.Add(item.Index); }
             return list.ToArray();
         }
 

@@ -197,20 +197,20 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
                     throw new Exception();
                 }
 
-                byte[] cmdGetStatusLog;
+                byte[] cmdGetStoredKeyCode;
                 {
-                    cmdGetStatusLog = new byte[] { 0x1D, 0x38, 0x4C, 0x04, 0x00, 0x00, 0x00, 0x30, 0x40, 0x4B, 0x43 };
+                    cmdGetStoredKeyCode = new byte[] { 0x1D, 0x38, 0x4C, 0x04, 0x00, 0x00, 0x00, 0x30, 0x40, 0x4B, 0x43 };
 
                     bool canPack = PrinterEmulationEnumMapper.CanPack(printerConnection.PrinterEmulation);
-                    SendAllData(cmdGetStatusLog, canPack);
+                    SendAllData(cmdGetStoredKeyCode, canPack);
                 }
 
                 List<byte> result = new List<byte>();
 
                 // Timeout detection variable
                 uint retryCount = 0;
-                int pos1 = -1;
-                int pos2 = -1;
+                int headPatternPos = -1;
+                int tailPatternPos = -1;
 
                 // Read Data
                 uint numberofBytesRead = 0;
@@ -262,10 +262,10 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
 
                     // This copies only the bytes received in this read, so stale bytes from
                     // earlier reads in the buffer are not appended again.
-                    byte[] readData2 = new byte[1024];
-                    Array.Copy(readData, readData2, 1024);
-                    Array.Resize(ref readData2, (int)numberofBytesRead);
-                    result.AddRange(readData2);
+                    byte[] receivedData = new byte[1024];
+                    Array.Copy(readData, receivedData, 1024);
+                    Array.Resize(ref receivedData, (int)numberofBytesRead);
+                    result.AddRange(receivedData);
 
                     // The whole accumulated buffer is scanned again after every read, because the
                     // frame may arrive split across several reads.
@@ -273,7 +273,7 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
                     List<byte> tailPattern = new List<byte>(new byte[] { 0x00 });
 
                     // check Pattern
-                    bool complete = doPatternMatch(result, headPattern, tailPattern, out pos1, out pos2);
+                    bool complete = doPatternMatch(result, headPattern, tailPattern, out headPatternPos, out tailPatternPos);
                     if (complete)
                     {
                         break;
@@ -286,8 +286,8 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
                 // Skips the 2-byte header and keeps the payload up to the terminator, but not
                 // including it. For example, head at 0 and tail at 7 gives 5 payload bytes,
                 // starting at index 2.
-                int count = (pos2 - (pos1 + 2));
-                result = result.GetRange((pos1 + 2), count);
+                int count = (tailPatternPos - (headPatternPos + 2));
+                result = result.GetRange((headPatternPos + 2), count);
 
                 // Get KeyCo List
                 // 1 byte cnt = > 41 for over 40 keycode
@@ -347,28 +347,28 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
                     return null;
                 }
 
-                byte[] cmdGetStatusLog;
+                byte[] cmdGetCapacity;
                 {
-                    cmdGetStatusLog = null;
+                    cmdGetCapacity = null;
                     if (capacityType == PRINTER_CAPACITY_TYPE.UNUSED)
                     {
-                        cmdGetStatusLog = new byte[] { 0x1D, 0x38, 0x4C, 0x02, 0x00, 0x00, 0x00, 0x30, 0x33 };
+                        cmdGetCapacity = new byte[] { 0x1D, 0x38, 0x4C, 0x02, 0x00, 0x00, 0x00, 0x30, 0x33 };
                     }
                     else
                     {
-                        cmdGetStatusLog = new byte[] { 0x1D, 0x38, 0x4C, 0x02, 0x00, 0x00, 0x00, 0x30, 0x30 };
+                        cmdGetCapacity = new byte[] { 0x1D, 0x38, 0x4C, 0x02, 0x00, 0x00, 0x00, 0x30, 0x30 };
                     }
 
                     bool canPack = PrinterEmulationEnumMapper.CanPack(printerConnection.PrinterEmulation);
-                    SendAllData(cmdGetStatusLog, canPack);
+                    SendAllData(cmdGetCapacity, canPack);
                 }
 
                 List<byte> result = new List<byte>();
 
                 // Timeout detection variable
                 uint retryCount = 0;
-                int pos1 = -1;
-                int pos2 = -1;
+                int headPatternPos = -1;
+                int tailPatternPos = -1;
 
                 // Read Data
                 uint numberofBytesRead = 0;
@@ -415,10 +415,10 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
                         continue;
                     }
 
-                    byte[] readData2 = new byte[1024];
-                    Array.Copy(readData, readData2, 1024);
-                    Array.Resize(ref readData2, (int)numberofBytesRead);
-                    result.AddRange(readData2);
+                    byte[] receivedData = new byte[1024];
+                    Array.Copy(readData, receivedData, 1024);
+                    Array.Resize(ref receivedData, (int)numberofBytesRead);
+                    result.AddRange(receivedData);
 
                     List<byte> headPattern = null;
                     if (capacityType == PRINTER_CAPACITY_TYPE.UNUSED)
@@ -433,7 +433,7 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
                     List<byte> tailPattern = new List<byte>(new byte[] { 0x00 });
 
                     // check Pattern
-                    bool complete = doPatternMatch(result, headPattern, tailPattern, out pos1, out pos2);
+                    bool complete = doPatternMatch(result, headPattern, tailPattern, out headPatternPos, out tailPatternPos);
                     if (complete)
                     {
                         break;
@@ -445,8 +445,8 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
 
                 // The payload is the decimal digits between the 2-byte header and the terminator.
                 // For example, the bytes "1024" parse to 1024.
-                int count = (pos2 - (pos1 + 2));
-                result = result.GetRange((pos1 + 2), count);
+                int count = (tailPatternPos - (headPatternPos + 2));
+                result = result.GetRange((headPatternPos + 2), count);
 
                 char[] charlist = new char[result.Count];
                 for (int i = 0; i < result.Count; ++i)
@@ -540,8 +540,8 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
 
                 // Timeout detection variable
                 uint retryCount = 0;
-                int pos1 = -1;
-                int pos2 = -1;
+                int headPatternPos = -1;
+                int tailPatternPos = -1;
 
                 // Read Data
                 uint numberofBytesRead = 0;
@@ -586,10 +586,10 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
                         continue;
                     }
 
-                    byte[] readData2 = new byte[1024];
-                    Array.Copy(readData, readData2, 1024);
-                    Array.Resize(ref readData2, (int)numberofBytesRead);
-                    result.AddRange(readData2);
+                    byte[] receivedData = new byte[1024];
+                    Array.Copy(readData, receivedData, 1024);
+                    Array.Resize(ref receivedData, (int)numberofBytesRead);
+                    result.AddRange(receivedData);
 
                     // The reply echoes the full 9-byte request, key code included. This header
                     // ties the answer to the logo that was asked about, and it ends with 0x0A
@@ -598,7 +598,7 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
                     List<byte> tailPattern = new List<byte>(new byte[] { 0x0A, 0x00 });
 
                     // check Pattern
-                    bool complete = doPatternMatch(result, headPattern, tailPattern, out pos1, out pos2);
+                    bool complete = doPatternMatch(result, headPattern, tailPattern, out headPatternPos, out tailPatternPos);
                     if (complete)
                     {
                         break;
@@ -606,19 +606,19 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
                 }
 
                 // Remove until header
-                if (pos1 != 0)
+                if (headPatternPos != 0)
                 {
                     // After this removal the header starts at index 0, so the fixed indexes 9 to
-                    // 12 below point to the first payload bytes. pos2 is not shifted, but only the
-                    // difference pos2 - pos1 is used after this point.
-                    result.RemoveRange(0, pos1);
+                    // 12 below point to the first payload bytes. tailPatternPos is not shifted, but
+                    // only the difference tailPatternPos - headPatternPos is used after this point.
+                    result.RemoveRange(0, headPatternPos);
                 }
 
                 // Release Timer
                 stopWatch.Stop();
 
                 // No data check
-                if ((pos2 - pos1) == 9)
+                if ((tailPatternPos - headPatternPos) == 9)
                 {
                     return string.Empty;
                 }
@@ -680,8 +680,8 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
             // Head Pattern Check
             for (int i = 0; i < (data.Count - headPattern.Count + 1); ++i)
             {
-                List<byte> obj = data.GetRange(i, headPattern.Count);
-                bool result = compareList(obj, headPattern);
+                List<byte> candidate = data.GetRange(i, headPattern.Count);
+                bool result = compareList(candidate, headPattern);
                 if (result == true)
                 {
                     headPatternPos = i;
@@ -697,8 +697,8 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
             // Tail Pattern Check
             for (int i = (headPatternPos + headPattern.Count); i < (data.Count - tailPattern.Count + 1); ++i)
             {
-                List<byte> obj = data.GetRange(i, tailPattern.Count);
-                bool result = compareList(obj, tailPattern);
+                List<byte> candidate = data.GetRange(i, tailPattern.Count);
+                bool result = compareList(candidate, tailPattern);
                 if (result == true)
                 {
                     tailPatternPos = i;
@@ -715,27 +715,27 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
             return true;
         }
 
-        private bool compareList(List<byte> obj1, List<byte> obj2)
+        private bool compareList(List<byte> candidate, List<byte> pattern)
         {
-            if (obj1 == null)
+            if (candidate == null)
             {
                 return false;
             }
 
-            if (obj2 == null)
+            if (pattern == null)
             {
                 return false;
             }
 
-            if (obj1.Count != obj2.Count)
+            if (candidate.Count != pattern.Count)
             {
                 return false;
             }
 
             bool isEqual = true;
-            for (int i = 0; i < obj1.Count; ++i)
+            for (int i = 0; i < candidate.Count; ++i)
             {
-                if (obj1[i] != obj2[i])
+                if (candidate[i] != pattern[i])
                 {
                     isEqual = false;
                     break;
