@@ -34,8 +34,7 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
         DialogResult ILogoEditorView.ShowDialog(ILogo logo) {
             // The int cast truncates, so a brightness of 1.257 shows as 125 %.
             UpdateLogoPreview(logo.ScaledAndDitheredBitmap.Bitmap, logo.DitheringMethod, (int)(logo.Brightness * 100));
-            DialogResult result = ShowDialog();
-            return result;
+            return ShowDialog();
         }
                 
         void ILogoEditorView.UpdateLogoPreview(Bitmap bitmap, DitheringMethod ditheringMethod, int brightness) {
@@ -156,8 +155,7 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
             if (doingUIUpdates) return;
             if (changeSizeRequestedEvent == null) return;
 
-            int newSize = hScrollBar_Size.Value;
-            changeSizeRequestedEvent(newSize);
+            changeSizeRequestedEvent(hScrollBar_Size.Value);
         }
 
         private void radioButton_FloydS_CheckedChanged(object sender, EventArgs e) {

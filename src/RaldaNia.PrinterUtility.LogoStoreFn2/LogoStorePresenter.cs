@@ -45,8 +45,7 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
             printer = Factory.I.New_Printer(printerConnection, view);
             this.printerConnection = printerConnection;
 
-            var asmpath = System.Reflection.Assembly.GetExecutingAssembly();
-            var asmmodule = asmpath.GetModules()[0];
+            var asmmodule = System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0];
             //　Save the setting in the folder which execute fn file.
             LAST_SETTING =
                 Path.GetDirectoryName((asmmodule).FullyQualifiedName) +
@@ -98,8 +97,7 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
                 }
 
                 // If it's wider than the printing range, reduce it.
-                Size logoSize = logo.Size;
-                if (logoSize.Width > 512)
+                if (logo.Size.Width > 512)
                 {
                     if (view.ShowMessageBox(Resources.String_LogoWiderThenDef_YesNo, Resources.String_Warning, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
                     {
@@ -150,8 +148,7 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
                 }
             } //foreach ( string filename in filenames )
 
-            int? restSize = calcRestSize();
-            view.SetPrinterCapacity(totalCapacity, freeCapacity, storedCapacity, restSize);
+            view.SetPrinterCapacity(totalCapacity, freeCapacity, storedCapacity, calcRestSize());
             view.RefreshLogoList(logoList);
             view.RefreshUI();
             view.SetFocusToLogoList();
@@ -221,8 +218,7 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
                 logoList.Remove(keyCode);
             }
 
-            int? restSize = calcRestSize();
-            view.SetPrinterCapacity(totalCapacity, freeCapacity, storedCapacity, restSize);
+            view.SetPrinterCapacity(totalCapacity, freeCapacity, storedCapacity, calcRestSize());
             view.RefreshLogoList(logoList);
             view.RefreshUI();
             view.SetFocusToLogoList();
@@ -376,8 +372,7 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
             }
 
             // Refresh view
-            int? restSize = calcRestSize();
-            view.SetPrinterCapacity(totalCapacity, freeCapacity, storedCapacity, restSize);
+            view.SetPrinterCapacity(totalCapacity, freeCapacity, storedCapacity, calcRestSize());
             view.RefreshLogoList(logoList);
             view.RefreshUI();
             view.SetFocusToLogoList();
@@ -405,8 +400,7 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
                 logo,
                 printerConnection);
 
-            int? restSize = calcRestSize();
-            view.SetPrinterCapacity(totalCapacity, freeCapacity, storedCapacity, restSize);
+            view.SetPrinterCapacity(totalCapacity, freeCapacity, storedCapacity, calcRestSize());
             view.RefreshLogoList(logoList);
             view.RefreshUI();
             view.SetFocusToLogoList();
@@ -831,8 +825,7 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
 
             // Update display
             storedCapacity = totalCapacity - freeCapacity;
-            int? restSize = calcRestSize();
-            view.SetPrinterCapacity(totalCapacity, freeCapacity, storedCapacity, restSize);
+            view.SetPrinterCapacity(totalCapacity, freeCapacity, storedCapacity, calcRestSize());
             view.RefreshUI();
         }
 

@@ -799,9 +799,8 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
             // The list is rebuilt from scratch on every call. Because Sorting is Ascending, rows
             // appear ordered by key code text, not in dictionary order.
             listViewLogoList.Items.Clear();
-            Dictionary<string, ILogo>.KeyCollection keys = logoList.Keys;
             int totalSize = 0;
-            foreach (string key in keys)
+            foreach (string key in logoList.Keys)
             {
                 ILogo logo = logoList[key];
                 // Worked example: a 512 x 256 bitmap gives (131072 + 14) / 8 = 16385 bytes after
@@ -811,9 +810,8 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
                 totalSize += dataSize;
                 // Integer division truncates, so 16385 bytes shows as 16, and any logo under 1024
                 // bytes shows as 0 in the size column.
-                int displaySize = (int)(dataSize / 1024);
-                ListViewItem item = new ListViewItem(new string[] { key, logo.Filename, displaySize.ToString() });
-                listViewLogoList.Items.Add(item);
+                int displaySize = dataSize / 1024;
+                listViewLogoList.Items.Add(new ListViewItem(new string[] { key, logo.Filename, displaySize.ToString() }));
             }
         }
 
@@ -932,10 +930,10 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
             // Each value is shown in whole kilobytes with truncating division. For example, 393216
             // becomes "384 [KB]", 1536 becomes "1 [KB]" and -1536 becomes "-1 [KB]". A null value
             // shows String_UnknownSize.
-            label_TotalCapacity.Text = total != null ? ((int?)(total / 1024)).ToString() + " [KB]" : Properties.Resources.String_UnknownSize;
-            label_FreeArea.Text = free != null ? ((int?)(free / 1024)).ToString() + " [KB]" : Properties.Resources.String_UnknownSize;
-            label_StoredArea.Text = stored != null ? ((int?)(stored / 1024)).ToString() + " [KB]" : Properties.Resources.String_UnknownSize;
-            label_Rest.Text = rest != null ? ((int?)(rest / 1024)).ToString() + " [KB]" : Properties.Resources.String_UnknownSize;
+            label_TotalCapacity.Text = total != null ? (total / 1024).ToString() + " [KB]" : Properties.Resources.String_UnknownSize;
+            label_FreeArea.Text = free != null ? (free / 1024).ToString() + " [KB]" : Properties.Resources.String_UnknownSize;
+            label_StoredArea.Text = stored != null ? (stored / 1024).ToString() + " [KB]" : Properties.Resources.String_UnknownSize;
+            label_Rest.Text = rest != null ? (rest / 1024).ToString() + " [KB]" : Properties.Resources.String_UnknownSize;
 
             // An unknown remaining area does not block storing. The store button stays enabled and
             // the label keeps its normal color.

@@ -57,10 +57,8 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
             byte[] printBitmapCommand = ESCPOSCommandBuilder.BuildThermalImagePrintCommand(bitmap.Bitmap);
             byte[] printEndCommand = { 0x1D, 0x56, 0x42, 0x00 };
 
-            bool result = printerConnection.SendDataToPrinter(view.View, new byte[][] { printBitmapCommand, printEndCommand }, new int[] { 0, 0 }
+            return printerConnection.SendDataToPrinter(view.View, new byte[][] { printBitmapCommand, printEndCommand }, new int[] { 0, 0 }
                                                                                 , 5000, 30000, ProgressBarStyle.Continuous, Properties.Resources.String_ProgressBarTitle_PrintingLogo, true);
-
-            return result;
         }
 
         bool IPrinter.PrintLogo(string keycode)
@@ -84,9 +82,8 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
                 printLogoCommand[9] = (byte)keyCode[0];
                 printLogoCommand[10] = (byte)keyCode[1];
 
-                bool result = printerConnection.SendDataToPrinter(view.View, new byte[][] { printLogoCommand }, new int[] { 0, 0 }
+                return printerConnection.SendDataToPrinter(view.View, new byte[][] { printLogoCommand }, new int[] { 0, 0 }
                                                                                     , 5000, 30000, ProgressBarStyle.Continuous, Properties.Resources.String_ProgressBarTitle_PrintingLogo, true);
-                return result;
             }
 
         }
@@ -96,11 +93,8 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
             {
                 byte[] printLogoCommand = { 0x1b, 0x1e, 0x4c, 0x00 };
 
-                bool result = printerConnection.SendDataToPrinter(view.View, new byte[][] { printLogoCommand }, new int[] { 0, 0 }
+                return printerConnection.SendDataToPrinter(view.View, new byte[][] { printLogoCommand }, new int[] { 0, 0 }
                                                                                     , 5000, 30000, ProgressBarStyle.Continuous, Properties.Resources.String_ProgressBarTitle_PrintingLogo, true);
-               
-
-                return result;
             }
         
         }
@@ -121,9 +115,8 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
                 deleteCommand[9] = (byte)keyCode[0];
                 deleteCommand[10] = (byte)keyCode[1];
 
-                bool result = printerConnection.SendDataToPrinter(view.View, new byte[][] { deleteCommand }, new int[] { 0, 0 }
+                return printerConnection.SendDataToPrinter(view.View, new byte[][] { deleteCommand }, new int[] { 0, 0 }
                                                                                     , 5000, 30000, ProgressBarStyle.Continuous, Properties.Resources.String_ProgressBarTitle_ClearAllLogos, true);
-                return result;
             }
         }
 
@@ -134,7 +127,6 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
         /// </summary>
         bool IPrinter.DeleteLogo(ICollection<string> keycodes)
         {
-            bool result = false;
             List<byte> deleteCommands = new List<byte>();
 
             foreach (var keycode in keycodes)
@@ -161,9 +153,8 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
                 deleteCommands.Add((byte)keyCode[1]);
             }
 
-            result = printerConnection.SendDataToPrinter(view.View, new byte[][] { deleteCommands.ToArray() }, new int[] { 0, 0 }
+            return printerConnection.SendDataToPrinter(view.View, new byte[][] { deleteCommands.ToArray() }, new int[] { 0, 0 }
                                                                                 , 5000, 30000, ProgressBarStyle.Continuous, Properties.Resources.String_ProgressBarTitle_ClearAllLogos, true);
-            return result;
 
 
         }
@@ -173,9 +164,8 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
             {
                 byte[] deleteAllCommand = { 0x1d, 0x38, 0x4c, 0x05, 0x00, 0x00, 0x00, 0x30, 0x41, 0x43, 0x4c, 0x52 };
 
-                bool result = printerConnection.SendDataToPrinter(view.View, new byte[][] { deleteAllCommand }, new int[] { 0, 0 }
+                return printerConnection.SendDataToPrinter(view.View, new byte[][] { deleteAllCommand }, new int[] { 0, 0 }
                                                                                     , 5000, 30000, ProgressBarStyle.Continuous, Properties.Resources.String_ProgressBarTitle_ClearAllLogos, true);
-                return result;
             }
         }
 
@@ -201,8 +191,7 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
                 {
                     cmdGetStoredKeyCode = new byte[] { 0x1D, 0x38, 0x4C, 0x04, 0x00, 0x00, 0x00, 0x30, 0x40, 0x4B, 0x43 };
 
-                    bool canPack = PrinterEmulationEnumMapper.CanPack(printerConnection.PrinterEmulation);
-                    SendAllData(cmdGetStoredKeyCode, canPack);
+                    SendAllData(cmdGetStoredKeyCode, PrinterEmulationEnumMapper.CanPack(printerConnection.PrinterEmulation));
                 }
 
                 List<byte> result = new List<byte>();
@@ -359,8 +348,7 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
                         cmdGetCapacity = new byte[] { 0x1D, 0x38, 0x4C, 0x02, 0x00, 0x00, 0x00, 0x30, 0x30 };
                     }
 
-                    bool canPack = PrinterEmulationEnumMapper.CanPack(printerConnection.PrinterEmulation);
-                    SendAllData(cmdGetCapacity, canPack);
+                    SendAllData(cmdGetCapacity, PrinterEmulationEnumMapper.CanPack(printerConnection.PrinterEmulation));
                 }
 
                 List<byte> result = new List<byte>();
@@ -505,9 +493,8 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
             }
 
             byte[] data = ESCPOSCommandBuilder.BuildLogoStoreCommand2(logo.ScaledAndDitheredBitmap.Bitmap, keyCode.ToCharArray());
-            bool result = printerConnection.SendDataToPrinter(view.View, new byte[][] { data }, new int[] { 0, 0 }
+            return printerConnection.SendDataToPrinter(view.View, new byte[][] { data }, new int[] { 0, 0 }
                                                                                     , printTimeoutPeriod, progressPeriod, ProgressBarStyle.Continuous, title, true);
-            return result;
         }
 
         /// <summary>
@@ -532,8 +519,7 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
                     cmdGetCRC[7] = (byte)keyCode[0];
                     cmdGetCRC[8] = (byte)keyCode[1];
 
-                    bool canPack = PrinterEmulationEnumMapper.CanPack(printerConnection.PrinterEmulation);
-                    SendAllData(cmdGetCRC, canPack);
+                    SendAllData(cmdGetCRC, PrinterEmulationEnumMapper.CanPack(printerConnection.PrinterEmulation));
                 }
 
                 List<byte> result = new List<byte>();
@@ -627,8 +613,7 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
                 // tail are ignored. A payload of 1 to 3 bytes throws an exception and gives an
                 // empty string.
                 char[] charlist = new char[] { (char)result[9], (char)result[10], (char)result[11], (char)result[12] };
-                String strCrc = new string(charlist);
-                return strCrc;
+                return new string(charlist);
             }
             catch (InvalidOperationException)
             {
