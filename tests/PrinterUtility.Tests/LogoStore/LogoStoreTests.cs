@@ -22,7 +22,7 @@ namespace PrinterUtility.Tests.LogoStore
     [Collection("WinForms")]
     public class LogoStoreTests : IDisposable
     {
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "p002_" + Guid.NewGuid().ToString("N"));
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "LogoStore_" + Guid.NewGuid().ToString("N"));
         private readonly string session = Path.Combine(Path.GetDirectoryName(typeof(LogoStoreFn2).Assembly.Location), "LogoStoreFn2_LastEditData.bin");
         private readonly StandIn printer;
         private readonly Form form = new Form { Size = new Size(800, 600) };
