@@ -200,11 +200,11 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
         string[] GetSelectedKeyCode();
 
         /// <summary>
-        /// Gets a keycode at a n position.
+        /// Gets a keycode at the index position.
         /// </summary>
-        /// <param name="n">the index of the key code to get</param>
+        /// <param name="index">the index of the key code to get</param>
         /// <returns>the keycode</returns>
-        string GetEditingKeyCode(int n);
+        string GetEditingKeyCode(int index);
 
         /// <summary>
         /// Shows a keycode below the preview image.

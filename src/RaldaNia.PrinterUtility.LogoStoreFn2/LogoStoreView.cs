@@ -879,13 +879,13 @@ namespace RaldaNia.PrinterUtility.LogoStoreFn2
         /// <summary>
         /// Gets the key code on the local logo list selected for editing.
         /// </summary>
-        /// <param name="n">The index of the item to retrieve.</param>
+        /// <param name="index">The index of the item to retrieve.</param>
         /// <returns>Key code on the local logo list selected for editing.</returns>
-        string ILogoStoreView.GetEditingKeyCode(int n)
+        string ILogoStoreView.GetEditingKeyCode(int index)
         {
-            // n must be a valid index into the sorted display; an index outside 0..Items.Count-1
+            // index must lie within the sorted display; an index outside 0..Items.Count-1
             // throws. The key code is the first column.
-            return listViewLogoList.Items[n].SubItems[0].Text;
+            return listViewLogoList.Items[index].SubItems[0].Text;
         }
 
         /// <summary>
