@@ -8,7 +8,7 @@ using RaldaNia.PrinterUtility.PrinterUtilityFn;
 using Xunit;
 using Res = RaldaNia.PrinterUtility.OPOSRegistryFn.Properties.Resources;
 
-namespace PrinterUtility.Tests.P003
+namespace PrinterUtility.Tests.OPOSRegistry
 {
     /// <summary>
     /// The OPOS registry page (real OPOSRegistryView, OPOSRegistryPresenter, POSPrinterRegistration and
