@@ -136,7 +136,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
         /// This shares the backing delegate d with the private event, so handlers added through
         /// either are invoked together.
         /// </summary>
-        event DeletePOSDeviceEventHandler RaldaNia.PrinterUtility.OPOSRegistryFn.IAllDeviceListView.DeletePOSDevieceEvent
+        event DeletePOSDeviceEventHandler RaldaNia.PrinterUtility.OPOSRegistryFn.IAllDeviceListView.DeletePOSDeviceEvent
         {
             add
             {

@@ -12,7 +12,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 	/// </summary>
 	public interface IAllDeviceListView
 	{
-		event DeletePOSDeviceEventHandler DeletePOSDevieceEvent;
+		event DeletePOSDeviceEventHandler DeletePOSDeviceEvent;
 		void ListPOSDevices(string[] deviceList);
 		void ShowDialog(IWin32Window parent);
 		string Title { get; set; }

@@ -216,7 +216,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 		{
 			IAllDeviceListView allDeviceListView = Factory.I.New_AllDeviceListView();
 			allDeviceListView.Title = Resources.Title_AllDevices;
-			allDeviceListView.DeletePOSDevieceEvent += delegate (string deviceName)
+			allDeviceListView.DeletePOSDeviceEvent += delegate (string deviceName)
 			{
 				if (allDeviceListView.ShowMessageBox(string.Format(Resources.Msg_DeleteDevice, deviceName), Resources.FnTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
 				{
