@@ -27,16 +27,16 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                d += value;
+                deletePOSDeviceHandler += value;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                d -= value;
+                deletePOSDeviceHandler -= value;
             }
         }
 
-        private DeletePOSDeviceEventHandler d;
+        private DeletePOSDeviceEventHandler deletePOSDeviceHandler;
         
         /// <summary>
         /// Clean up any resources being used.
@@ -133,18 +133,18 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 
         #region IAllDeviceListView implementation
         /// <summary>
-        /// This shares the backing delegate d with the private event, so handlers added through
+        /// This shares the backing delegate deletePOSDeviceHandler with the private event, so handlers added through
         /// either are invoked together.
         /// </summary>
         event DeletePOSDeviceEventHandler RaldaNia.PrinterUtility.OPOSRegistryFn.IAllDeviceListView.DeletePOSDeviceEvent
         {
             add
             {
-                d += value;
+                deletePOSDeviceHandler += value;
             }
             remove
             {
-                d -= value;
+                deletePOSDeviceHandler -= value;
             }
         }
 
@@ -187,11 +187,11 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
         /// <param name="e">Event object</param>
         private void button_Delete_Click(object sender, EventArgs e)
         {
-            if (d != null)
+            if (deletePOSDeviceHandler != null)
             {
                 // The Delete button is enabled only while an item is selected, so SelectedItem is
                 // normally non-null here. With no subscribers, clicking does nothing.
-                d((string)listBox_POSDevices.SelectedItem);
+                deletePOSDeviceHandler((string)listBox_POSDevices.SelectedItem);
             }
             // Subscribers may relist or remove devices, so the button state is refreshed after
             // they return.
