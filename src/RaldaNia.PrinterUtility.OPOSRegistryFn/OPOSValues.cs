@@ -952,8 +952,8 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
         public static string MapUSBPrnPort(string queueInfo)
         {
             // The first seven characters are dropped to get the id used for the port name lookup.
-            string portId = queueInfo.Substring(7);
-            string portName = PrinterPortManager.GetPortName(portId);
+            string queueName = queueInfo.Substring(7);
+            string portName = PrinterPortManager.GetPortName(queueName);
 
             // USB001 --> 0
             int portNo = int.Parse(portName.Substring(3));
@@ -976,12 +976,12 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
             // IndexOutOfRangeException.
             string temp = portName.Substring(4);
 
-            string[] hexIPAddress = temp.Split('.');
+            string[] ipAddressParts = temp.Split('.');
 
-            byte oct1 = byte.Parse(hexIPAddress[0]);
-            byte oct2 = byte.Parse(hexIPAddress[1]);
-            byte oct3 = byte.Parse(hexIPAddress[2]);
-            byte oct4 = byte.Parse(hexIPAddress[3]);
+            byte oct1 = byte.Parse(ipAddressParts[0]);
+            byte oct2 = byte.Parse(ipAddressParts[1]);
+            byte oct3 = byte.Parse(ipAddressParts[2]);
+            byte oct4 = byte.Parse(ipAddressParts[3]);
 
             string hexValue = oct4.ToString("X2") + oct3.ToString("X2") + oct2.ToString("X2") + oct1.ToString("X2");
 

@@ -370,10 +370,10 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 				{
 					registryPlumber.DeleteKey(Registry.LocalMachine, (@"SOFTWARE\OLEforRetail\ServiceOPOS\POSPrinter\" + deviceName));
 
-					Hashtable hashtable2 = registryPlumber.ReadKeyValues(Registry.LocalMachine, @"SOFTWARE\OLEforRetail\ServiceOPOS\POSPrinter", RegistryValueKind.String);
+					Hashtable logicalNames = registryPlumber.ReadKeyValues(Registry.LocalMachine, @"SOFTWARE\OLEforRetail\ServiceOPOS\POSPrinter", RegistryValueKind.String);
 					// Values are deleted while iterating a table returned by ReadKeyValues, not
 					// the live key.
-					foreach (DictionaryEntry entry in hashtable2)
+					foreach (DictionaryEntry entry in logicalNames)
 					{
 						if (deviceName == (string)entry.Value)
 						{
