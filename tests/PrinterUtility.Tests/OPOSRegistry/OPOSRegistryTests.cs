@@ -20,7 +20,7 @@ namespace PrinterUtility.Tests.OPOSRegistry
     {
         const string PosKey = @"SOFTWARE\OLEforRetail\ServiceOPOS\POSPrinter";
         readonly string created = FirstMissingKey();
-        readonly string device = "P003" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        readonly string device = "TestDevice" + Guid.NewGuid().ToString("N").Substring(0, 8);
         readonly TestConnection conn = new TestConnection();
         readonly IFactory factory = Factory.I;
         readonly Form form = new Form();
