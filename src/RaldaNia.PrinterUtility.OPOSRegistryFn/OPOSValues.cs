@@ -974,9 +974,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
             // The first four characters are dropped before the dotted address. Each of the four
             // parts must be 0..255, or byte.Parse throws, and fewer than four parts throws
             // IndexOutOfRangeException.
-            string temp = portName.Substring(4);
-
-            string[] ipAddressParts = temp.Split('.');
+            string[] ipAddressParts = portName.Substring(4).Split('.');
 
             byte oct1 = byte.Parse(ipAddressParts[0]);
             byte oct2 = byte.Parse(ipAddressParts[1]);

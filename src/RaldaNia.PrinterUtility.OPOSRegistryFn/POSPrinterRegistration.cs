@@ -64,8 +64,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			// skipped, and no match returns an empty array.
 			foreach (string key in registryEntries.Keys)
 			{
-				string val = (string)registryEntries[key];
-				if (val == deviceName)
+				if ((string)registryEntries[key] == deviceName)
 				{
 					logicalNames.Add(key);
 				}
@@ -269,7 +268,6 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 		{
 			PrinterModel printerModel = this.printerConnection.PrinterModel;
 			InterfaceType interfaceType = this.printerConnection.InterfaceType;
-			PrinterEmulation printerEmulation = this.printerConnection.PrinterEmulation;
 
 			characterRegion = POSPrinterCharacterRegion.Normal;
 			// These impact models default to a black-and-red ribbon. All others default to black.
