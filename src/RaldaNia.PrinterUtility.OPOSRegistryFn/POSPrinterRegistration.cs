@@ -287,7 +287,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			values["Description"] = @"J2 " + OPOSValues.MapModel(printerModel, interfaceType, TargetDevice.POSPrinter) + @" OPOS POSPrinter";
 
 			values["CapRecNvBitImage"] = "0";
-			values["Timeout"] = "10000";
+			values["Timeout"] = OPOSValues.VAL_TIMEOUT_DEFAULT;
 
 			// Models not listed keep whatever paper values the table already held.
 			switch (printerModel)
@@ -412,7 +412,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
                 values[""] = "J2.OPOSPOSPrinter.Service.2009";
 			}
 			values["Service"] = @"POSPrinterSO.dll";
-			values["Version"] = @"1.13";
+			values["Version"] = OPOSValues.VAL_POSPRINTER_VERSION;
 			values["DeviceClass"] = OPOSValues.MapDeviceClass(printerModel, characterRegion);
 			// Other emulations write no Emulation value at all.
 			if (printerEmulation == PrinterEmulation.ESCPOS)
@@ -438,7 +438,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			// here must change there too.
 			if ((interfaceType == InterfaceType.Serial) && (printerEmulation == PrinterEmulation.ESCPOS))
 			{
-				values["Interface"] = "1";
+				values["Interface"] = OPOSValues.VAL_SERIAL_TYPE1_INTERFACE;
 				values["Port"] = OPOSValues.MapSerialPort(portName);
 				values["Baud"] = OPOSValues.MapSerialBaudRate(portSettings);
 				values["Parity"] = OPOSValues.MapSerialParity(portSettings);
@@ -448,7 +448,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			}
 			if ((interfaceType == InterfaceType.Serial) && (printerEmulation == PrinterEmulation.StarLineMode))
 			{
-				values["Interface"] = "4";
+				values["Interface"] = OPOSValues.VAL_SERIAL_TYPE3_INTERFACE;
 				values["Port"] = OPOSValues.MapSerialPort(portName);
 				values["Baud"] = OPOSValues.MapSerialBaudRate(portSettings);
 				values["Parity"] = OPOSValues.MapSerialParity(portSettings);
@@ -460,7 +460,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			{
 				// Non-serial connections still get fixed serial fields. Load expects exactly
 				// "9600", "0", "1", "0", "1".
-				values["Interface"] = "16";
+				values["Interface"] = OPOSValues.VAL_PARALLEL_TYPE1_INTERFACE;
 				values["Port"] = OPOSValues.MapParallelPort(portName);
 				values["Baud"] = "9600";
 				values["Parity"] = "0";
@@ -470,7 +470,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			}
 			else if ((interfaceType == InterfaceType.Parallel) && (printerEmulation == PrinterEmulation.StarLineMode))
 			{
-				values["Interface"] = "32";
+				values["Interface"] = OPOSValues.VAL_PARALLEL_TYPE4_INTERFACE;
 				values["Port"] = OPOSValues.MapParallelPort(portName);
 				values["Baud"] = "9600";
 				values["Parity"] = "0";
@@ -480,7 +480,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			}
 			else if ((interfaceType == InterfaceType.USB) && (portName.StartsWith("USBPRN:")) && (printerEmulation == PrinterEmulation.ESCPOS))
 			{
-				values["Interface"] = "64";
+				values["Interface"] = OPOSValues.VAL_USBPRN_TYPE1_INTERFACE;
 				values["Port"] = OPOSValues.MapUSBPrnPort(portName);
 				values["Baud"] = "9600";
 				values["Parity"] = "0";
@@ -490,7 +490,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			}
 			else if ((interfaceType == InterfaceType.USB) && (portName.StartsWith("USBPRN:")) && (printerEmulation == PrinterEmulation.StarLineMode))
 			{
-				values["Interface"] = "128";
+				values["Interface"] = OPOSValues.VAL_USBPRN_TYPE4_INTERFACE;
 				values["Port"] = OPOSValues.MapUSBPrnPort(portName);
 				values["Baud"] = "9600";
 				values["Parity"] = "0";
@@ -500,7 +500,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			}
 			else if ((interfaceType == InterfaceType.USB) && (printerEmulation == PrinterEmulation.ESCPOS))
 			{
-				values["Interface"] = "256";
+				values["Interface"] = OPOSValues.VAL_USBVEN_TYPE1_INTERFACE;
 				values["Port"] = OPOSValues.MapUSBVenPort(portName);
 				values["Baud"] = "9600";
 				values["Parity"] = "0";
@@ -510,7 +510,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			}
 			else if ((interfaceType == InterfaceType.USB) && (printerEmulation == PrinterEmulation.StarLineMode))
 			{
-				values["Interface"] = "512";
+				values["Interface"] = OPOSValues.VAL_USBVEN_TYPE4_INTERFACE;
 				values["Port"] = OPOSValues.MapUSBVenPort(portName);
 				values["Baud"] = "9600";
 				values["Parity"] = "0";
@@ -520,7 +520,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			}
 			else if (interfaceType == InterfaceType.Ethernet)
 			{
-				values["Interface"] = "1024";
+				values["Interface"] = OPOSValues.VAL_ETHERNET_TYPE1_INTERFACE;
 				values["Port"] = OPOSValues.MapIPAddress(portName);
 				values["Baud"] = "9600";
 				values["Parity"] = "0";
@@ -529,7 +529,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 				values["FlowControl"] = "1";
 			}
 			// 10000 lies inside the 200–30000 range LoadRegistration accepts.
-			values["Timeout"] = "10000";
+			values["Timeout"] = OPOSValues.VAL_TIMEOUT_DEFAULT;
 
 			// These per-model defaults must each be in the matching accepted sets in
 			// LoadRegistration, or a freshly created entry fails to load.
@@ -684,7 +684,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			{
 				throw new Exception();
 			}
-			if ((string)values["Version"] != "1.13")
+			if ((string)values["Version"] != OPOSValues.VAL_POSPRINTER_VERSION)
 			{
 				throw new Exception();
 			}
@@ -737,7 +737,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			// USBPRN: before plain USB.
 			if ((interfaceType == InterfaceType.Serial) && (printerEmulation == PrinterEmulation.ESCPOS))
 			{
-				interfaceString = "1";
+				interfaceString = OPOSValues.VAL_SERIAL_TYPE1_INTERFACE;
 				portString = OPOSValues.MapSerialPort(portName);
 				baudString = OPOSValues.MapSerialBaudRate(portSettings);
 				parityString = OPOSValues.MapSerialParity(portSettings);
@@ -747,7 +747,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			}
 			else if ((interfaceType == InterfaceType.Serial) && (printerEmulation == PrinterEmulation.StarLineMode))
 			{
-				interfaceString = "4";
+				interfaceString = OPOSValues.VAL_SERIAL_TYPE3_INTERFACE;
 				portString = OPOSValues.MapSerialPort(portName);
 				baudString = OPOSValues.MapSerialBaudRate(portSettings);
 				parityString = OPOSValues.MapSerialParity(portSettings);
@@ -757,7 +757,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			}
 			else if ((interfaceType == InterfaceType.Parallel) && (printerEmulation == PrinterEmulation.ESCPOS))
 			{
-				interfaceString = "16";
+				interfaceString = OPOSValues.VAL_PARALLEL_TYPE1_INTERFACE;
 				portString = OPOSValues.MapParallelPort(portName);
 				baudString = "9600";
 				parityString = "0";
@@ -767,7 +767,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			}
 			else if ((interfaceType == InterfaceType.Parallel) && (printerEmulation == PrinterEmulation.StarLineMode))
 			{
-				interfaceString = "32";
+				interfaceString = OPOSValues.VAL_PARALLEL_TYPE4_INTERFACE;
 				portString = OPOSValues.MapParallelPort(portName);
 				baudString = "9600";
 				parityString = "0";
@@ -777,7 +777,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			}
 			else if ((interfaceType == InterfaceType.USB) && (portName.StartsWith("USBPRN:")) && (printerEmulation == PrinterEmulation.ESCPOS))
 			{
-				interfaceString = "64";
+				interfaceString = OPOSValues.VAL_USBPRN_TYPE1_INTERFACE;
 				portString = OPOSValues.MapUSBPrnPort(portName);
 				baudString = "9600";
 				parityString = "0";
@@ -787,7 +787,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			}
 			else if ((interfaceType == InterfaceType.USB) && (portName.StartsWith("USBPRN:")) && (printerEmulation == PrinterEmulation.StarLineMode))
 			{
-				interfaceString = "128";
+				interfaceString = OPOSValues.VAL_USBPRN_TYPE4_INTERFACE;
 				portString = OPOSValues.MapUSBPrnPort(portName);
 				baudString = "9600";
 				parityString = "0";
@@ -797,7 +797,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			}
 			else if ((interfaceType == InterfaceType.USB) && (printerEmulation == PrinterEmulation.ESCPOS))
 			{
-				interfaceString = "256";
+				interfaceString = OPOSValues.VAL_USBVEN_TYPE1_INTERFACE;
 				portString = OPOSValues.MapUSBVenPort(portName);
 				baudString = "9600";
 				parityString = "0";
@@ -807,7 +807,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			}
 			else if ((interfaceType == InterfaceType.USB) && (printerEmulation == PrinterEmulation.StarLineMode))
 			{
-				interfaceString = "512";
+				interfaceString = OPOSValues.VAL_USBVEN_TYPE4_INTERFACE;
 				portString = OPOSValues.MapUSBVenPort(portName);
 				baudString = "9600";
 				parityString = "0";
@@ -817,7 +817,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 			}
 			else if (interfaceType == InterfaceType.Ethernet)
 			{
-				interfaceString = "1024";
+				interfaceString = OPOSValues.VAL_ETHERNET_TYPE1_INTERFACE;
 				portString = OPOSValues.MapIPAddress(portName);
 				baudString = "9600";
 				parityString = "0";
