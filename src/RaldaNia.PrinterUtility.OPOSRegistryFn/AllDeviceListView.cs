@@ -133,8 +133,8 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 
         #region IAllDeviceListView implementation
         /// <summary>
-        /// This shares the backing delegate deletePOSDeviceHandler with the private event, so handlers added through
-        /// either are invoked together.
+        /// This shares the backing delegate deletePOSDeviceHandler with the private event, so handlers
+        /// added through either are invoked together.
         /// </summary>
         event DeletePOSDeviceEventHandler RaldaNia.PrinterUtility.OPOSRegistryFn.IAllDeviceListView.DeletePOSDeviceEvent
         {
@@ -152,7 +152,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
         {
             listBox_POSDevices.Items.Clear();
             listBox_POSDevices.Items.AddRange(deviceList);
-            // Reset seletion to first item by default
+            // Reset selection to first item by default
             if (listBox_POSDevices.Items.Count > 0)
             {
                 // Selecting the first item raises SelectedIndexChanged, which enables Delete. An

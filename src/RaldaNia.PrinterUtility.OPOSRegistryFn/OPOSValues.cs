@@ -951,7 +951,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 
         public static string MapUSBPrnPort(string queueInfo)
         {
-            // The first seven characters are dropped to get the id used for the port name lookup.
+            // The first seven characters ("USBPRN:") are dropped to get the queue whose port is looked up.
             string queueName = queueInfo.Substring(7);
             string portName = PrinterPortManager.GetPortName(queueName);
 

@@ -80,9 +80,8 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 		void IPOSPrinterRegistration.AddLogicalName(string logicalName)
 		{
 			bool exists = false;
-			// Existence is detected by the read succeeding. The shown catch implies that a missing
-			// value surfaces as IOException. Any other exception type propagates and nothing is
-			// written.
+			// Existence is detected by the read succeeding. The registry plumber reports a missing
+			// value as IOException. Any other exception type propagates and nothing is written.
 			try
 			{
 				string existingDeviceName = (string)registryPlumber.ReadKeyValue(Registry.LocalMachine, @"SOFTWARE\OLEforRetail\ServiceOPOS\POSPrinter", logicalName, RegistryValueKind.String);
@@ -168,7 +167,7 @@ namespace RaldaNia.PrinterUtility.OPOSRegistryFn
 				{
 					// Japan entries carry a "-J" suffix on the mapped model. For example, if the
 					// mapped model is "X", then Model becomes "X-J" and Description becomes
-					// "NORVORA X-J OPOS POSPrinter".
+					// "J2 X-J OPOS POSPrinter".
 					values["Model"] = OPOSValues.MapModel(printerModel, interfaceType, TargetDevice.POSPrinter, blackAndRed) + @"-J";
 					values["Description"] = @"J2 " + OPOSValues.MapModel(printerModel, interfaceType, TargetDevice.POSPrinter, blackAndRed) + @"-J OPOS POSPrinter";
 				}
