@@ -11,7 +11,7 @@ using RaldaNia.PrinterUtility.PrinterConnectionWizard;
 using RaldaNia.PrinterUtility.PrinterUtilityFn;
 using Xunit;
 
-namespace PrinterUtility.Tests.P004
+namespace PrinterUtility.Tests.PrinterConnectionWizard
 {
     /// <summary>
     /// A connection that only holds its values and counts its changed events.
