@@ -50,7 +50,7 @@ namespace RaldaNia.PrinterUtility.PrinterConnectionWizard
 
         DialogResult ShowMessageBox(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon);
 
-        Boolean ButtonSetIPAdressEnabled
+        Boolean ButtonSetIPAddressEnabled
         {
             get;
             set;

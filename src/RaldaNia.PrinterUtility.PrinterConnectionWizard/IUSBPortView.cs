@@ -20,7 +20,7 @@ namespace RaldaNia.PrinterUtility.PrinterConnectionWizard
         /// </summary>
         void ShowAvailablePortsList(Boolean visible);
 
-        void ShowNoPortsExplination(Boolean visible);
+        void ShowNoPortsExplanation(Boolean visible);
 
         void ListAvailablePorts(string[] availablePorts);
 

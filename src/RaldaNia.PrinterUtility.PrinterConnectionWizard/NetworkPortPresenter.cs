@@ -26,7 +26,7 @@ namespace RaldaNia.PrinterUtility.PrinterConnectionWizard
             view.SubscribeNetworkPortPrinterSelectedEvent(WhenPrinterSelected);
             view.SubscribeNetworkPortNotFoundHelpRequestedEvent(WhenNotFoundHelpRequested);
             view.SubscribeNetworkPortSetPrinterIPAddress(WhenSetPrinterIPAddress);
-            view.ButtonSetIPAdressEnabled = false;
+            view.ButtonSetIPAddressEnabled = false;
             IPAddress stored;
             if (printerConnection.PortName != null && printerConnection.PortName.StartsWith("TCP:")
                 && IPAddress.TryParse(printerConnection.PortName.Substring(4), out stored))
@@ -45,7 +45,7 @@ namespace RaldaNia.PrinterUtility.PrinterConnectionWizard
             address = new IPAddress(new byte[] { addressField1, addressField2, addressField3, addressField4 });
             printerConnection.PortName = "TCP:" + address;
             printerConnection.PortSettings = "";
-            view.ButtonSetIPAdressEnabled = !address.Equals(IPAddress.Any);
+            view.ButtonSetIPAddressEnabled = !address.Equals(IPAddress.Any);
         }
 
         void WhenSearchRequested()

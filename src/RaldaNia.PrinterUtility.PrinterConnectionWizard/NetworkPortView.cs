@@ -72,7 +72,7 @@ namespace RaldaNia.PrinterUtility.PrinterConnectionWizard
             return MessageBox.Show(this, text, caption, buttons, icon);
         }
 
-        Boolean INetworkPortView.ButtonSetIPAdressEnabled
+        Boolean INetworkPortView.ButtonSetIPAddressEnabled
         {
             get { return button_SetIPAddress.Enabled; }
             set { button_SetIPAddress.Enabled = value; }

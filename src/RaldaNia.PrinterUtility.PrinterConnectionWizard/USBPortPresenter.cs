@@ -60,7 +60,7 @@ namespace RaldaNia.PrinterUtility.PrinterConnectionWizard
             }
             view.ListAvailablePorts(ports.ToArray());
             view.ShowAvailablePortsList(ports.Count > 0);
-            view.ShowNoPortsExplination(ports.Count == 0);
+            view.ShowNoPortsExplanation(ports.Count == 0);
             string chosen = ports.Contains(printerConnection.PortName) ? printerConnection.PortName : ports.Count > 0 ? ports[0] : "";
             view.SelectPort(chosen);
             WhenUSBPortSelected(chosen);

@@ -24,7 +24,7 @@ namespace RaldaNia.PrinterUtility.PrinterConnectionWizard
             listBox_Ports.Visible = visible;
         }
 
-        void IUSBPortView.ShowNoPortsExplination(Boolean visible)
+        void IUSBPortView.ShowNoPortsExplanation(Boolean visible)
         {
             label_NoPorts.Visible = visible;
         }

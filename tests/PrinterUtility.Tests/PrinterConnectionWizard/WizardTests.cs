@@ -216,10 +216,10 @@ namespace PrinterUtility.Tests.PrinterConnectionWizard
             INetworkPortView view = new NetworkPortView();
             new NetworkPortPresenter(view, connection);
             Show(view.View);
-            Assert.False(view.ButtonSetIPAdressEnabled);
+            Assert.False(view.ButtonSetIPAddressEnabled);
             Find<RaldaNia.Helpers.IPAddress.IPAddressInputBox>(view.View, "ipAddressInputBox_Address").IPAddress = IPAddress.Loopback;
             Assert.Equal("TCP:127.0.0.1", connection.PortName);
-            Assert.True(view.ButtonSetIPAdressEnabled);
+            Assert.True(view.ButtonSetIPAddressEnabled);
 
             Assert.Empty(Answering(() => Find<Button>(view.View, "button_Search").PerformClick()));
             Assert.Equal(new[] { "127.0.0.1" }, Find<ListBox>(view.View, "listBox_Printers").Items.Cast<string>());
