@@ -20,7 +20,8 @@ namespace RaldaNia.PrinterUtility.PrinterConnectionWizard
             this.allowCancellation = allowCancellation;
             this.previousWizardPane = previousWizardPane;
             this.printerConnection = printerConnection;
-            // Subscribed once: 006 has no unsubscribe, so only the shown pane passes changes on.
+            // Subscribed once: PrinterUtilityFn's IPrinterConnection has no unsubscribe, so only the
+            // shown pane passes changes on.
             printerConnection.SubscribePrinterConnectionChangedEvent(WhenPrinterConnectionChanged);
         }
 

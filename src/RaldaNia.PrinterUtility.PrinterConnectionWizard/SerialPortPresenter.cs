@@ -6,7 +6,7 @@ using RaldaNia.PrinterUtility.PrinterUtilityFn;
 namespace RaldaNia.PrinterUtility.PrinterConnectionWizard
 {
     /// <summary>
-    /// Sets PortName and a PortSettings string in the format 006 IPrinterConnection documents, e.g.
+    /// Sets PortName and a PortSettings string in the format PrinterUtilityFn's IPrinterConnection documents, e.g.
     /// "Baud=9600 bps,Parity=None,Data Bits=8,Stop Bit=1,Character Type=ASCII (ANK) Extend,Output Protocol=None,Return Protocol=XON/XOFF";
     /// the flow control is written as the Return Protocol.
     /// </summary>

@@ -119,7 +119,7 @@ namespace PrinterUtility.Tests.PrinterConnectionWizard
         }
 
         /// <summary>
-        /// The serial settings string: what the user chooses, in the format 006 documents; a
+        /// The serial settings string: what the user chooses, in the format IPrinterConnection documents; a
         /// connection's own string is shown again.
         /// </summary>
         [Fact]
