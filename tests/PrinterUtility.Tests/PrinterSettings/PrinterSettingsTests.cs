@@ -9,7 +9,7 @@ using RaldaNia.PrinterUtility.PrinterUtilityFn;
 using Xunit;
 using Res = RaldaNia.PrinterUtility.PrinterSettingsFn.Properties.Resources;
 
-namespace PrinterUtility.Tests.P005
+namespace PrinterUtility.Tests.PrinterSettings
 {
     /// <summary>
     /// The printer settings page (the plug-in's FunctionPresenter with the real views) against the

@@ -3,7 +3,7 @@ using RaldaNia.PrinterUtility.PrinterSettingsFn;
 using RaldaNia.PrinterUtility.PrinterUtilityFn;
 using Xunit;
 
-namespace PrinterUtility.Tests.P005
+namespace PrinterUtility.Tests.PrinterSettings
 {
     public class SettingRulesTests
     {
