@@ -34,7 +34,7 @@ namespace RaldaNia.PrinterUtility.PrinterSettingsFn
         string Name { get; }
         bool IsIdMatchFor(ushort testId);
         ushort GetPositiveBits(ushort bitMask);
-        ushort GetNagativeBits(ushort bitMask);
+        ushort GetNegativeBits(ushort bitMask);
     }
 
     /// <summary>

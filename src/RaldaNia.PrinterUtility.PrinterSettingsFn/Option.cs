@@ -50,7 +50,7 @@ namespace RaldaNia.PrinterUtility.PrinterSettingsFn
         }
 
         // （元素值 取反后）与 掩码值 进行 与操作
-        ushort IOption.GetNagativeBits(ushort bitMask)
+        ushort IOption.GetNegativeBits(ushort bitMask)
         {
             // Bits of the mask that are clear in the primary id. Example: primary 0x0500 with mask
             // 0x0700 gives 0x0200.

@@ -116,7 +116,7 @@ namespace RaldaNia.PrinterUtility.PrinterSettingsFn
                     changes[setting.Group] = new ushort[2];
                 }
                 changes[setting.Group][0] |= setting.Value.GetPositiveBits(setting.Mask);
-                changes[setting.Group][1] |= setting.Value.GetNagativeBits(setting.Mask);
+                changes[setting.Group][1] |= setting.Value.GetNegativeBits(setting.Mask);
             }
             if (changes.Count > 0)
             {

@@ -15,7 +15,7 @@ namespace PrinterUtility.Tests.PrinterSettings
         {
             IOption option = new Option("x", (ushort)id);
             Assert.Equal(positive, option.GetPositiveBits((ushort)mask));
-            Assert.Equal(negative, option.GetNagativeBits((ushort)mask));
+            Assert.Equal(negative, option.GetNegativeBits((ushort)mask));
         }
 
         [Fact]
