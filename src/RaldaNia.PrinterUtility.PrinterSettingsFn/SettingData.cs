@@ -12,8 +12,7 @@ namespace RaldaNia.PrinterUtility.PrinterSettingsFn
         ISetting ISettingData.Find(SettingBaseInfo info)
         {
             // Returns the first match in list order, or null when nothing matches.
-            var value = settings.Find(setting => info.CompareTo(setting));
-            return value;
+            return settings.Find(setting => info.CompareTo(setting));
         }
     }
 }
