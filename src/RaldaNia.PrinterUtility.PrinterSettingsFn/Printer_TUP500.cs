@@ -16,8 +16,8 @@ namespace RaldaNia.PrinterUtility.PrinterSettingsFn
             // field.
             this.printerConnection = printerConnection;
 
-            // Only StarLine, StarPage and EscPos add entries; any other emulation value falls
-            // through with no settings at all.
+            // Only StarLineMode, StarPageMode and ESCPOS add entries; any other emulation value
+            // falls through with no settings at all.
             switch ( printerConnection.PrinterEmulation )
             {
             case PrinterEmulation.StarLineMode:
