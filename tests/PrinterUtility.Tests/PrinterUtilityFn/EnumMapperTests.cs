@@ -2,7 +2,7 @@ using System;
 using RaldaNia.PrinterUtility.PrinterUtilityFn;
 using Xunit;
 
-namespace PrinterUtility.Tests.P006
+namespace PrinterUtility.Tests.PrinterUtilityFn
 {
     public class EnumMapperTests
     {
