@@ -137,7 +137,7 @@ namespace RaldaNia.PrinterUtility.PrinterUtilityFn
         /// <summary>
         /// NotSet is pinned at 999 while the other members count up from 0, so
         /// default(InterfaceType) and any zeroed field read as Serial, not NotSet. A real "not
-        /// chosen" state must be assigned explicitly. New types can be appended at 5 through 998
+        /// chosen" state must be assigned explicitly. New types can be appended at 6 through 998
         /// without colliding with NotSet.
         /// </summary>
         NotSet = 999
@@ -206,7 +206,7 @@ namespace RaldaNia.PrinterUtility.PrinterUtilityFn
         ///     or 
         ///     "Baud=19200 bps,Parity=Odd,Data Bits=7,Stop Bit=2,Character Type=Complied,Output Protocol=Hardware-Regular,Return Protocol=Response with ACK/NAK"
         ///     
-        ///     PortName and PortSettings correspond to PortStarIO.IPort.Open(portName, portSettings, timeout).
+        ///     PortName and PortSettings correspond to RaldaNia.IOConnection's Factory.I.GetPort(portName, portSettings, timeout).
         /// </summary>
         string PortSettings { get; set; }
 
