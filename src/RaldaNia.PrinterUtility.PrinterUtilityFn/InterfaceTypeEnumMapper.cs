@@ -98,7 +98,7 @@ namespace RaldaNia.PrinterUtility.PrinterUtilityFn
             }
             if (value == USB || value == DISPLAY_USB)
             {
-                return InterfaceType.USB; ;
+                return InterfaceType.USB;
             }
             if (value == ETHERNET || value == DISPLAY_ETHERNET)
             {
