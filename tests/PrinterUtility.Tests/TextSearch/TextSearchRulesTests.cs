@@ -8,7 +8,7 @@ using RaldaNia.PrinterUtility.TextSearchFn;
 using RaldaNia.PrinterUtility.TextSearchFn.ActionClass;
 using Xunit;
 
-namespace PrinterUtility.Tests.P007
+namespace PrinterUtility.Tests.TextSearch
 {
     [Collection("WinForms")]
     public class TextSearchRulesTests

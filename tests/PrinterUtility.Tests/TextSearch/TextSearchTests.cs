@@ -6,7 +6,7 @@ using RaldaNia.PrinterUtility.PrinterUtilityFn;
 using RaldaNia.PrinterUtility.TextSearchFn;
 using Xunit;
 
-namespace PrinterUtility.Tests.P007
+namespace PrinterUtility.Tests.TextSearch
 {
     [Collection("WinForms")]
     public class TextSearchTests
