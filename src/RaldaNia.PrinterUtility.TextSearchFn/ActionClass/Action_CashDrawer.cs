@@ -44,15 +44,15 @@ namespace RaldaNia.PrinterUtility.TextSearchFn.ActionClass
         };
 
       /// <summary>
-      /// Defines the trailer_1
+      /// Defines the prefix_1
       /// </summary>
-      private static byte[] trailer_1 = new byte[] { 0x1B, 0x07 };
+      private static byte[] prefix_1 = new byte[] { 0x1B, 0x07 };
 
       /// <summary>
-      /// Defines the trailer_2
+      /// Defines the prefix_2
       /// </summary>
-      private static byte[] trailer_2 = new byte[] { 0x1A };
-      private static byte[] trailer_escpos = new byte[] { 0x1b, 0x70 };
+      private static byte[] prefix_2 = new byte[] { 0x1A };
+      private static byte[] prefix_escpos = new byte[] { 0x1b, 0x70 };
 
         public Action_CashDrawer(PrinterEmulation emulation, byte no,Language codepage)
         {
@@ -77,7 +77,7 @@ namespace RaldaNia.PrinterUtility.TextSearchFn.ActionClass
         private byte[] CreateMacroCommand_Escpos()
         {
             List<byte[]> message = new List<byte[]>();
-            message.Add(trailer_escpos);
+            message.Add(prefix_escpos);
             // Entries 50 to 250 in steps of 50 follow the ESC/POS list; an unknown index,
             // including -1, falls back to 50.
             byte openPulseTime = 50;
@@ -115,7 +115,7 @@ namespace RaldaNia.PrinterUtility.TextSearchFn.ActionClass
             // parameters.
             if (no == 1)
             {
-                message.Add(trailer_1);
+                message.Add(prefix_1);
                 // The byte is the chosen msec value / 10, for example "500msec" gives index 5,
                 // which sends 50. Any other index gives 1.
                 byte time = 1;
@@ -169,7 +169,7 @@ namespace RaldaNia.PrinterUtility.TextSearchFn.ActionClass
             }
             else
             {
-                message.Add(trailer_2);
+                message.Add(prefix_2);
             }
             return RaldaNia.Helpers.CommandBuilders.StarCommandBuilder.Projection(message);
         }

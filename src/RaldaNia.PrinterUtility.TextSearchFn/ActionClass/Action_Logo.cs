@@ -18,19 +18,19 @@ namespace RaldaNia.PrinterUtility.TextSearchFn.ActionClass
         /// </summary>
         protected static string[] parameterList = new string[255];
         /// <summary>
-        /// Defines the trailer_starline
+        /// Defines the prefix_starline
         /// </summary>
-        protected static byte[] trailer_starline = new byte[] { 0x1b, 0x1c, 0x70 };
+        protected static byte[] prefix_starline = new byte[] { 0x1b, 0x1c, 0x70 };
 
         /// <summary>
-        /// Defines the trailer_starpage
+        /// Defines the prefix_starpage
         /// </summary>
-        protected static byte[] trailer_starpage = new byte[] { 0x1b, 0x1c, 0x70 };
+        protected static byte[] prefix_starpage = new byte[] { 0x1b, 0x1c, 0x70 };
 
         /// <summary>
-        /// Defines the trailer_escpos
+        /// Defines the prefix_escpos
         /// </summary>
-        protected static byte[] trailer_escpos = new byte[] { 0x1c, 0x70 };
+        protected static byte[] prefix_escpos = new byte[] { 0x1c, 0x70 };
         protected PrinterEmulation emulation;
         protected Language codepage;
         protected int parameterIndex = -1;
@@ -52,15 +52,15 @@ namespace RaldaNia.PrinterUtility.TextSearchFn.ActionClass
             List<byte[]> message = new List<byte[]>();
             if (emulation == PrinterEmulation.StarLineMode)
             {
-                message.Add(trailer_starline);
+                message.Add(prefix_starline);
             }
             else if (emulation == PrinterEmulation.StarPageMode)
             {
-                message.Add(trailer_starpage);
+                message.Add(prefix_starpage);
             }
             else
             {
-                message.Add(trailer_escpos);
+                message.Add(prefix_escpos);
             }
             // The index is stored zero-based and sent one-based; with no selection (-1) this sends
             // 0.

@@ -20,7 +20,7 @@ namespace RaldaNia.PrinterUtility.TextSearchFn.ActionClass
         /// </summary>
         private static string[] parameterList = new string[255];
 
-        private static byte[] trailer = new byte[] { 0x1B, 0x1D , (byte)'s', (byte)'O', 0, 1 };
+        private static byte[] prefix = new byte[] { 0x1B, 0x1D , (byte)'s', (byte)'O', 0, 1 };
         public Action_Sound(PrinterEmulation emulation,Language codepage)
         {
             this.emulation = emulation;
@@ -35,7 +35,7 @@ namespace RaldaNia.PrinterUtility.TextSearchFn.ActionClass
         private byte[] CreateMacroCommand()
         {
             List<byte[]> message = new List<byte[]>();
-            message.Add(trailer);
+            message.Add(prefix);
             // The index is sent one-based, for example index 4 sends sound 5. The 6 bytes of the
             // prefix plus these 7 give the fixed length of 13.
             message.Add(new byte[] { (byte)(parameterIndex + 1), 0x01, 0, 0, 0, 0, 0 });
