@@ -174,8 +174,7 @@ namespace RaldaNia.PrinterUtility.TextSearchFn.ActionClass
             get
             {
                 // With no selection (-1) the description is empty, as SelectedItem is.
-                string message = ((IAction)this).SelectedItem;
-                return CommandCommonFunction.CommentOut(message,codepage);
+                return CommandCommonFunction.CommentOut(((IAction)this).SelectedItem,codepage);
             }
         }
         #endregion

@@ -43,8 +43,7 @@ namespace RaldaNia.PrinterUtility.TextSearchFn.ActionClass
             }
             // A trailing line feed follows the logo command.
             messageString += "\n";
-            byte[] returnValue = encoder.GetBytes(messageString);
-            return returnValue;
+            return encoder.GetBytes(messageString);
         }
         protected virtual int GetLength()
         {

@@ -121,8 +121,7 @@ namespace RaldaNia.PrinterUtility.TextSearchFn.ActionClass
                 
                 // Text is encoded when it is set, with the language held at that time; a later
                 // language change does not re-encode the stored bytes.
-                TextWithHexDecimal encoder = new TextWithHexDecimal(codepage);
-                message = encoder.GetBytes(value);
+                message = new TextWithHexDecimal(codepage).GetBytes(value);
 
             }
         }
