@@ -247,7 +247,7 @@ namespace RaldaNia.PrinterUtility.TextSearchFn {
             {
                 if (CurrentCell.IsInEditMode == true)
                 {
-                    int x = CurrentCellAddress.X; ;
+                    int x = CurrentCellAddress.X;
                     // While columns 1 or 3 are being edited, the arrow keys are swallowed so the
                     // grid does not leave the cell.
                     if ( x == 1 || x == 3) return true;
