@@ -3,7 +3,7 @@ using System.IO;
 using RaldaNia.PrinterUtility.USBVendorClassEnumeration;
 using Xunit;
 
-namespace PrinterUtility.Tests.P008
+namespace PrinterUtility.Tests.USBVendorClassEnumeration
 {
     public class USBVendorClassEnumeratorTests : IDisposable
     {
