@@ -38,7 +38,7 @@ namespace RaldaNia.PrinterUtility.USBVendorClassEnumeration
             si.RedirectStandardOutput = true;
             
             Process p = Process.Start(si);
-            List<string> l = new List<string>();
+            List<string> ports = new List<string>();
             try
             {
                 while (!p.StandardOutput.EndOfStream)
@@ -46,19 +46,19 @@ namespace RaldaNia.PrinterUtility.USBVendorClassEnumeration
                     string line = p.StandardOutput.ReadLine();
                     if (line.StartsWith("COM"))
                     {
-                        char[] id = line.ToCharArray();
+                        char[] lineCharacters = line.ToCharArray();
                         string port = null;
                         string[] deviceId = null;
                         // "COM3" or "COM12" alone is a bare port with no device ID after it.
-                        if (id.Length == 4)
+                        if (lineCharacters.Length == 4)
                         {
                             port = line;
                         }
-                        else if (id.Length == 5)
+                        else if (lineCharacters.Length == 5)
                         {
                             port = line;
                         }
-                        else if (id[4] == ' ')
+                        else if (lineCharacters[4] == ' ')
                         {
                             port = line.Substring(0, 4);
                             if (matchingDeviceIds.Length > 0)
@@ -66,7 +66,7 @@ namespace RaldaNia.PrinterUtility.USBVendorClassEnumeration
                                 deviceId = line.Substring(4).Split(';');
                             }
                         }
-                        else if (id[5] == ' ')
+                        else if (lineCharacters[5] == ' ')
                         {
                             port = line.Substring(0, 5);
                             if (matchingDeviceIds.Length > 0)
@@ -98,22 +98,22 @@ namespace RaldaNia.PrinterUtility.USBVendorClassEnumeration
                             //4. CLS:PRINTER
                             if (deviceId != null && (deviceId.Length == 5 || deviceId.Length == 6) && deviceId[2].StartsWith("MDL:"))
                             {
-                                string id_tmp = deviceId[2].Substring(4);
+                                string model = deviceId[2].Substring(4);
 
                                 foreach (string matchingDeviceId in matchingDeviceIds)
                                 {
-                                    if (matchingDeviceId == id_tmp)
+                                    if (matchingDeviceId == model)
                                     {
-                                        l.Add(port);
+                                        ports.Add(port);
                                         break;
                                     }
 
                                     // Covers the layout where the PID is a separate field, e.g.
                                     // "TCP-L220" plus "C418" from "PID_C418" gives "TCP-L220C418".
-                                    string id_tmp2 = id_tmp + deviceId[1].Substring(4);
-                                    if (matchingDeviceId == id_tmp2)
+                                    string modelAndPid = model + deviceId[1].Substring(4);
+                                    if (matchingDeviceId == modelAndPid)
                                     {
-                                        l.Add(port);
+                                        ports.Add(port);
                                         break;
                                     }
                                 }
@@ -121,7 +121,7 @@ namespace RaldaNia.PrinterUtility.USBVendorClassEnumeration
                         }
                         else
                         {
-                            l.Add(port);
+                            ports.Add(port);
                         }
                     }
                 }
@@ -133,7 +133,7 @@ namespace RaldaNia.PrinterUtility.USBVendorClassEnumeration
             {
                 p.Close();
             }
-            return l.ToArray();
+            return ports.ToArray();
         }
 
         #endregion
