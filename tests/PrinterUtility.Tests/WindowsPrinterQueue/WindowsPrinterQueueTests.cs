@@ -11,7 +11,7 @@ using RaldaNia.PrinterUtility.PrinterUtilityFn;
 using RaldaNia.PrinterUtility.WindowsPrinterQueueFn;
 using Xunit;
 
-namespace PrinterUtility.Tests.P009
+namespace PrinterUtility.Tests.WindowsPrinterQueue
 {
     /// <summary>
     /// The plug-in's jobs through PrimaryPresenter and PaperSizePresenter with the real views and
