@@ -14,7 +14,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
         void AddPrinter(string printerName, string portName, PrinterModel model);
         string[] GetPrinterNames(string portName, PrinterModel model);
         void DeletePrinter(string printerName);
-        bool IsInUsed(string printerName);
+        bool IsInUse(string printerName);
         void PerformTestPrint(string printerName);
         void SharePrinter(string printerName, string shareName, bool share);
         bool IsPrinterShared(string printerName);

@@ -23,7 +23,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
                 view = Factory.I.New_PaperSizeView();
                 // The list is loaded before the handlers are attached, so the view's Clear and
                 // AddForm calls during loading raise no presenter events.
-                this.RefreashPaperSizes();
+                this.RefreshPaperSizes();
                 this.view.savePaperSizeEvent += new SavePaperSizeEventHandler(this.WhenPaperSizeSave);
                 this.view.addPaperSizeEvent += new AddPaperSizeEventHandler(this.WhenAddPaperSize);
                 this.view.deletePaperSizeEvent += new DeletePaperSizeEventHandler(this.WhenDeletePaperSize);
@@ -45,11 +45,11 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
             FormInfo form = new FormInfo() ;
             // The match is by exact, case-sensitive name. With no match, form keeps its default,
             // so SetForm receives a form with no name.
-            foreach (FormInfo form_index in paperSizes)
+            foreach (FormInfo paperSize in paperSizes)
             {
-                if (form_index.name == paperSizeName)
+                if (paperSize.name == paperSizeName)
                 {
-                    form = form_index;
+                    form = paperSize;
                     break;
                 }
             }
@@ -100,14 +100,14 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
             {
                 PrinterControl.I.DeleteForm(printerName, name);
                 // After a delete, both the view and the cache are rebuilt from the printer.
-                this.RefreashPaperSizes();
+                this.RefreshPaperSizes();
             }
             catch (Exception)
             {
                 this.view.ShowMessageBox(Resources1.CANT_DELETE_PAPERSIZE, Resources1.ERROR_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error); 
             }
         }
-        private void RefreashPaperSizes()
+        private void RefreshPaperSizes()
         {
             view.Clear();
             paperSizes = PrinterControl.I.GetFormInfo(this.printerName);

@@ -152,7 +152,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
         {
             Try(() =>
             {
-                if (PrinterControl.I.IsInUsed(printerName))
+                if (PrinterControl.I.IsInUse(printerName))
                 {
                     ShowError(Resources1.PRINTER_IN_USE);
                     return;

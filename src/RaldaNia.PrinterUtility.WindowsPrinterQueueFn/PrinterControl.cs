@@ -163,7 +163,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
             toolbox.DeletePrinter(printerName);
         }
 
-        bool IPrinterControl.IsInUsed(string printerName)
+        bool IPrinterControl.IsInUse(string printerName)
         {
             var toolbox = Helpers.Printing.Factory.I.New_WindowsPrintingToolbox();
             var info = toolbox.GetPrinter(printerName);

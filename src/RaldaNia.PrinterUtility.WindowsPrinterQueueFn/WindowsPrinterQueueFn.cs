@@ -35,7 +35,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
             
             // Set once an SP700-series model-specific driver file is found. It also decides
             // whether the catch below rethrows.
-            Boolean isSP700 = false;
+            Boolean sp700ModelFileFound = false;
 
             try
             {
@@ -76,7 +76,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
                         string sp712file = path + @"\Star SP700\SP712\smjs712.inf";
                         if (File.Exists(sp712file))
                         {
-                            isSP700 = true;
+                            sp700ModelFileFound = true;
                         }
                     }
 
@@ -85,7 +85,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
                         string sp742file = path + @"\Star SP700\SP742\smjs742.inf";
                         if (File.Exists(sp742file))
                         {
-                            isSP700 = true;
+                            sp700ModelFileFound = true;
                         }
                     }
 
@@ -94,7 +94,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
                         string sp717file = path + @"\Star SP700\SP717\smjs717.inf";
                         if (File.Exists(sp717file))
                         {
-                            isSP700 = true;
+                            sp700ModelFileFound = true;
                         }
                     }
 
@@ -102,14 +102,14 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
                     {
                         string sp747file = path + @"\Star SP700\SP747\smjs747.inf";
                         if (File.Exists(sp747file))
-                            isSP700 = true;
+                            sp700ModelFileFound = true;
                     }
 
                     // For the four SP700 models, the shared smjs700.inf is needed only when the
                     // model-specific file was not found.
                     if (applicationSettings.PrinterModel == PrinterModel.SP700_Cutter_18w || applicationSettings.PrinterModel == PrinterModel.SP700_TearBar_9w || applicationSettings.PrinterModel == PrinterModel.SP700_Cutter_9w || applicationSettings.PrinterModel == PrinterModel.SP700_TearBar_18w)
                     {
-                        if (isSP700 == false)
+                        if (sp700ModelFileFound == false)
                         {
                             if (!File.Exists(path + @"\Star SP700\smjs700.inf"))
                             {
@@ -175,20 +175,20 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
             catch (Exception)
             {
                 // Every exception in the block, including the "Cannot find driver file" ones
-                // above, is replaced by a single generic message. When isSP700 is true, the
+                // above, is replaced by a single generic message. When sp700ModelFileFound is true, the
                 // exception is swallowed and initialisation carries on.
-                if (!isSP700)
+                if (!sp700ModelFileFound)
                 {
                     throw new FunctionNotSupportedException("Error retrieving installed drivers");
                 }
            }
 
             IPrimaryView view = Factory.I.New_PrimaryView();
-            IInstallDriverView view2 = Factory.I.New_InstallDriverView();
-            IPrinterListView view3 = Factory.I.New_PrinterListView();
+            IInstallDriverView installDriverView = Factory.I.New_InstallDriverView();
+            IPrinterListView printerListView = Factory.I.New_PrinterListView();
             // The presenter is created only for its side effects on the views; its return value is
             // not kept.
-            Factory.I.New_PrimaryPresenter(view, view3,view2, applicationSettings);
+            Factory.I.New_PrimaryPresenter(view, printerListView,installDriverView, applicationSettings);
             // display stays null until Initialize completes, so Display returns null before then
             // or after a throw.
             display = view.View;
