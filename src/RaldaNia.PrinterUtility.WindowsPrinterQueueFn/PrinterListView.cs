@@ -133,9 +133,9 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
             // icon.
             foreach (DataGridViewRow r in dataGridView_PrinterQueue.Rows)
                 if (r.Cells[PrinterNameColumn.Index].Value.ToString() == defaultPrinter)
-                    ((DataGridViewImageCell)(r.Cells[DefaultColumn.Index])).Value = Resources1.Default;
+                    r.Cells[DefaultColumn.Index].Value = Resources1.Default;
                 else
-                    ((DataGridViewImageCell)r.Cells[DefaultColumn.Index]).Value = new Bitmap(10,10);
+                    r.Cells[DefaultColumn.Index].Value = new Bitmap(10,10);
         }
         void IPrinterListView.AddPrinter(string printerName, bool isShared, bool isDefault)
         {
@@ -254,7 +254,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
         /// </summary>
         private void button_Delete_Click(object sender, EventArgs e)
         {
-            deletePrinterFromWindowsPrinterQueueEvent(((DataGridView)dataGridView_PrinterQueue).SelectedRows[0].Cells[PrinterNameColumn.Index].Value.ToString());
+            deletePrinterFromWindowsPrinterQueueEvent(dataGridView_PrinterQueue.SelectedRows[0].Cells[PrinterNameColumn.Index].Value.ToString());
         }
         private void button_TestPrint_Click(object sender, EventArgs e)
         {
