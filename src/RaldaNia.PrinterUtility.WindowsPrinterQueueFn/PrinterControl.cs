@@ -227,8 +227,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
         {
             // A new PrintDocument starts on the current default printer, so its printer name is
             // the default printer's name.
-            PrintDocument print = new PrintDocument();
-            return print.PrinterSettings.PrinterName;
+            return new PrintDocument().PrinterSettings.PrinterName;
         }
 
         /// <summary>
@@ -237,8 +236,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
         /// <param name="printerName">Printer name to check</param>
         bool IPrinterControl.IsDefaultPrinter(string printerName)
         {
-            var defaultPrinter = new PrintDocument();
-            String defaultPrinterName = defaultPrinter.PrinterSettings.PrinterName;
+            String defaultPrinterName = new PrintDocument().PrinterSettings.PrinterName;
             // Exact, case-sensitive comparison against the current default name.
             if (printerName == defaultPrinterName)
                 return true;
@@ -405,23 +403,19 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
                 driver = "printui.dll,PrintUIEntry /ia /m \"Star TSP700II (TSP743II)\" /f \"" + driverPath + "\\Star TSP700II (TSP743II)\\smjt7432.inf\"";
             else if (model == PrinterModel.TUP542)
             {
-                string TUP542driverPath = driverPath + "\\Star TUP500\\TUP542\\smjt542.inf";
-                driver = "printui.dll,PrintUIEntry /ia /m \"Star TUP500 (TUP542)\" /f \"" + TUP542driverPath + "\"";
+                driver = "printui.dll,PrintUIEntry /ia /m \"Star TUP500 (TUP542)\" /f \"" + driverPath + "\\Star TUP500\\TUP542\\smjt542.inf\"";
             }
             else if (model == PrinterModel.TUP592)
             {
-                string TUP592driverPath = driverPath + "\\Star TUP500\\TUP592\\smjt592.inf";
-                driver = "printui.dll,PrintUIEntry /ia /m \"Star TUP500 Presenter (TUP592)\" /f \"" + TUP592driverPath + "\"";
+                driver = "printui.dll,PrintUIEntry /ia /m \"Star TUP500 Presenter (TUP592)\" /f \"" + driverPath + "\\Star TUP500\\TUP592\\smjt592.inf\"";
             }
             else if (model == PrinterModel.TUP942)
             {
-                string TUP942driverPath = driverPath + "\\Star TUP900\\TUP942\\smjt942.inf";
-                driver = "printui.dll,PrintUIEntry /ia /m \"Star TUP900 (TUP942)\" /f \"" + TUP942driverPath + "\"";
+                driver = "printui.dll,PrintUIEntry /ia /m \"Star TUP900 (TUP942)\" /f \"" + driverPath + "\\Star TUP900\\TUP942\\smjt942.inf\"";
             }
             else if (model == PrinterModel.TUP992)
             {
-                string TUP992driverPath = driverPath + "\\Star TUP900\\TUP992\\smjt992.inf";
-                driver = "printui.dll,PrintUIEntry /ia /m \"Star TUP900 Presenter (TUP992)\" /f \"" + TUP992driverPath + "\"";
+                driver = "printui.dll,PrintUIEntry /ia /m \"Star TUP900 Presenter (TUP992)\" /f \"" + driverPath + "\\Star TUP900\\TUP992\\smjt992.inf\"";
 
             }
             else if (model == PrinterModel.J2_101)

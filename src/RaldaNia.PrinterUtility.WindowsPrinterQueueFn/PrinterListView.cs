@@ -271,8 +271,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
 
         private void button_SetAsDefault_Click(object sender, EventArgs e)
         {
-            string printerName = dataGridView_PrinterQueue.SelectedRows[0].Cells[PrinterNameColumn.Index].Value.ToString();
-            setDefaultPrinterEvent(printerName);
+            setDefaultPrinterEvent(dataGridView_PrinterQueue.SelectedRows[0].Cells[PrinterNameColumn.Index].Value.ToString());
         }
         private void button_PaperSize_Click(object sender, EventArgs e)
         {

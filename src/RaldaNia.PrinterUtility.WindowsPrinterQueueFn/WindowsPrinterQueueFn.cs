@@ -73,8 +73,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
 
                     if (applicationSettings.PrinterModel == PrinterModel.SP700_TearBar_9w)
                     {
-                        string sp712file = path + @"\Star SP700\SP712\smjs712.inf";
-                        if (File.Exists(sp712file))
+                        if (File.Exists(path + @"\Star SP700\SP712\smjs712.inf"))
                         {
                             sp700ModelFileFound = true;
                         }
@@ -82,8 +81,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
 
                     if (applicationSettings.PrinterModel == PrinterModel.SP700_Cutter_9w)
                     {
-                        string sp742file = path + @"\Star SP700\SP742\smjs742.inf";
-                        if (File.Exists(sp742file))
+                        if (File.Exists(path + @"\Star SP700\SP742\smjs742.inf"))
                         {
                             sp700ModelFileFound = true;
                         }
@@ -91,8 +89,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
 
                     if (applicationSettings.PrinterModel == PrinterModel.SP700_TearBar_18w)
                     {
-                        string sp717file = path + @"\Star SP700\SP717\smjs717.inf";
-                        if (File.Exists(sp717file))
+                        if (File.Exists(path + @"\Star SP700\SP717\smjs717.inf"))
                         {
                             sp700ModelFileFound = true;
                         }
@@ -100,8 +97,7 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
 
                     if (applicationSettings.PrinterModel == PrinterModel.SP700_Cutter_18w)
                     {
-                        string sp747file = path + @"\Star SP700\SP747\smjs747.inf";
-                        if (File.Exists(sp747file))
+                        if (File.Exists(path + @"\Star SP700\SP747\smjs747.inf"))
                             sp700ModelFileFound = true;
                     }
 
@@ -131,32 +127,28 @@ namespace RaldaNia.PrinterUtility.WindowsPrinterQueueFn
                     }
                     if (applicationSettings.PrinterModel == PrinterModel.TUP500)
                     {
-                        string fileNameAndPath = path + @"\Star TUP500\smjt542.inf";
-                        if (!File.Exists(fileNameAndPath))
+                        if (!File.Exists(path + @"\Star TUP500\smjt542.inf"))
                         {
                             throw new FunctionNotSupportedException("Cannot find driver file");
                         }
                     }
                     if (applicationSettings.PrinterModel == PrinterModel.TUP542B)
                     {
-                        string fileNameAndPath = path + @"\Star TUP500\smjt592.inf";
-                        if (!File.Exists(fileNameAndPath))
+                        if (!File.Exists(path + @"\Star TUP500\smjt592.inf"))
                         {
                             throw new FunctionNotSupportedException("Cannot find driver file");
                         }
                     }
                     if (applicationSettings.PrinterModel == PrinterModel.TUP900)
                     {
-                        string fileNameAndPath = path + @"\Star TUP900\smjt942.inf";
-                        if (!File.Exists(fileNameAndPath))
+                        if (!File.Exists(path + @"\Star TUP900\smjt942.inf"))
                         {
                             throw new FunctionNotSupportedException("Cannot find driver file");
                         }
                     }
                     if (applicationSettings.PrinterModel == PrinterModel.TUP992B)
                     {
-                        string fileNameAndPath = path + @"\Star TUP900\smjt992.inf";
-                        if (!File.Exists(fileNameAndPath))
+                        if (!File.Exists(path + @"\Star TUP900\smjt992.inf"))
                         {
                             throw new FunctionNotSupportedException("Cannot find driver file");
                         }
