@@ -13,7 +13,7 @@ using RaldaNia.PrinterUtility.PrinterUtilityFn;
 using Xunit;
 using Res = RaldaNia.PrinterUtility.Properties.Resources;
 
-namespace PrinterUtility.Tests.P010
+namespace PrinterUtility.Tests.Program
 {
     /// <summary>
     /// The program's jobs through MainPresenter with the real main form, then PrinterConnection's
