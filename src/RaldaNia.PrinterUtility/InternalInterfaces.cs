@@ -59,7 +59,7 @@ namespace RaldaNia.PrinterUtility {
     delegate void ChangeConnectionRequestedEventHandler();
     delegate void SaveConnectionRequestedEventHandler();
     delegate void RenameConnectionRequestedEventHandler();
-    delegate void DeleteConnectionReqeustedEventHandler();
+    delegate void DeleteConnectionRequestedEventHandler();
     delegate void NewConnectionRequestedEventHandler();
     delegate void CheckConnectionRequestedEventHandler();
     delegate void HelpRequestedEventHandler();
@@ -77,7 +77,7 @@ namespace RaldaNia.PrinterUtility {
         void SubscribeChangeConnectionRequestedEvent(ChangeConnectionRequestedEventHandler handler);
         void SubscribeSaveConnectionRequestedEvent(SaveConnectionRequestedEventHandler handler);
         void SubscribeRenameConnectionRequestedEvent(RenameConnectionRequestedEventHandler handler);
-        void SubscribeDeleteConnectionRequestedEvent(DeleteConnectionReqeustedEventHandler handler);
+        void SubscribeDeleteConnectionRequestedEvent(DeleteConnectionRequestedEventHandler handler);
         void SubscribeNewConnectionRequestedEvent(NewConnectionRequestedEventHandler handler);
         void SubscribeCheckConnectionRequestedEvent(CheckConnectionRequestedEventHandler handler);
         void SubscribeHelpRequestedEvent(HelpRequestedEventHandler handler);

@@ -16,7 +16,7 @@ namespace RaldaNia.PrinterUtility
         private event ChangeConnectionRequestedEventHandler ChangeConnectionRequested;
         private event SaveConnectionRequestedEventHandler SaveConnectionRequested;
         private event RenameConnectionRequestedEventHandler RenameConnectionRequested;
-        private event DeleteConnectionReqeustedEventHandler DeleteConnectionRequested;
+        private event DeleteConnectionRequestedEventHandler DeleteConnectionRequested;
         private event NewConnectionRequestedEventHandler NewConnectionRequested;
         private event CheckConnectionRequestedEventHandler CheckConnectionRequested;
         private event HelpRequestedEventHandler HelpRequested;
@@ -49,7 +49,7 @@ namespace RaldaNia.PrinterUtility
         void IMainForm.SubscribeChangeConnectionRequestedEvent(ChangeConnectionRequestedEventHandler handler) { this.ChangeConnectionRequested += handler; }
         void IMainForm.SubscribeSaveConnectionRequestedEvent(SaveConnectionRequestedEventHandler handler) { this.SaveConnectionRequested += handler; }
         void IMainForm.SubscribeRenameConnectionRequestedEvent(RenameConnectionRequestedEventHandler handler) { this.RenameConnectionRequested += handler; }
-        void IMainForm.SubscribeDeleteConnectionRequestedEvent(DeleteConnectionReqeustedEventHandler handler) { this.DeleteConnectionRequested += handler; }
+        void IMainForm.SubscribeDeleteConnectionRequestedEvent(DeleteConnectionRequestedEventHandler handler) { this.DeleteConnectionRequested += handler; }
         void IMainForm.SubscribeNewConnectionRequestedEvent(NewConnectionRequestedEventHandler handler) { this.NewConnectionRequested += handler; }
         void IMainForm.SubscribeCheckConnectionRequestedEvent(CheckConnectionRequestedEventHandler handler) { this.CheckConnectionRequested += handler; }
         void IMainForm.SubscribeHelpRequestedEvent(HelpRequestedEventHandler handler) { this.HelpRequested += handler; }
