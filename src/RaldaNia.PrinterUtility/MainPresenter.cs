@@ -53,22 +53,22 @@ namespace RaldaNia.PrinterUtility
 
         private IPort port;
 
-        public MainPresenter(IMainForm _mainform)
+        public MainPresenter(IMainForm _mainForm)
         {
-            this.Initialize(_mainform, new string[] { });
+            this.Initialize(_mainForm, new string[] { });
         }
-        public MainPresenter(IMainForm _mainform, string[] _commandLineArguments)
+        public MainPresenter(IMainForm _mainForm, string[] _commandLineArguments)
         {
-            this.Initialize(_mainform, _commandLineArguments);
+            this.Initialize(_mainForm, _commandLineArguments);
         }
 
         //******************************************************************************************************
         //*** Initialize
         //******************************************************************************************************
-        private void Initialize(IMainForm _mainform, string[] _commandLineArguments)
+        private void Initialize(IMainForm _mainForm, string[] _commandLineArguments)
         {
             //initialize object
-            this.mainForm = _mainform;
+            this.mainForm = _mainForm;
             this.commandLineArguments = _commandLineArguments;
 
             //handle events:
@@ -119,22 +119,22 @@ namespace RaldaNia.PrinterUtility
                         try
                         { 
                             commandLinePrinterName = commandLineArguments[p + 1];
-                            IWindowsPrintingToolbox contxt = RaldaNia.Helpers.Printing.Factory.I.New_WindowsPrintingToolbox();
+                            IWindowsPrintingToolbox printingToolbox = RaldaNia.Helpers.Printing.Factory.I.New_WindowsPrintingToolbox();
                             // Builds a connection from the named Windows queue; if an equal stored
                             // connection already exists, that stored instance is used instead, so
                             // the list never holds a duplicate of it.
-                            activePrinterConnection = InternalFactory.I.New_PrinterConnection(contxt.GetPrinter(commandLinePrinterName), mainForm);
-                            bool msn = false;
+                            activePrinterConnection = InternalFactory.I.New_PrinterConnection(printingToolbox.GetPrinter(commandLinePrinterName), mainForm);
+                            bool isStored = false;
                             foreach (IManagedPrinterConnection x in printerConnections)
                             {
                                 if (PrinterConnection.PrinterConnectionCompare(x, activePrinterConnection))
                                 {
                                     activePrinterConnection = x;
-                                    msn = true;
+                                    isStored = true;
                                     break;
                                 }
                             }
-                            if (!msn)
+                            if (!isStored)
                             {
                                 printerConnections.Add(activePrinterConnection);
 
@@ -428,18 +428,18 @@ namespace RaldaNia.PrinterUtility
             this.activePrinterConnection.SendDataToPrinter(content, true);
         }
         /// <summary>
-        /// Finds the first headerPattern in data, then the first fotterPattern that starts after
+        /// Finds the first headerPattern in data, then the first footerPattern that starts after
         /// the header ends, so the two never overlap. Both positions stay -1 unless both are found.
         /// For example, data 01 AA 02 BB with header AA and footer BB gives 1 and 3.
         /// </summary>
-        private bool doPatternMatch(List<byte> data, List<byte> headerPattern, List<byte> fotterPattern, out int headerPatternPos, out int fotterPatternPos)
+        private bool doPatternMatch(List<byte> data, List<byte> headerPattern, List<byte> footerPattern, out int headerPatternPos, out int footerPatternPos)
         {
             headerPatternPos = -1;
-            fotterPatternPos = -1;
+            footerPatternPos = -1;
 
-            if (data == null || headerPattern == null || fotterPattern == null) { return false; }
-            if (data.Count == 0 || headerPattern.Count == 0 || fotterPattern.Count == 0) { return false; }
-            if (data.Count < headerPattern.Count || data.Count < fotterPattern.Count) { return false; }
+            if (data == null || headerPattern == null || footerPattern == null) { return false; }
+            if (data.Count == 0 || headerPattern.Count == 0 || footerPattern.Count == 0) { return false; }
+            if (data.Count < headerPattern.Count || data.Count < footerPattern.Count) { return false; }
 
             // The bound is Count - pattern length + 1 so the last possible window is still
             // checked: 4 bytes of data with a 2-byte pattern check start positions 0 to 2.
@@ -455,17 +455,17 @@ namespace RaldaNia.PrinterUtility
             if (headerPatternPos == -1) { return false; }
 
 
-            for (int p = (headerPatternPos + headerPattern.Count); p < (data.Count - fotterPattern.Count) + 1; p++)
+            for (int p = (headerPatternPos + headerPattern.Count); p < (data.Count - footerPattern.Count) + 1; p++)
             {
-                List<byte> temp = data.GetRange(p, fotterPattern.Count);
-                if (this.compareList(temp, fotterPattern))
+                List<byte> temp = data.GetRange(p, footerPattern.Count);
+                if (this.compareList(temp, footerPattern))
                 {
-                    fotterPatternPos = p;
+                    footerPatternPos = p;
                     break;
                 }
             }
 
-            if (fotterPatternPos == -1)
+            if (footerPatternPos == -1)
             {
                 // The header position is reset, so a failed match never reports half a result.
                 headerPatternPos = -1;
@@ -474,22 +474,22 @@ namespace RaldaNia.PrinterUtility
 
             return true;
         }
-        private bool compareList(List<byte> obj1, List<byte> obj2)
+        private bool compareList(List<byte> list1, List<byte> list2)
         {
-            if (obj1 == null) { return false; }
-            if (obj2 == null) { return false; }
-            if (obj1.Count != obj2.Count) { return false; }
+            if (list1 == null) { return false; }
+            if (list2 == null) { return false; }
+            if (list1.Count != list2.Count) { return false; }
 
-            bool flag = true;
-            for (int p = 0; p < obj1.Count; p++)
+            bool isEqual = true;
+            for (int p = 0; p < list1.Count; p++)
             {
-                if (obj1[p] != obj2[p])
+                if (list1[p] != list2[p])
                 {
-                    flag = false;
+                    isEqual = false;
                     break;
                 }
             }
-            return flag;
+            return isEqual;
         }
         private bool GetPort()
         {
