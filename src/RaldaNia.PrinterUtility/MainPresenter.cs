@@ -244,7 +244,7 @@ namespace RaldaNia.PrinterUtility
             this.printerUtilityFns = new IPrinterUtilityFn[] { };
 
             //set initial roll-back point of this connection:
-            ((IChangeTracker)this.activePrinterConnection).SetRollbackPoint();
+            this.activePrinterConnection.SetRollbackPoint();
 
             //display PrinterConnectionWizard:
             this.DisplayPrinterConnectionWizard(true, false);
@@ -604,7 +604,7 @@ namespace RaldaNia.PrinterUtility
                 IProcessStarter processStarter = RaldaNia.Helpers.Process.Factory.I.New_ProcessStarter();
                 IProcess helpProcess = processStarter.DoFileVerb(helpFilePath, "open", applicationDirectoryPath);
                 // Only the process handle is released; the help window stays open.
-                if (helpProcess != null) { ((IDisposable)helpProcess).Dispose(); }
+                if (helpProcess != null) { helpProcess.Dispose(); }
             }
             catch
             {
@@ -648,7 +648,7 @@ namespace RaldaNia.PrinterUtility
             //changes are always canceled:
             if (!this.destroyActiveConnectionIfCanceled)
             {
-                ((IChangeTracker)this.activePrinterConnection).Rollback();
+                this.activePrinterConnection.Rollback();
                 this.DisplayConnectionInformation();
                 this.LoadUtilityFns();
                 this.DisplayUtilityFnSelection();
@@ -671,7 +671,7 @@ namespace RaldaNia.PrinterUtility
         {
             // When the wizard made no changes, nothing is saved and there is no prompt; the
             // functions are simply shown again.
-            if (!((IChangeTracker)this.activePrinterConnection).IsChanged) 
+            if (!this.activePrinterConnection.IsChanged) 
             {
                 this.LoadUtilityFns();
                 this.DisplayUtilityFnSelection();
@@ -873,7 +873,7 @@ namespace RaldaNia.PrinterUtility
             }
             // The second argument is true when the connection is unnamed or has unsaved changes,
             // so the form knows whether there is something to save.
-            this.mainForm.DisplayUtilityFnSelection(list.ToArray(), !this.activePrinterConnection.IsNamed || ((IChangeTracker)this.activePrinterConnection).IsChanged);
+            this.mainForm.DisplayUtilityFnSelection(list.ToArray(), !this.activePrinterConnection.IsNamed || this.activePrinterConnection.IsChanged);
         }
 
         private void DisplayPrinterConnectionWizard(bool allowCancellation, bool _destroyActiveConnectionIfCanceled)
@@ -882,8 +882,8 @@ namespace RaldaNia.PrinterUtility
             // in the wizard more than once keeps a single subscription.
             this.destroyActiveConnectionIfCanceled = _destroyActiveConnectionIfCanceled;
             this.activePrinterConnection.SubscribePrinterConnectionChangedEvent(this.WhenPrinterConnectionChanged);
-            ((IChangeTracker)activePrinterConnection).SetRollbackPoint();
-            IWizard wizard = RaldaNia.PrinterUtility.PrinterConnectionWizard.Factory.I.New_PrinterConnectionWizard(false, allowCancellation, (IPrinterConnection)activePrinterConnection);
+            activePrinterConnection.SetRollbackPoint();
+            IWizard wizard = RaldaNia.PrinterUtility.PrinterConnectionWizard.Factory.I.New_PrinterConnectionWizard(false, allowCancellation, activePrinterConnection);
             wizard.SubscribeWizardCanceledEvent(this.WhenPrinterConnectionWizardCanceled);
             wizard.SubscribeWizardDoneEvent(this.WhenPrinterConnectionWizardDone);
             this.mainForm.DisplayPrinterConnectionWizard(wizard.View, allowCancellation);
