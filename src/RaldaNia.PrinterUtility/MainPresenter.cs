@@ -252,8 +252,7 @@ namespace RaldaNia.PrinterUtility
 
         private void WhenSaveConnectionRequested()
         {
-            string defaultName = this.GetDefaultName();
-            this.WhenSaveConnectionRequested(defaultName);
+            this.WhenSaveConnectionRequested(this.GetDefaultName());
         }
 		/// <summary>
 		/// Saves the active connection. An unnamed connection is first given a name through the
@@ -445,8 +444,7 @@ namespace RaldaNia.PrinterUtility
             // checked: 4 bytes of data with a 2-byte pattern check start positions 0 to 2.
             for (int p = 0; p < (data.Count - headerPattern.Count) + 1; p++)
             {
-                List<byte> temp = data.GetRange(p, headerPattern.Count);
-                if (this.compareList(temp, headerPattern))
+                if (this.compareList(data.GetRange(p, headerPattern.Count), headerPattern))
                 {
                     headerPatternPos = p;
                     break;
@@ -457,8 +455,7 @@ namespace RaldaNia.PrinterUtility
 
             for (int p = (headerPatternPos + headerPattern.Count); p < (data.Count - footerPattern.Count) + 1; p++)
             {
-                List<byte> temp = data.GetRange(p, footerPattern.Count);
-                if (this.compareList(temp, footerPattern))
+                if (this.compareList(data.GetRange(p, footerPattern.Count), footerPattern))
                 {
                     footerPatternPos = p;
                     break;
@@ -683,8 +680,7 @@ namespace RaldaNia.PrinterUtility
             if (!this.activePrinterConnection.IsNamed)
             {
                 string name;
-                string defaultName = this.GetDefaultName();
-                DialogResult result = this.PromptForValidConnectionName(MessageBoxButtons.OKCancel, defaultName, out name);
+                DialogResult result = this.PromptForValidConnectionName(MessageBoxButtons.OKCancel, this.GetDefaultName(), out name);
 
                 switch (result)
                 {
