@@ -41,12 +41,7 @@ namespace RaldaNia.PrinterUtility {
         bool IsNamed { get; }
         string Name { get; }
         void Rename(string newName);
-        /// <summary>
-        /// Hides the Save inherited from IPrinterConnection; a call through an
-        /// IManagedPrinterConnection reference binds here, while one through IPrinterConnection
-        /// binds to the base member.
-        /// </summary>
-        new void Save();
+        void Save();
         void Save(string newName);
         void RemoveFromStorage();
         void TryRegisterAsActiveConnection();
