@@ -19,7 +19,7 @@ namespace RaldaNia.PrinterUtility
         private event DeleteConnectionRequestedEventHandler DeleteConnectionRequested;
         private event NewConnectionRequestedEventHandler NewConnectionRequested;
         private event CheckConnectionRequestedEventHandler CheckConnectionRequested;
-        private event HelpRequestedEventHandler HelpRequested;
+        private new event HelpRequestedEventHandler HelpRequested;
         private event ReturnToDashboardRequestedEventHandler ReturnToDashboardRequested;
 
         private MainFormDisplaying displaying = MainFormDisplaying.UtilityFnSelection;
