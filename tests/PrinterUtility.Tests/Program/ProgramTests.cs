@@ -298,7 +298,7 @@ namespace PrinterUtility.Tests.Program
         [Fact]
         public void PlugIns_AnAbstractFunctionIsSkipped_AndTheFunctionsAfterItInItsLibraryLoad()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "p010_" + Guid.NewGuid().ToString("N"));
+            string dir = Path.Combine(Path.GetTempPath(), "PrinterUtility.Tests." + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             File.Copy(typeof(ProgramTests).Assembly.Location, Path.Combine(dir, "PlugIn.dll"));
             try
